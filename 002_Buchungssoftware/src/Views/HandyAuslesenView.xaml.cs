@@ -1,0 +1,18 @@
+using Buchungssoftware.DataProvider;
+using Domain.MainModule.DatenEntities;
+using Domain.MainModule.Helper;
+using System.Windows.Controls;
+
+namespace Buchungssoftware.Views {
+    /// <summary>
+    /// Interaction logic for HandyAuslesenView.xaml
+    /// </summary>
+    public partial class HandyAuslesenView : UserControl {
+        /// <summary>
+        /// Only loads the layout; nothing here fills tbMessage or textBlock1.
+        /// </summary>
+        public HandyAuslesenView() {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,325 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Web;
+using System.Web.Security;
+using System.Security.Cryptography;
+using System.Net.Mail;
+using Npgsql;
+using NpgsqlTypes;
+
+using DataLibrary;
+
+using DbLinq.Data.Linq;
+
+namespace PelroRix
+{
+    public static partial class AccessLib 
+    {
+        public static bool SendPelvivanOld(DataTemp data)
+        {
+
+            NpgsqlConnection connection = GetConn();
+            using (var db = new CardSystems(connection))
+            {
+                var d1 = new DataLibrary.Data {
+                    Acceptance = data.Acceptance,
+                    BillID = data.BillID,
+                    Bonus = data.Bonus,
+                    BonusA = data.BonusA,
+                    BonusTotal = data.BonusTotal,
+                    BillRelevant = true,
+                    Card = data.Card,
+                    Created = data.Created,
+                    DataType = data.DataType,
+                    EndDate = data.EndDate,
+                    OrderID = data.OrderID,
+                    RepID = data.RepID,
+                    Sales = data.Sales,
+                    SalesAlert = data.SalesAlert,
+                    SentBy = data.SentBy,
+                    SentDate = data.SentDate,
+                    SyncStatus = data.SyncStatus,
+                    Terminal = data.Terminal,
+                    TerminalID = data.TerminalID
+
+                };
+                if (d1.DataType != "S" && d1.DataType != "R")
+                {
+                  // The kind of entry is read from the characters after the first three of
+                  // Terminal, so Terminal needs at least three characters or Substring throws.
+                  switch (d1.Terminal.ToUpper().Substring(3)) 
+                  {
+                    case "KARTE":
+                      d1.SentByCard = data.SentBy;
+                      d1.DateCard = DateTime.Now;
+                      break;
+                    case "TERMI":
+                      d1.SentByTerminal = data.SentBy;
+                      d1.DateTerminal = DateTime.Now;
+                      break;
+                  }
+                }
+
+
+            d1.NotCardRelevant = !IsPartnerActive(d1.OrderID);
+            // Only the incoming data is rewritten here, not d1. For example, "0123KARTE" becomes
+            // "123KARTE" and OrderID becomes 123 + 40000 = 40123.
+            if(data.Terminal.Length == 9)
+                if(data.Terminal.StartsWith("0"))
+                {
+                data.Terminal = data.Terminal.Substring(1);
+                data.OrderID = int.Parse(data.Terminal.Substring(0,3))+40000;
+                }
+  
+            string cardType = "A";
+	          // Only a number that has eight digits and starts with 5 counts as "K": 51234567 is
+	          // "K", but 5123456 pads to 05123456 and stays "A".
+	          if(d1.Card.ToString().PadLeft(8,'0').StartsWith("5"))
+	            cardType = "K";
+            // The newest PartnerSetting row for this partner and card type wins. If there is none,
+            // the newest dated row with a non-zero PercentageA is used instead, whatever its card
+            // type.
+            var psEntry = db.PartnerSetting.Where(em => em.PartnerID == d1.OrderID && em.CardType == cardType).OrderByDescending(em => em.ValidFrom).FirstOrDefault();
+          	if(psEntry == null)
+			    {
+		              psEntry = db.PartnerSetting.Where(em => em.PartnerID == d1.OrderID && em.ValidFrom.HasValue && em.PercentageA != 0.00M).OrderByDescending(em => em.ValidFrom).FirstOrDefault();		
+			    }
+			    if(psEntry != null)
+			    {
+				d1.BonusA = psEntry.PercentageA;
+
+				// A zero percentage would divide by zero when deriving Sales, so Bonus and Sales
+				// are then left as sent.
+				if(d1.BonusA != 0.00M)
+				{
+
+			      // A positive Bonus is taken as given and Sales is derived from it; otherwise
+			      // Bonus is derived from Sales. Example at 3%: Bonus 150 gives Sales 150 * 100 /
+			      // 3 = 5000. Example at 2.5%: Sales 5000 gives Bonus 125. Halves round away from
+			      // zero, so 12.5 becomes 13.
+			      if(d1.Bonus > 0)
+				      d1.Sales = Convert.ToInt32(Math.Round((decimal)d1.Bonus * 100.00M / psEntry.PercentageA, 0, MidpointRounding.AwayFromZero));
+				   else
+				      d1.Bonus = Convert.ToInt32(Math.Round((decimal)d1.Sales / 100.00M * psEntry.PercentageA, 0, MidpointRounding.AwayFromZero));
+
+				}
+			     }
+			    
+
+          // The booking is stored under the newest card number. The number that was sent is kept
+          // in OldCardNumber only when it differs.
+          int iciNewCardNumber = d1.Card;
+          d1.Card = GetNewestCardNumber(iciNewCardNumber);
+          if (d1.Card != iciNewCardNumber)
+            d1.OldCardNumber = iciNewCardNumber;
+
+            //Check für doppelte Buchung
+          bool inserted = false;
+          // A booking counts as already stored when its RepID matches either an existing RepID or
+          // a VerifyRepID. If the lookup throws, inserted stays false and the booking is processed
+          // as new.
+          try
+          {
+            inserted = db.Data.Any(em => em.RepID == d1.RepID);
+            if (!inserted)
+              inserted = db.Data.Any(em => em.VerifyRepID == d1.RepID);
+          }
+          catch { }
+
+            
+
+            if (!inserted)
+            {
+                switch(d1.Terminal.ToUpper().Substring(3)) 
+                {
+                        case "KARTE":
+
+
+                      // A card entry is merged with the oldest open terminal entry that has the
+                      // same card, sales and partner and is neither deleted nor hidden. Unlike the
+                      // terminal case, SentDate does not have to match.
+                      var x1 = db.Data.Where(em => em.Card == d1.Card && em.Created.HasValue && em.SentDate.HasValue && em.DataType == "A" && em.Terminal.Substring(3) == "TERMI" && em.Sales == d1.Sales && em.OrderID == d1.OrderID && (em.Deleted.HasValue == false || em.Deleted.Value == false) && (em.Hide.HasValue == false || em.Hide == false)).OrderBy(em=>em.Created).FirstOrDefault();
+                      if (x1 == null)
+                      {
+
+                        try
+                        {
+                          bool blUmsatzalarm = false;
+
+                          d1.SalesAlert = EvaluateSalesAlertStatus(d1.OrderID, d1.Sales, d1.Card, d1.SentBy, d1.NotCardRelevant, d1.SentDate.GetValueOrDefault(), out blUmsatzalarm);
+                          if (blUmsatzalarm) {
+                              d1.Umsatzalarm = true;
+                          }
+
+                
+                          // When LastSynchroTest rejects the booking, nothing is inserted, yet the
+                          // alert event still fires and the call returns true.
+                          if (LastSynchroTest(d1))
+                            db.Data.InsertOnSubmit(d1);
+				                  if (blUmsatzalarm) {
+					                    // The alert event is raised before SubmitChanges, so it
+					                    // also fires when saving then fails and false is returned.
+					                    EventUmsatzalarm(d1.OrderID, d1.Sales, d1.Card, (string)d1.SentBy, d1.NotCardRelevant, d1.SentDate.GetValueOrDefault());
+                            blUmsatzalarm = false;
+                          }
+                          db.SubmitChanges(System.Data.Linq.ConflictMode.ContinueOnConflict);
+                          return true;
+
+                        }
+                        catch
+                        {
+                          return false;
+                        }
+                      }
+                      else 
+                      {
+                        // Both markers are replaced so that the merged row is shown as verified
+                        // whichever side it started from.
+                        x1.Terminal = x1.Terminal.Replace("KARTE","VERIF");
+                        x1.Terminal = x1.Terminal.Replace("TERMI", "VERIF");
+                        x1.SentBy = data.SentBy;
+                        x1.Created = DateTime.Now;
+                        x1.OldCardNumber = d1.OldCardNumber;
+						if (data.DataType != "S") 
+                        { 
+					        if (data.Terminal.EndsWith("TERMI")) 
+					        {
+					            x1.SentByTerminal = data.SentBy;
+					            x1.DateTerminal = DateTime.Now;
+					        }
+					        else 
+					        {
+					            if (data.Terminal.EndsWith("KARTE")) 
+					            {
+					              x1.SentByCard = data.SentBy;
+					              x1.DateCard = DateTime.Now;
+					            }
+					        }
+						}
+                        try
+						{
+                          x1.BookingDate = d1.SentDate;
+                          // If a live booking with the same booking date, partner and bonus
+                          // already exists, nothing is saved, but the call still reports success.
+                          bool boInserted = db.Data.Any(em => em.BookingDate == x1.BookingDate && em.OrderID == x1.OrderID && em.Bonus == x1.Bonus && (em.Deleted.HasValue == false || em.Deleted.Value == false) && (em.Hide.HasValue == false || em.Hide == false));
+                          if (!boInserted) 
+						  {
+                            // A row that already belongs to a bill keeps its SentDate.
+                            if(!(x1.BillID > 0))
+							    x1.SentDate = x1.BookingDate;
+                            // Storing this RepID lets the duplicate check above catch a second
+                            // delivery of the same card entry.
+                            x1.VerifyRepID = d1.RepID;
+                            db.SubmitChanges(System.Data.Linq.ConflictMode.ContinueOnConflict);
+                          }
+                          return true;
+                        }
+                        catch
+                        {
+                          return false;
+                        }
+                      }
+
+                    case "TERMI":
+
+                      // A terminal entry matches only a card or already verified entry with the
+                      // same SentDate, card, sales and partner.
+                      var x2 = db.Data.Where(em => em.Card == d1.Card && em.Created.HasValue && em.SentDate.HasValue && em.SentDate == d1.SentDate && em.DataType == "A" && (em.Terminal.Substring(3) == "KARTE" || em.Terminal.Substring(3) == "VERIF") && em.Sales == d1.Sales && em.OrderID == d1.OrderID && (em.Deleted.HasValue == false || em.Deleted.Value == false) && (em.Hide.HasValue == false || em.Hide == false)).OrderBy(em=>em.Created).FirstOrDefault();
+                      if (x2 != null)
+                      {
+                       
+						x2.Terminal = x2.Terminal.Replace("KARTE","VERIF");
+                        x2.Terminal = x2.Terminal.Replace("TERMI", "VERIF"); 
+					if (data.DataType != "S") 
+					{ 
+					  if (data.Terminal.EndsWith("TERMI")) 
+					  {
+					    x2.SentByTerminal = data.SentBy;
+					    x2.DateTerminal = DateTime.Now;
+					  }
+					  else 
+					  {
+					    if (data.Terminal.EndsWith("KARTE")) 
+					    {
+					      x2.SentByCard = data.SentBy;
+     					  x2.DateCard = DateTime.Now;
+					    }
+					  }
+					}
+					x2.SentBy = data.SentBy;
+                      x2.Created = DateTime.Now;
+                       try
+                        {
+                          x2.OldCardNumber = d1.OldCardNumber;
+                          x2.BookingDate = d1.SentDate;
+                          bool boInserted = db.Data.Any(em => em.BookingDate == x2.BookingDate && em.OrderID == x2.OrderID && em.Bonus == x2.Bonus && (em.Deleted.HasValue == false || em.Deleted.Value == false) && (em.Hide.HasValue == false || em.Hide == false));
+                          if (!boInserted) {
+                            if(!(x2.BillID > 0))
+							    x2.SentDate = x2.BookingDate;
+                            db.SubmitChanges(System.Data.Linq.ConflictMode.ContinueOnConflict);
+                          }
+                          return true;
+                        }
+                        catch
+                        {
+                          return false;
+                        }
+                      }
+                      else
+                      {
+                        try
+                        {
+                          bool blUmsatzalarm = false;
+
+                          d1.SalesAlert = EvaluateSalesAlertStatus(d1.OrderID, d1.Sales, d1.Card, d1.SentBy, d1.NotCardRelevant, d1.SentDate.GetValueOrDefault(), out blUmsatzalarm);
+                          d1.BookingDate = d1.SentDate;
+                          if (blUmsatzalarm) {
+                              d1.Umsatzalarm = true;
+                          }
+
+                          // A booking with the same date, partner and bonus already present counts
+                          // as success, and no alert event is raised.
+                          bool boInserted = db.Data.Count(em => em.BookingDate == d1.BookingDate && em.OrderID == d1.OrderID && em.Bonus == d1.Bonus && (em.Deleted.HasValue == false || em.Deleted.Value == false) && (em.Hide.HasValue == false || em.Hide == false)) > 0;
+                          if (boInserted)
+                            return true;
+
+                          if (LastSynchroTest(d1))
+                            db.Data.InsertOnSubmit(d1);
+                          if (blUmsatzalarm) {
+                            EventUmsatzalarm(d1.OrderID, d1.Sales, d1.Card, (string)d1.SentBy, d1.NotCardRelevant, d1.SentDate.GetValueOrDefault());
+                            blUmsatzalarm = false;
+                          }
+                          db.SubmitChanges(System.Data.Linq.ConflictMode.ContinueOnConflict);
+                          return true;
+                        }
+                        catch
+                        {
+                          return false;
+                        }
+                      }
+
+                      // Entries of any other kind are inserted without merging, alert evaluation
+                      // or the date and bonus duplicate check.
+                      default:
+                      try 
+					  {
+                        if (LastSynchroTest(d1))
+                          db.Data.InsertOnSubmit(d1);
+                        db.SubmitChanges(System.Data.Linq.ConflictMode.ContinueOnConflict);
+                        return true;
+					  }
+					  catch 
+					  {
+						return false;
+					  }
+
+                }
+            }
+            // Bookings already recorded under this RepID end here and report success.
+            return true;
+
+            }
+        }
+    }
+}
