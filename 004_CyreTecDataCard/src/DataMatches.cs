@@ -27,9 +27,9 @@ namespace CyreTec.DataCard
             stack[--stackPos] = textPos;
             track[--trackPos] = 1;
 
-            if (MatchRepeat(text, ref textPos, textEnd, 26, "", "")
+            if (MatchRepeat(text, ref textPos, textEnd, 26, "", "\u0000\u0002\u0004\u0005\u0003\u0001\u0006\u0009\u0013\u0000")
                 && MatchRepeat(text, ref textPos, textEnd, 2, "", "\t")
-                && MatchRepeat(text, ref textPos, textEnd, 24, "", "")
+                && MatchRepeat(text, ref textPos, textEnd, 24, "", "\u0000\u0002\u0004\u0005\u0003\u0001\u0006\u0009\u0013\u0000")
                 && !(2 > textEnd - textPos || text[textPos] != '2' || text[textPos + 1] != 'A'))
             {
                 textPos += 2;
