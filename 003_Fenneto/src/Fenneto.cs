@@ -218,19 +218,21 @@ namespace Fenneto
         /// <returns></returns>
         public static int Login(int port_number, int baud, String msg)
         {
-            // The dialog is modal. ShowLogin becomes true however the dialog is closed.
+            // The dialog is modal. ShowLogin becomes true however the dialog is closed; the port
+            // picked there replaces port_number only when it is closed with OK.
             if (!ShowLogin)
             {
                 Schnittstelle objSchnitt = new Schnittstelle();
-                objSchnitt.ShowDialog();
+                if (objSchnitt.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                    port_number = objSchnitt.Port;
                 ShowLogin = true;
             }
 
             // Processes pending window messages, such as the repaint after the dialog closes,
             // before the native login call.
             System.Windows.Forms.Application.DoEvents();
-            int ret = login(port, baud, msg);
             port = port_number;
+            int ret = login(port, baud, msg);
             // Only a result of 0 counts as logged in.
             if (ret == 0)
                 loggedIn = true;

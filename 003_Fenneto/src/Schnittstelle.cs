@@ -114,9 +114,14 @@ namespace Fenneto
 		}
 		#endregion
 
+        /// <summary>
+        /// The COM port number picked with OK, read back by Fenneto.Login.
+        /// </summary>
+        public int Port = 1;
+
         private void bttnOk_Click(object sender, EventArgs e)
         {
-
+            Port = rdCOM3.Checked ? 3 : rdCOM2.Checked ? 2 : 1;
         }
     }
 }
