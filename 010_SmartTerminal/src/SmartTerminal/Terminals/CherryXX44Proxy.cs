@@ -643,7 +643,7 @@ namespace SmartTerminal.Terminals
                     // back through purse 2, which overwrites both the control bytes and the
                     // balance bytes with the decimal form. Because of this side effect a read can
                     // change the card.
-                    WriteBoerse(int.Parse(bonus), 2);
+                    WriteBoerse(2, int.Parse(bonus));
                 }
                 return decimal.Parse(bonus) / new decimal(10000, 0, 0, false, 2);
             }
@@ -1153,6 +1153,14 @@ namespace SmartTerminal.Terminals
         {
             string kennung = terminal.Read(0, 8, 2, Target.HEX);
             if (kennung != "FFFF")
+                return true;
+            return false;
+        }
+
+        public bool IsKundenkarte()
+        {
+            string kennung = terminal.Read(0, 8, 2, Target.HEX);
+            if (kennung == "FFFF")
                 return true;
             return false;
         }
