@@ -1,4 +1,4 @@
-namespace Domain.MainModule
+namespace DataLibrary
 {
     /// <summary>
     /// Maps to public."CustomerExchange". It carries the same address, bank, Akzeptanz and Gesendet

@@ -1,7 +1,6 @@
 using System.Data;
 using System.Data.Linq;
 using DbLinq.Data.Linq;
-using DbLinq.Data.Linq.Mapping;
 using DbLinq.Vendor;
 using System.ComponentModel;
 namespace DataLibrary
