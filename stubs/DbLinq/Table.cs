@@ -123,7 +123,7 @@ namespace DbLinq.Data.Linq
                 if (table != null && table.IsGenericType && table.GetGenericTypeDefinition() == typeof(Table<>))
                 {
                     var rows = (IQueryable)table.GetMethod("Rows", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(node.Value, null);
-                    return Expression.Constant(rows, node.Type);
+                    return Expression.Constant(rows);
                 }
                 return base.VisitConstant(node);
             }
