@@ -133,8 +133,19 @@ namespace DbLinq.Data.Linq
                 var visited = (MethodCallExpression)base.VisitMethodCall(node);
                 if (visited.Object == null || visited.Object.Type != typeof(string) || visited.Object is ConstantExpression)
                     return visited;
-                return Expression.Condition(Expression.Equal(visited.Object, Expression.Constant(null, typeof(string))),
+                var text = visited.Object;
+                // SQL's SUBSTRING cuts at the end of the text where string.Substring throws.
+                if (visited.Method.Name == "Substring")
+                    visited = Expression.Call(typeof(RowsInPlace).GetMethod("Substring", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic),
+                        text, visited.Arguments[0], visited.Arguments.Count > 1 ? visited.Arguments[1] : Expression.Constant(int.MaxValue));
+                return Expression.Condition(Expression.Equal(text, Expression.Constant(null, typeof(string))),
                     Expression.Default(visited.Type), visited);
+            }
+
+            private static string Substring(string text, int start, int length)
+            {
+                start = Math.Min(start, text.Length);
+                return text.Substring(start, Math.Min(length, text.Length - start));
             }
 
             protected override Expression VisitMember(MemberExpression node)

@@ -59,6 +59,7 @@ namespace Tests.DataLibrary
             long top = AddData(acceptance, 1002, 30, "124TERMI");
             AddData(acceptance, 1003, 20, "125SENDE");
             AddData(acceptance, 1004, 40, null);
+            AddData(acceptance, 1005, 0, "12");
 
             using (var conn = Connection())
             using (var db = new CardSystems(conn))
@@ -67,10 +68,10 @@ namespace Tests.DataLibrary
                 Assert.Equal(2, rows.Count());
                 Assert.Equal(top, rows.OrderByDescending(d => d.Sales).First().ID);
                 Assert.Equal(100, db.Data.Where(d => d.Acceptance == acceptance).Sum(d => d.Sales));
-                Assert.Equal(new[] { 1001, 1002 }, db.Data.Where(d => d.Acceptance == acceptance && d.Terminal.StartsWith("12") && d.Terminal.Substring(3) == "TERMI")
+                Assert.Equal(new[] { 1001, 1002 }, db.Data.Where(d => d.Acceptance == acceptance && d.Terminal.Substring(3) == "TERMI")
                     .OrderBy(d => d.Card).Select(d => d.Card).ToArray());
                 Assert.Equal(1001, db.Data.Single(d => d.Acceptance == acceptance && d.SentBy.HasValue).Card);
-                Assert.True(db.Data.Any(d => new[] { 1003, 9 }.Contains(d.Card) && d.Acceptance == acceptance));
+                Assert.True(db.Data.Any(d => new[] { 1003, 9 }.Contains(d.Card) && d.Acceptance == acceptance && d.Terminal.StartsWith("125")));
                 Assert.Null(db.Data.FirstOrDefault(d => d.Acceptance == acceptance && d.Sales > 40));
             }
         }
