@@ -14,7 +14,6 @@ namespace DbLinq.Data.Linq
     public class DataContext : IDisposable
     {
         private readonly IDbConnection connection;
-        private readonly IVendor vendor;
         private bool openedHere;
         private readonly Dictionary<Type, object> tables = new Dictionary<Type, object>();
         // Rows read through this context with the mapped values they had when read or last written.
@@ -28,7 +27,6 @@ namespace DbLinq.Data.Linq
         {
             if (connection == null) throw new ArgumentNullException("connection");
             this.connection = connection;
-            this.vendor = vendor;
         }
 
         public Table<TEntity> GetTable<TEntity>() where TEntity : class

@@ -4,7 +4,6 @@ namespace DbLinq.Vendor
 {
     public interface IVendor
     {
-        string VendorName { get; }
     }
 }
 
@@ -12,6 +11,5 @@ namespace DbLinq.PostgreSql
 {
     public class PgsqlVendor : DbLinq.Vendor.IVendor
     {
-        public string VendorName { get { return "PostgreSQL"; } }
     }
 }
