@@ -341,7 +341,7 @@ namespace PelroRix
                 using (var lt = new DataLibrary.CardSystems(l))
                 {
                     var bonus = Math.Round(((decimal)Convert.ToInt32(vorhanden) / 100.00M) * GetBonusPercentage(int.Parse(orderIdBuilder.ToString()), partnerIdBuilder.ToString()), 0, MidpointRounding.AwayFromZero);
-                    var d = (new PelroRix.DataLibrary.Data()
+                    var d = (new DataLibrary.Data()
                     {
                         ID = 0,
                         BonusA = GetBonusPercentage(int.Parse(orderIdBuilder.ToString()), partnerIdBuilder.ToString()),

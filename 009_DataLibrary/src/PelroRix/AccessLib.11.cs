@@ -61,7 +61,7 @@ namespace PelroRix
                     // Sales arrive in hundredths; for example, sales "00012345" with a percentage
                     // of 2 give 123.45 * 2 = 246.9, rounded away from zero to 247.
                     var bon = Math.Round(Convert.ToInt32(sales) / 100.00m * GetBonusPercentage(int.Parse(sbTerminal.ToString()), sbBookingDate.ToString()), 0, MidpointRounding.AwayFromZero);
-                    itemSet.data = new Data
+                    itemSet.data = new DataLibrary.Data
                     {
                         ID = 0,
                         BonusA = GetBonusPercentage(int.Parse(sbTerminal.ToString()), sbBookingDate.ToString()),

@@ -1,5 +1,3 @@
-using RendaRoService.MNetLib;
-using PelroRix.MCashLib;
 using RendaRoService.BaseLib;
 using System;
 using System.Collections.Generic;
@@ -597,7 +595,7 @@ namespace PelroRix
         }
         private static NpgsqlConnection GetConn()
         {
-            NpgsqlConnection aConn = new NpgsqlConnection("Server=localhost;Port=5432;Userid=postgres;Password=YOUR_DB_PASSWORD;Protocol=3;Database=CardSystems;timeout=720");
+            NpgsqlConnection aConn = new NpgsqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["CardSystems"].ConnectionString);
             return aConn;
         }
         /// <summary>

@@ -8,7 +8,6 @@ using System.Net.Mail;
 using System.Security.Cryptography;
 using System.Data.Linq;
 using System.Xml.Serialization;
-using DotNEToken;
 
 namespace PelroRix
 {
@@ -30,7 +29,7 @@ namespace PelroRix
                 {
                     // Example: "012" + "003E8" + card gives branch 12, amount 0x3E8 = 1000 cents =
                     // 10.00, and with a factor of 5 a bonus of 50.
-                    var data = new Data()
+                    var data = new DataLibrary.Data()
                     {
                         ID = 0,
                         BonusA = GetBonusPercentage(int.Parse(dataReceived.Substring(0, 3)), dataReceived.Substring(8)),
@@ -124,7 +123,7 @@ namespace PelroRix
 
                     // Looks for the oldest open terminal booking of the same card, amount and
                     // branch to merge this card message into.
-                    var data1 = Queryable.Where<Data>(
+                    var data1 = Queryable.Where<DataLibrary.Data>(
                             db.Data,
                             em => em.Card == data.Card && em.Created.HasValue && em.SentDate.HasValue && (em.DataType == "A" || em.DataType == "A9") && em.Terminal.Substring(3) == "TERMI" && em.Sales == data.Sales && em.OrderID == data.OrderID
                         )
@@ -219,7 +218,7 @@ namespace PelroRix
         /// True with the existing ID in cid when a matching A/A9 booking exists. Side effect:
         /// updates d.Card to the newest card number.
         /// </summary>
-        private static bool TestDataSyncron(Data d, out int cid)
+        private static bool TestDataSyncron(DataLibrary.Data d, out int cid)
         {
             cid = 0;
             NpgsqlConnection conn = GetConn();
@@ -229,7 +228,7 @@ namespace PelroRix
                 d.Card = AccessLib.GetNewestCardNumber(d.Card);
                 // CardPosition is part of the match, so the same card, amount and order at another
                 // position does not count as a duplicate.
-                var t = Queryable.FirstOrDefault<Data>(
+                var t = Queryable.FirstOrDefault<DataLibrary.Data>(
                     db.Data,
                     t1 => t1.Card == d.Card && (t1.DataType == "A" || t1.DataType == "A9") && t1.Sales == d.Sales && t1.CardPosition == d.CardPosition && t1.OrderID == d.OrderID
                     );

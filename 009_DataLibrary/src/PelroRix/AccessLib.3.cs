@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Data.Linq;
 using System.Linq;
 using DataLibrary;
-using PelroRix.Properties;
 using Npgsql;
 using System.Security.Cryptography;
 using System.Web.UI;

@@ -109,9 +109,9 @@ namespace PelroRix
                         // together. Any exception is caught by the outer handler.
                         lib.SubmitChanges(ConflictMode.ContinueOnConflict);
                     }
-                // The second database is reached through a fixed local connection, not through
+                // The second database is reached through its own connection string, not through
                 // GetConn. It receives the same upsert and blacklist cleanup.
-                conn = new NpgsqlConnection(@"Server=localhost;Port=5432;Userid=postgres;Password=<password>;Protocol=3;Database=FenroLin");
+                conn = new NpgsqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["FenroLin"].ConnectionString);
                 using (
                    CardSystems lib = new CardSystems(conn))
                 {

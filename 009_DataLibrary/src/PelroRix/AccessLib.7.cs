@@ -22,7 +22,7 @@ namespace PelroRix
                 // The incoming record is copied into a new Data entity. Later rewrites of the
                 // terminal and order ID in data must be mirrored into cur_data by hand, as the
                 // 9-character branch does.
-                Data cur_data = new Data
+                DataLibrary.Data cur_data = new DataLibrary.Data
                 {
                     Acceptance = data.Acceptance,
                     BillID = data.BillID,

@@ -27,7 +27,7 @@ namespace PelroRix
             using (CardSystems db = new CardSystems(conn))
             {
 
-                Data d1 = new Data
+                DataLibrary.Data d1 = new DataLibrary.Data
                 {
                     Acceptance = data.Acceptance,
                     BillID = data.BillID,
@@ -186,7 +186,7 @@ namespace PelroRix
                     // booking itself is not inserted.
                     if (d1.Terminal.Contains("KARTE"))
                     {
-                        Data e1 = db.Data.Where(m => m.Card == d1.Card && m.Sales == d1.Sales && m.OrderID == d1.OrderID && m.DataType == "A" && m.Terminal.Contains("TERMI") && (!m.Deleted.HasValue || m.Deleted.Value == false) && (!m.Hide.HasValue || m.Hide == false)).OrderBy(m => m.SentDate).FirstOrDefault();
+                        DataLibrary.Data e1 = db.Data.Where(m => m.Card == d1.Card && m.Sales == d1.Sales && m.OrderID == d1.OrderID && m.DataType == "A" && m.Terminal.Contains("TERMI") && (!m.Deleted.HasValue || m.Deleted.Value == false) && (!m.Hide.HasValue || m.Hide == false)).OrderBy(m => m.SentDate).FirstOrDefault();
 
                         if (e1 != null)
                         {
@@ -305,7 +305,7 @@ namespace PelroRix
                             // equals this SentDate. Such a record means the same terminal booking
                             // was already paired, so only Version, VerifyRepID and BookingDate are
                             // refreshed and nothing new is inserted.
-                            Data e1 = db.Data.Where(m => m.Card == d1.Card && m.Sales == d1.Sales && m.OrderID == d1.OrderID && m.DataType == "A"
+                            DataLibrary.Data e1 = db.Data.Where(m => m.Card == d1.Card && m.Sales == d1.Sales && m.OrderID == d1.OrderID && m.DataType == "A"
                                 && (m.Terminal.Contains("VERIF") && m.BookingDate == d1.SentDate) && (!m.Deleted.HasValue || m.Deleted.Value == false) && (!m.Hide.HasValue || m.Hide == false)).OrderBy(m => m.SentDate).FirstOrDefault();
 
                             if (e1 == null)
@@ -313,7 +313,7 @@ namespace PelroRix
                                 // The second lookup matches either a waiting card booking or an
                                 // earlier terminal booking with the same BookingDate. The latter
                                 // stops a repeated terminal send from being inserted twice.
-                                Data e2 = db.Data.Where(m => m.Card == d1.Card && m.Sales == d1.Sales && m.OrderID == d1.OrderID && m.DataType == "A" && (m.Terminal.Contains("KARTE") || (m.Terminal.Contains("TERMI") && m.BookingDate == d1.SentDate)) && (!m.Deleted.HasValue || m.Deleted.Value == false) && (!m.Hide.HasValue || m.Hide == false)).OrderBy(m => m.SentDate).FirstOrDefault();
+                                DataLibrary.Data e2 = db.Data.Where(m => m.Card == d1.Card && m.Sales == d1.Sales && m.OrderID == d1.OrderID && m.DataType == "A" && (m.Terminal.Contains("KARTE") || (m.Terminal.Contains("TERMI") && m.BookingDate == d1.SentDate)) && (!m.Deleted.HasValue || m.Deleted.Value == false) && (!m.Hide.HasValue || m.Hide == false)).OrderBy(m => m.SentDate).FirstOrDefault();
 
                                 if (e2 != null)
                                 {
@@ -464,7 +464,7 @@ namespace PelroRix
                                 // For all other terminals, a booking counts as a duplicate only
                                 // when card, bonus, partner, terminal and SentDate are exactly
                                 // equal. In that case nothing is written.
-                                Data e1 = db.Data.Where(m => m.Card == d1.Card && m.Bonus == d1.Bonus && m.OrderID == d1.OrderID && m.DataType == "A" && m.Terminal == d1.Terminal && m.SentDate == d1.SentDate && (!m.Deleted.HasValue || m.Deleted.Value == false) && (!m.Hide.HasValue || m.Hide == false)).OrderBy(m => m.SentDate).FirstOrDefault();
+                                DataLibrary.Data e1 = db.Data.Where(m => m.Card == d1.Card && m.Bonus == d1.Bonus && m.OrderID == d1.OrderID && m.DataType == "A" && m.Terminal == d1.Terminal && m.SentDate == d1.SentDate && (!m.Deleted.HasValue || m.Deleted.Value == false) && (!m.Hide.HasValue || m.Hide == false)).OrderBy(m => m.SentDate).FirstOrDefault();
 
                                 if (e1 == null)
                                 {

@@ -160,7 +160,7 @@ namespace PelroRix
 				                  if (blUmsatzalarm) {
 					                    // The alert event is raised before SubmitChanges, so it
 					                    // also fires when saving then fails and false is returned.
-					                    EventUmsatzalarm(d1.OrderID, d1.Sales, d1.Card, (string)d1.SentBy, d1.NotCardRelevant, d1.SentDate.GetValueOrDefault());
+					                    EventUmsatzalarm(d1.OrderID, d1.Sales, d1.Card, d1.SentBy, d1.NotCardRelevant, d1.SentDate.GetValueOrDefault());
                             blUmsatzalarm = false;
                           }
                           db.SubmitChanges(System.Data.Linq.ConflictMode.ContinueOnConflict);
@@ -287,7 +287,7 @@ namespace PelroRix
                           if (LastSynchroTest(d1))
                             db.Data.InsertOnSubmit(d1);
                           if (blUmsatzalarm) {
-                            EventUmsatzalarm(d1.OrderID, d1.Sales, d1.Card, (string)d1.SentBy, d1.NotCardRelevant, d1.SentDate.GetValueOrDefault());
+                            EventUmsatzalarm(d1.OrderID, d1.Sales, d1.Card, d1.SentBy, d1.NotCardRelevant, d1.SentDate.GetValueOrDefault());
                             blUmsatzalarm = false;
                           }
                           db.SubmitChanges(System.Data.Linq.ConflictMode.ContinueOnConflict);

@@ -19,7 +19,7 @@ namespace PelroRix.Models
 
         private NpgsqlConnection GetConn()
         {
-            var conn = new NpgsqlConnection("Server=localhost;Port=5432;Userid=postgres;Password=<DB_PASSWORD>;Protocol=3;Database=CardSystems;timeout=720");
+            var conn = new NpgsqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["CardSystems"].ConnectionString);
             return conn;
         }
 

@@ -19,5 +19,15 @@ namespace Solvodor.Plugin.EP.Germany
         /// bank transfer
         /// </summary>
         BankTransfer = 2,
+
+        /// <summary>
+        /// credit transfer (Gutschrift, the same as BankTransfer)
+        /// </summary>
+        CreditTransfer = BankTransfer,
+
+        /// <summary>
+        /// debit item (Lastschrift, the same as DirectDebit)
+        /// </summary>
+        DebitItem = DirectDebit,
     }
 }

@@ -1,21 +1,13 @@
-using ApplicationCore;
 using DataLibrary;
-using PelroRix;
-using Settings;
-using Settings.DataClasses;
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
-using System.Drawing.Imaging;
 using System.Linq;
 using System.Security.Cryptography;
-using System.Windows;
-using Microsoft.VisualBasic;
 using Npgsql;
 
-namespace Buchungssoftware.Database
+namespace PelroRix
 {
-    public static class AccessLib
+    public static partial class AccessLib
     {
         /// <summary>
         /// Returns one ExtListData row per month of the current calendar year that has at least one
@@ -28,7 +20,7 @@ namespace Buchungssoftware.Database
 
             // The connection is handed to the CardSystems context and used only inside the using
             // block below. Every query in this method must run before that block ends.
-            NpgsqlConnection conn = new NpgsqlConnection("Server=203.0.113.10;Port=5432;Userid=postgres;Password=<password>;Protocol=3;Database=CardSystems;timeout=720");
+            NpgsqlConnection conn = GetConn();
 
             using (CardSystems db = new CardSystems(conn))
             {

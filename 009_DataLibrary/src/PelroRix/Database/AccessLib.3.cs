@@ -1,18 +1,9 @@
-using Buchungssoftware.BuisnessLogic;
-using BuchungsSoftware.ocx;
 using DataLibrary;
-using Domain.MainModule.DatenEntities;
-using Domain.MainModule.Settings;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
-using PelroRix;
-using PelroRix.SmartCard;
-using SmartTerminal;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace Buchungssoftware.Database
+namespace PelroRix
 {
     public static partial class AccessLib
     {
@@ -27,7 +18,7 @@ namespace Buchungssoftware.Database
 
             List<ExtListData> returnList = new List<ExtListData>();
             // All twelve CardSystems contexts below are built on this one connection object.
-            Npgsql.NpgsqlConnection con = new Npgsql.NpgsqlConnection("Server=192.168.0.66;Port=5432;Userid=postgres;Password=<password>;Protocol=3;Database=CardSystems;timeout=1024;commandtimeout=720");
+            Npgsql.NpgsqlConnection con = GetConn();
             int i = 1;
             // yearVerlag must be a plain integer year; null or non-numeric text throws here before
             // any query runs. The later new DateTime(year, month, 1) calls also require a year
@@ -35,7 +26,7 @@ namespace Buchungssoftware.Database
             int year = int.Parse(yearVerlag);
             int curYear = DateTime.Now.Year;
             int currentMonth = DateTime.Now.Month + 1;
-            List<Data> dataList = new List<Data>();
+            List<DataLibrary.Data> dataList = new List<DataLibrary.Data>();
             decimal dataLogo = 0;
             // Each month gets a fresh context, disposed at the end of its block.
             using (CardSystems m = new CardSystems(con))

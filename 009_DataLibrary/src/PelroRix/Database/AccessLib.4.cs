@@ -4,17 +4,16 @@ using System.Linq;
 using DataLibrary;
 using Npgsql;
 
-namespace Buchungssoftware.Database
+namespace PelroRix
 {
     public static partial class AccessLib
     {
         public static bool SendPelvivan(DataLibrary.DataTemp data)
         {
-            string cstr = "Server=192.168.0.66;Port=5432;Userid=postgres;Password=<password>;Protocol=3;Database=CardSystems;timeout=720";
-            NpgsqlConnection con = new NpgsqlConnection(cstr);
+            NpgsqlConnection con = GetConn();
             using (CardSystems entities = new CardSystems(con))
             {
-                DataLibrary.Data d1 = new Data
+                DataLibrary.Data d1 = new DataLibrary.Data
                 {
                     Acceptance = data.Acceptance,
                     BillID = data.BillID,
@@ -72,7 +71,7 @@ namespace Buchungssoftware.Database
                 // booking itself is not stored.
                 if (data.DataType == "S")
                 {
-                    Data newData = new Data
+                    DataLibrary.Data newData = new DataLibrary.Data
                     {
                         Acceptance = data.Acceptance,
                         BillID = 0,
@@ -256,7 +255,7 @@ namespace Buchungssoftware.Database
                             // neither deleted nor hidden. If one is found, that row is relabelled
                             // as verified and no new row is inserted. The oldest match by sent
                             // date is the one chosen.
-                            Data fdata = entities.Data
+                            DataLibrary.Data fdata = entities.Data
                                 .Where(m => m.Card == d1.Card && m.Sales == d1.Sales && m.OrderID == d1.OrderID && m.DataType == "A" && m.Terminal.Contains("TERMI") && ((m.Deleted.HasValue == false || m.Deleted.Value == false) && (m.Hide.HasValue == false || m.Hide == false)))
                                 .OrderBy(m => m.SentDate).FirstOrDefault();
                             if (fdata != null)
@@ -304,7 +303,7 @@ namespace Buchungssoftware.Database
                                 // verified row already exists for the same card, sales and order
                                 // ID and for the same booking date. In that case the method
                                 // returns true without writing anything.
-                                Data fdata = entities.Data
+                                DataLibrary.Data fdata = entities.Data
                                     .Where(m => m.Card == d1.Card && m.Sales == d1.Sales && m.OrderID == d1.OrderID && m.DataType == "A" && (m.Terminal.Contains("VERIF") && m.BookingDate == d1.SentDate) && ((m.Deleted.HasValue == false || m.Deleted.Value == false) && (m.Hide.HasValue == false || m.Hide == false)))
                                     .OrderBy(m => m.SentDate).FirstOrDefault();
                                 if (fdata == null)
@@ -314,7 +313,7 @@ namespace Buchungssoftware.Database
                                     // is relabelled as verified and takes over this sender. A
                                     // matching "TERMI" row is left untouched, so the repeat is
                                     // neither inserted nor changed.
-                                    Data kdata = entities.Data
+                                    DataLibrary.Data kdata = entities.Data
                                         .Where(m => m.Card == d1.Card && m.Sales == d1.Sales && m.OrderID == d1.OrderID && m.DataType == "A" && (m.Terminal.Contains("KARTE") || (m.Terminal.Contains("TERMI") && m.BookingDate == d1.SentDate)) && ((m.Deleted.HasValue == false || m.Deleted.Value == false) && (m.Hide.HasValue == false || m.Hide == false)))
                                         .OrderBy(m => m.SentDate).FirstOrDefault();
                                     if (kdata != null)
@@ -368,7 +367,7 @@ namespace Buchungssoftware.Database
                                     // Bookings that are neither "KARTE" nor "TERMI" count as
                                     // duplicates only on an exact match of terminal, sent date and
                                     // bonus. No sales alert is evaluated for them.
-                                    Data fdata = entities.Data
+                                    DataLibrary.Data fdata = entities.Data
                                         .Where(m => m.Card == d1.Card && m.Bonus == d1.Bonus && m.OrderID == d1.OrderID && m.DataType == "A" && m.Terminal == d1.Terminal && m.SentDate == d1.SentDate && ((m.Deleted.HasValue == false || m.Deleted.Value == false) && (m.Hide.HasValue == false || m.Hide == false)))
                                         .OrderBy(m => m.SentDate).FirstOrDefault();
                                     if (fdata == null)
@@ -393,71 +392,6 @@ namespace Buchungssoftware.Database
             // Reaching this point returns true, including after an exception in the matching block
             // above or when a booking was skipped as a duplicate.
             return true;
-        }
-
-        private static bool IsPartnerVorverkauf(int sentid, int orderID)
-        {
-            string cstr = "Server=192.168.0.66;Port=5432;Userid=postgres;Password=<password>;Protocol=3;Database=CardSystems;timeout=720";
-            NpgsqlConnection con = new NpgsqlConnection(cstr);
-            using (CardSystems entities = new CardSystems(con))
-            {
-                // The sending partner must be flagged for advance sales, and the order partner
-                // must also be a main partner with an advance-sale multi-setting. If either is
-                // missing, the result is false.
-                if (entities.Partner.Where(em => em.PartnerID == sentid && em.IsVorverkauf == true).Select(em => em.IsVorverkauf).FirstOrDefault() != null)
-                {
-                    MultiSetting pms = entities.MultiSetting.Where(em => em.MainPartnerID == orderID && em.IsVorverkauf == true).FirstOrDefault();
-                    return pms != null;
-                }
-            }
-            return false;
-        }
-
-        /// <summary>
-        /// This handles settlement type "S" for the extended record. Unlike the inline path, it
-        /// also copies Version and leaves the appointment flags unchanged. It calls
-        /// SentDateByBookingDate only after a successful submit.
-        /// </summary>
-        private static bool HandleDataTypeS(DataLibrary.DataTempExt data, int currentMonth, 
-            DataLibrary.PartnerAppointment appointment, DataLibrary.CardSystems entities, DataLibrary.Data d1)
-        {
-            Data newData = new Data
-            {
-                Acceptance = data.Acceptance,
-                BillID = 0,
-                Bonus = 0,
-                BonusA = 0,
-                BonusTotal = 0,
-                BillRelevant = false,
-                BookingDate = d1.SentDate,
-                Card = 88888888,
-                Created = DateTime.Now,
-                DataType = "S",
-                EndDate = string.Empty,
-                OrderID = 40000 + int.Parse(d1.Terminal.Substring(0, 3)),
-                RepID = Guid.NewGuid().ToString(),
-                Sales = 0,
-                SalesAlert = false,
-                SentBy = data.SentBy,
-                SentDate = d1.SentDate,
-                SentByTerminal = data.SentBy,
-                DateTerminal = DateTime.Now,
-                SyncStatus = -1,
-                Terminal = d1.Terminal,
-                TerminalID = string.Empty,
-                Version = data.Version
-            };
-            entities.Data.InsertOnSubmit(newData);
-            try
-            {
-                entities.SubmitChanges(ConflictMode.ContinueOnConflict);
-                SentDateByBookingDate();
-                return true;
-            }
-            catch
-            {
-                return false;
-            }
         }
     }
 }

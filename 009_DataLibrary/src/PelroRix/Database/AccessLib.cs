@@ -5,15 +5,11 @@ using System.Security.Cryptography;
 using DataLibrary;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
-using System.Data.Sql;
-using System.Data.SqlClient;
 using Npgsql;
-using PelroRix;
-using Buchungssoftware;
 
-namespace Buchungssoftware.Database
+namespace PelroRix
 {
-    public static class AccessLib
+    public static partial class AccessLib
     {
         /// <summary>
         /// Returns at most twelve rows, one per calendar month of the current year that has at
@@ -27,7 +23,7 @@ namespace Buchungssoftware.Database
 
             // The connection timeout is set high, since the per-card lookups below issue many
             // queries in a single call.
-            NpgsqlConnection dbConn2 = new NpgsqlConnection("" + "Server=192.168.0.66;Port=5432;" + "Userid=postgres;Password=YOUR_PASSWORD;" + "Protocol=3;Database=CardSystems;" + "timeout=720");
+            NpgsqlConnection dbConn2 = GetConn();
             // The data context owns the connection for this whole method. All twelve month queries
             // and every per-card query share it and are released together at the end of the using
             // block.
