@@ -18,7 +18,7 @@ namespace PelroRix
         {
             var conn = GetConn();
             var partnerI = 40000 + int.Parse(acceptance);
-            if (int.Parse(acceptance) < 40000)
+            if (int.Parse(acceptance) >= 40000)
                 partnerI = int.Parse(acceptance);
             var dt = string.Format("{0:yyyy-MM-dd}", DateTime.Now.Date);
             var cmd = new NpgsqlCommand("select \"PercentageA\" from \"PartnerSetting\" where \"PartnerID\"=" + partnerI + " and \"ValidFrom\" is not null and \"ValidFrom\" <= '" + dt + "' " +
