@@ -1,4 +1,3 @@
-using ModelFactories.SQLite.Factories;
 using ModelFactories.SQLite.Models;
 using BaseClasses.Proxies;
 

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using BaseRoutines.Dialog;
 
-using DateienKomprimieren;
 using System.Printing;
 using System.Data.Metadata.Edm;
 using System.Windows.Controls;
@@ -11,12 +9,10 @@ using System.Data.Objects;
 using System.Runtime.CompilerServices;
 using System.Windows.Xps;
 using System.Windows;
-using Microsoft.Reporting.WinForms;
 using BaseClasses;
 using Bons.Pdf;
 using Bons.ViewModels;
 using System.Windows.Documents;
-using CalendarManager;
 
 namespace Bons.Routines
 {
@@ -81,8 +77,8 @@ namespace Bons.Routines
         }
 
         /// <summary>
-        /// Keys are compared by enum name, so renaming an enum member silently sends it to the
-        /// default empty string.
+        /// Keys are compared by enum name; a key without its own case gets the default held in
+        /// its Description.
         /// </summary>
         public static string GetRegistrySetup(EnumRegistryKey reg)
         {
@@ -130,10 +126,9 @@ namespace Bons.Routines
                 case "Kurzbon":
                 case "BonFont":
                     return "0";
-                // Unknown keys yield an empty string, never null, so callers can read the result
-                // without a null check.
+                // Every other key yields its default from the Description, never null.
                 default:
-                    return string.Empty;
+                    return reg.GetDescription();
            }
         }
 
@@ -183,7 +178,7 @@ namespace Bons.Routines
                 RechnerNummer = "KASSE1",
                 Rechnung = false,
                 Satzart = 0,
-                Steuerwert = 19.00m,
+                Steuerwert = 0.19m,
                 Status = "W",
                 Teilzahlung = false,
 
@@ -199,7 +194,7 @@ namespace Bons.Routines
             if (item.DatumZeit.HasValue)
                 item.Abschlussdatum = item.DatumZeit.Value.Date;
                 
-            // tempDec_l takes the fixed 19.00 tax value but is read nowhere after this.
+            // tempDec_l takes the fixed 0.19 tax value but is read nowhere after this.
             tempDec_l = item.Steuerwert;
             item.Rechnung = false;
             item.Hausgast = tempbool_e;

@@ -3,7 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Bons.BaseClasses;
+using BaseClasses;
 using Bons.Pdf;
 using Bons.ViewModels;
 
@@ -427,12 +427,11 @@ namespace Bons.Routines
                 a.Umsatzsteuer = o.Umsatzsteuer;
             }
 
-            // An item discount takes the tax rate of the entry directly before it in the list. The
-            // check index - 1 > 0 skips this when the previous entry is at index 0. If that
-            // article is missing or appears twice, the article's own rate is kept.
+            // An item discount takes the tax rate of the entry directly before it in the list. If
+            // that article is missing or appears twice, the article's own rate is kept.
             if (a.ArtNumber == "Einzelrabatte")
             {
-                if (index - 1 > 0)
+                if (index - 1 >= 0)
                 {
                     try
                     {

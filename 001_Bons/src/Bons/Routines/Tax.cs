@@ -1,5 +1,4 @@
 using BaseClasses;
-using ModelFactories.SQLite.Factories;
 
 namespace Bons.Routines
 {

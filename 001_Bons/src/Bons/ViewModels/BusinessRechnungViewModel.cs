@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using Bons.BaseClasses;
+using BaseClasses;
 using Bons.Pdf;
 
 namespace Bons.ViewModels

@@ -1,5 +1,5 @@
 using System;
-using Bons.BaseClasses;
+using BaseClasses;
 using Bons.Pdf;
 using Bons.Routines;
 using ModelFactories.SQLite.Models;
