@@ -13,7 +13,7 @@ using Bons.EnumHelpers;
 using Bons.Pdf;
 using Bons.Routines;
 using Bons.Views;
-using Domain.MainModule;
+using DataLibrary;
 using Grid = System.Windows.Controls.Grid;
 using RowDefinition = System.Windows.Controls.RowDefinition;
 using TextBlock = System.Windows.Controls.TextBlock;
