@@ -7,7 +7,7 @@ namespace Buchungssoftware.DataServices
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cardservice.example/aboservice/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.bonusservice.example/aboservice/")]
     public class Partner
     {
         private bool activeField;
@@ -938,7 +938,7 @@ namespace Buchungssoftware.DataServices
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cardservice.example/aboservice/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.bonusservice.example/aboservice/")]
     public class Information
     {
         private int idField;
@@ -1004,7 +1004,7 @@ namespace Buchungssoftware.DataServices
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cardservice.example/aboservice/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.bonusservice.example/aboservice/")]
     public class Visit
     {
         private int idField;
@@ -1071,7 +1071,7 @@ namespace Buchungssoftware.DataServices
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cardservice.example/aboservice/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.bonusservice.example/aboservice/")]
     public class Bank
     {
         private string accountNumberField;
@@ -1263,7 +1263,7 @@ namespace Buchungssoftware.DataServices
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cardservice.example/aboservice/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.bonusservice.example/aboservice/")]
     public class BillAddress
     {
         private string bankAnrField;
@@ -1484,7 +1484,7 @@ namespace Buchungssoftware.DataServices
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cardservice.example/aboservice/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.bonusservice.example/aboservice/")]
     public class DeviceData
     {
         private int acceptanceField;
@@ -1663,7 +1663,7 @@ namespace Buchungssoftware.DataServices
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cardservice.example/aboservice/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.bonusservice.example/aboservice/")]
     public class PartnerAppointment
     {
         private bool aprilField;
@@ -1953,7 +1953,7 @@ namespace Buchungssoftware.DataServices
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cardservice.example/aboservice/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.bonusservice.example/aboservice/")]
     public class CardCustomer
     {
         private int akzeptanzField;

@@ -5,7 +5,7 @@ namespace Buchungssoftware.DataServices
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.vendor.example/aboservice/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.bonusservice.example/aboservice/")]
     public class PartnerSetting
     {
         private System.Nullable<bool> activeField;

@@ -11,7 +11,7 @@ namespace Buchungssoftware.DataServices {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.33440")]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Web.Services.WebServiceBindingAttribute(Name="SC-Cash-ServicesSoap", Namespace="http://www.bonusring.example/aboservice/")]
+    [global::System.Web.Services.WebServiceBindingAttribute(Name="SC-Cash-ServicesSoap", Namespace="http://www.bonusservice.example/aboservice/")]
     public class PelroRix : System.Web.Services.Protocols.SoapHttpClientProtocol, IFileUploader, System.IDisposable {
         
         /// <summary>
@@ -414,7 +414,7 @@ namespace Buchungssoftware.DataServices {
         /// year or month changes the message the service sees. Here year and month are ints, while
         /// GetVerlagData takes the year as a string.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetVerlagDataMonth", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetVerlagDataMonth", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public ExtListData GetVerlagDataMonth(int partnerID, int year, int month) {
             // The array positions must follow the declared parameter order, because values are
             // matched to elements by position, not by name.
@@ -468,7 +468,7 @@ namespace Buchungssoftware.DataServices {
         /// Same parameter and result types as GetListeData, but a separate SOAP action, so the
         /// service can answer the two differently. The returned array may be null as well as empty.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetListeDataTest", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetListeDataTest", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public ListData[] GetListeDataTest(int partnerID) {
             object[] results = this.Invoke("GetListeDataTest", new object[] {
                         partnerID});
@@ -498,7 +498,7 @@ namespace Buchungssoftware.DataServices {
         /// The card number is an int for this operation, while several others take it as a string.
         /// The element type on the wire follows this signature.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetAnzahlBoni", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetAnzahlBoni", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public int GetAnzahlBoni(int cardNumber) {
             object[] results = this.Invoke("GetAnzahlBoni", new object[] {
                         cardNumber});
@@ -531,7 +531,7 @@ namespace Buchungssoftware.DataServices {
         /// arrives without binary rounding. Keep it in decimal rather than double when doing
         /// arithmetic on it.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/Auszahlbar", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/Auszahlbar", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public decimal Auszahlbar(int cardNumber) {
             object[] results = this.Invoke("Auszahlbar", new object[] {
                         cardNumber});
@@ -563,7 +563,7 @@ namespace Buchungssoftware.DataServices {
         /// at all, which leaves the interpretation to the service. The same DateTime can therefore
         /// denote different instants depending on how it was built.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/SaldoBisDato", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/SaldoBisDato", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public decimal SaldoBisDato(int cardNumber, System.DateTime bis) {
             object[] results = this.Invoke("SaldoBisDato", new object[] {
                         cardNumber,
@@ -596,7 +596,7 @@ namespace Buchungssoftware.DataServices {
         /// ResetBlackListEntry. Each operation must be given the type its own signature declares.
         /// The returned entry can be null when the response carries no element.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetBlackEntry", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetBlackEntry", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public BlackList GetBlackEntry(string cardNumber) {
             object[] results = this.Invoke("GetBlackEntry", new object[] {
                         cardNumber});
@@ -625,7 +625,7 @@ namespace Buchungssoftware.DataServices {
         /// <summary>
         /// Takes the card number as an int and returns a string rather than a BlackList object.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetBlackListEntry", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetBlackListEntry", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string GetBlackListEntry(int cardNumber) {
             object[] results = this.Invoke("GetBlackListEntry", new object[] {
                         cardNumber});
@@ -655,7 +655,7 @@ namespace Buchungssoftware.DataServices {
         /// A parameterless operation still passes an empty array, not null, because Invoke expects
         /// one slot per declared parameter.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetBlackList", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetBlackList", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public BlackList[] GetBlackList() {
             object[] results = this.Invoke("GetBlackList", new object[0]);
             return ((BlackList[])(results[0]));
@@ -683,7 +683,7 @@ namespace Buchungssoftware.DataServices {
         /// The boolean is whatever the service reports; the client adds no meaning of its own to
         /// true or false.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/ResetBlackListEntry", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/ResetBlackListEntry", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool ResetBlackListEntry(int cardNumber) {
             object[] results = this.Invoke("ResetBlackListEntry", new object[] {
                         cardNumber});
@@ -713,7 +713,7 @@ namespace Buchungssoftware.DataServices {
         /// Returns nothing, so no result is read. The whole array is serialized into one request,
         /// so its size bounds the request body.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/ProcessData", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/ProcessData", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void ProcessData(Data[] datas) {
             this.Invoke("ProcessData", new object[] {
                         datas});
@@ -747,7 +747,7 @@ namespace Buchungssoftware.DataServices {
         /// int source. The three are separate SOAP actions, and each expects its own parameter
         /// type.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/SendPelvivanExt", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/SendPelvivanExt", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool SendPelvivanExt(DataTempExt d) {
             object[] results = this.Invoke("SendPelvivanExt", new object[] {
                         d});
@@ -777,7 +777,7 @@ namespace Buchungssoftware.DataServices {
         /// Sends the DataTemp shape. The serializer writes only the members DataTemp declares, so
         /// fields that exist only on DataTempExt cannot travel through this operation.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/SendPelvivan", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/SendPelvivan", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool SendPelvivan(DataTemp d) {
             object[] results = this.Invoke("SendPelvivan", new object[] {
                         d});
@@ -806,7 +806,7 @@ namespace Buchungssoftware.DataServices {
         /// <summary>
         /// Sends a single Data item. To submit an array in one request, use ProcessData.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/SendData", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/SendData", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool SendData(Data data) {
             object[] results = this.Invoke("SendData", new object[] {
                         data});
@@ -836,7 +836,7 @@ namespace Buchungssoftware.DataServices {
         /// Takes the same single Data parameter as SendData but under its own SOAP action, so the
         /// two cannot be swapped just because their signatures match.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/SendAuszahlungBonus", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/SendAuszahlungBonus", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool SendAuszahlungBonus(Data data) {
             object[] results = this.Invoke("SendAuszahlungBonus", new object[] {
                         data});
@@ -866,7 +866,7 @@ namespace Buchungssoftware.DataServices {
         /// data must come before k in the array. Both are objects, so a swapped order is caught
         /// only if the serializer rejects the type, not by the compiler.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/SendAuszahlungDta", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/SendAuszahlungDta", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool SendAuszahlungDta(Data data, Customer k) {
             object[] results = this.Invoke("SendAuszahlungDta", new object[] {
                         data,
@@ -898,7 +898,7 @@ namespace Buchungssoftware.DataServices {
         /// source is sent as an int after d. Keep that order in both the blocking and the
         /// asynchronous argument arrays.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/SendPelvivanExtWithSource", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/SendPelvivanExtWithSource", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool SendPelvivanExtWithSource(DataTempExt d, int source) {
             object[] results = this.Invoke("SendPelvivanExtWithSource", new object[] {
                         d,
@@ -930,7 +930,7 @@ namespace Buchungssoftware.DataServices {
         /// Returns the settings as one string. This client does no parsing; the caller owns the
         /// format.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetMultiSettings", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetMultiSettings", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string GetMultiSettings(string acceptance) {
             object[] results = this.Invoke("GetMultiSettings", new object[] {
                         acceptance});
@@ -960,7 +960,7 @@ namespace Buchungssoftware.DataServices {
         /// Same signature as GetMultiSettings but a distinct SOAP action. Switching between them
         /// changes which operation the service runs, not just the result shape.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetMultiSettingsExtended", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetMultiSettingsExtended", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string GetMultiSettingsExtended(string acceptance) {
             object[] results = this.Invoke("GetMultiSettingsExtended", new object[] {
                         acceptance});
@@ -991,7 +991,7 @@ namespace Buchungssoftware.DataServices {
         /// all are ints, swapping two of them compiles and sends each value under the other
         /// element's name.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/Umbuchen", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/Umbuchen", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool Umbuchen(int oldCardNumber, int newCardNumber, int oldWert, int newWert, int orderId) {
             // The array order below must match the parameter list exactly, or the values are sent
             // under the wrong elements.
@@ -1032,7 +1032,7 @@ namespace Buchungssoftware.DataServices {
         /// therefore survive: an account number such as 0012345678 keeps its two zeros, which an
         /// int would lose.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/SendDtaAttachment", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/SendDtaAttachment", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool SendDtaAttachment(string name, string cardNumber, string wert, bool gutschrift, string accountNumber, string bankNumber, int auszahler) {
             // Seven values go positionally. Name, cardNumber and wert are adjacent strings, so an
             // ordering mistake between them is not caught by the compiler.
@@ -1075,7 +1075,7 @@ namespace Buchungssoftware.DataServices {
         /// <summary>
         /// The selection string is sent as it is. This client neither escapes nor checks it.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetDataSelection", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetDataSelection", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public Data[] GetDataSelection(string selection) {
             object[] results = this.Invoke("GetDataSelection", new object[] {
                         selection});
@@ -1105,7 +1105,7 @@ namespace Buchungssoftware.DataServices {
         /// Both von and bis follow the DateTimeKind rules of xsd:dateTime serialization. Mixing a
         /// Utc start with a Local end shifts the range by the local offset.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetDataSyncro", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetDataSyncro", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public Data[] GetDataSyncro(System.DateTime von, System.DateTime bis, int partnerID) {
             object[] results = this.Invoke("GetDataSyncro", new object[] {
                         von,
@@ -1139,7 +1139,7 @@ namespace Buchungssoftware.DataServices {
         /// A void operation. The blocking call signals failure only by throwing; the asynchronous
         /// one only through Error.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/SendS", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/SendS", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void SendS(string acceptance) {
             this.Invoke("SendS", new object[] {
                         acceptance});
@@ -1169,7 +1169,7 @@ namespace Buchungssoftware.DataServices {
         /// become 4 characters: a 3,000,000-byte file is sent as about 4,000,000 characters, and a
         /// 10-byte file as 16 characters with padding.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/UploadFile", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/UploadFile", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public Response UploadFile([System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")] byte[] f, string fileName, string acceptance) {
             object[] results = this.Invoke("UploadFile", new object[] {
                         f,
@@ -1207,7 +1207,7 @@ namespace Buchungssoftware.DataServices {
         /// Returns one DataResponse per imported item, as the service reports them. An empty or
         /// null array means nothing came back, not necessarily that nothing was imported.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/ImportData", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/ImportData", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public DataResponse[] ImportData(string acceptance) {
             object[] results = this.Invoke("ImportData", new object[] {
                         acceptance});
@@ -1237,7 +1237,7 @@ namespace Buchungssoftware.DataServices {
         /// ident comes before acceptance. Both are strings, so the compiler cannot catch them being
         /// swapped.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetKartenList", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetKartenList", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public CardCustomer[] GetKartenList(string ident, string acceptance) {
             object[] results = this.Invoke("GetKartenList", new object[] {
                         ident,
@@ -1269,7 +1269,7 @@ namespace Buchungssoftware.DataServices {
         /// Same signature and result type as GetKundenList but a different SOAP action. Which one a
         /// caller uses decides the server-side operation.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetCustomerList", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetCustomerList", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public Customer[] GetCustomerList(string acceptance) {
             object[] results = this.Invoke("GetCustomerList", new object[] {
                         acceptance});
@@ -1299,7 +1299,7 @@ namespace Buchungssoftware.DataServices {
         /// Returns Data items, while ImportData returns DataResponse items. Results of the two are
         /// not interchangeable.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/ImportDataExchange", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/ImportDataExchange", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public Data[] ImportDataExchange(string acceptance) {
             object[] results = this.Invoke("ImportDataExchange", new object[] {
                         acceptance});
@@ -1329,7 +1329,7 @@ namespace Buchungssoftware.DataServices {
         /// Returns per-customer responses for the acceptance given. Callers should allow for a null
         /// array as well as an empty one.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/ImportCustomer", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/ImportCustomer", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public CustomerResponse[] ImportCustomer(string acceptance) {
             object[] results = this.Invoke("ImportCustomer", new object[] {
                         acceptance});
@@ -1359,7 +1359,7 @@ namespace Buchungssoftware.DataServices {
         /// Returns CardCustomerResponse items, a different shape from the CardCustomer items
         /// returned by GetKartenList.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/ImportCards", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/ImportCards", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public CardCustomerResponse[] ImportCards(string acceptance) {
             object[] results = this.Invoke("ImportCards", new object[] {
                         acceptance});
@@ -1388,7 +1388,7 @@ namespace Buchungssoftware.DataServices {
         /// <summary>
         /// acceptance and cardType are both strings and go in that order. The result is a decimal.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetCurrentBonus", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetCurrentBonus", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public decimal GetCurrentBonus(string acceptance, string cardType) {
             object[] results = this.Invoke("GetCurrentBonus", new object[] {
                         acceptance,
@@ -1420,7 +1420,7 @@ namespace Buchungssoftware.DataServices {
         /// The name string is whatever the service returns. It may be null when the response has no
         /// element.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetPartnerName", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetPartnerName", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string GetPartnerName(string acceptance) {
             object[] results = this.Invoke("GetPartnerName", new object[] {
                         acceptance});
@@ -1450,7 +1450,7 @@ namespace Buchungssoftware.DataServices {
         /// A void operation that saves the customer object. The blocking call's only failure signal
         /// is an exception, and the asynchronous call's is Error.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/SaveKunde", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/SaveKunde", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void SaveKunde(Customer k, string acceptance) {
             this.Invoke("SaveKunde", new object[] {
                         k,
@@ -1483,7 +1483,7 @@ namespace Buchungssoftware.DataServices {
         /// <summary>
         /// Takes the whole Customer object, not just a key. Every serializable member of k is sent.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/DeleteKunde", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/DeleteKunde", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void DeleteKunde(Customer k, string acceptance) {
             this.Invoke("DeleteKunde", new object[] {
                         k,
@@ -1514,7 +1514,7 @@ namespace Buchungssoftware.DataServices {
         /// Takes a CardCustomer. The acceptance string follows it in both the blocking and the
         /// asynchronous arrays.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/SaveKarteKunde", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/SaveKarteKunde", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void SaveKarteKunde(CardCustomer k, string acceptance) {
             this.Invoke("SaveKarteKunde", new object[] {
                         k,
@@ -1544,7 +1544,7 @@ namespace Buchungssoftware.DataServices {
         /// <summary>
         /// Takes the card number as an int plus the acceptance, and returns the ident as a string.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetKarteKundeIdent", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetKarteKundeIdent", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string GetKarteKundeIdent(int cardNumber, string acceptance) {
             object[] results = this.Invoke("GetKarteKundeIdent", new object[] {
                         cardNumber,
@@ -1576,7 +1576,7 @@ namespace Buchungssoftware.DataServices {
         /// Looks up by ident alone, without acceptance, unlike GetKundeByCardNumber. The returned
         /// Customer can be null.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetKundeByIdent", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetKundeByIdent", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public Customer GetKundeByIdent(string ident) {
             object[] results = this.Invoke("GetKundeByIdent", new object[] {
                         ident});
@@ -1605,7 +1605,7 @@ namespace Buchungssoftware.DataServices {
         /// <summary>
         /// The card number is an int here, and acceptance follows it.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetKundeByCardNumber", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetKundeByCardNumber", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public Customer GetKundeByCardNumber(int cardNumber, string acceptance) {
             object[] results = this.Invoke("GetKundeByCardNumber", new object[] {
                         cardNumber,
@@ -1636,7 +1636,7 @@ namespace Buchungssoftware.DataServices {
         /// <summary>
         /// Returns an int array. Callers should handle both a null and an empty array.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetEinloeser", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetEinloeser", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public int[] GetEinloeser() {
             object[] results = this.Invoke("GetEinloeser", new object[0]);
             return ((int[])(results[0]));
@@ -1663,7 +1663,7 @@ namespace Buchungssoftware.DataServices {
         /// <summary>
         /// Same signature as GetCustomerList, under its own SOAP action.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetKundenList", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetKundenList", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public Customer[] GetKundenList(string acceptance) {
             object[] results = this.Invoke("GetKundenList", new object[] {
                         acceptance});
@@ -1692,7 +1692,7 @@ namespace Buchungssoftware.DataServices {
         /// <summary>
         /// Filters by an int card number and returns every matching customer, possibly none.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetKundenListPerCard", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetKundenListPerCard", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public Customer[] GetKundenListPerCard(int cardNumber) {
             object[] results = this.Invoke("GetKundenListPerCard", new object[] {
                         cardNumber});
@@ -1722,7 +1722,7 @@ namespace Buchungssoftware.DataServices {
         /// A void operation that takes the whole CardCustomer object. As with the other deletes,
         /// failure shows only as an exception or as Error.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/DeleteKarteKunde", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/DeleteKarteKunde", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void DeleteKarteKunde(CardCustomer k, string acceptance) {
             this.Invoke("DeleteKarteKunde", new object[] {
                         k,
@@ -1752,7 +1752,7 @@ namespace Buchungssoftware.DataServices {
         /// <summary>
         /// Both arguments are strings, card first. A swapped order compiles.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/DeleteData", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/DeleteData", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void DeleteData(string card, string acceptance) {
             this.Invoke("DeleteData", new object[] {
                         card,
@@ -1783,7 +1783,7 @@ namespace Buchungssoftware.DataServices {
         /// Same shape as DeleteData, with card first and acceptance second, under a different SOAP
         /// action. Check the action name when copying a call between the two.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/UpdateData", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/UpdateData", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void UpdateData(string card, string acceptance) {
             this.Invoke("UpdateData", new object[] {
                         card,
@@ -1815,7 +1815,7 @@ namespace Buchungssoftware.DataServices {
         /// and a DateTime, and their order is positional. date follows the DateTimeKind rules of
         /// xsd:dateTime serialization.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/SetDataBlock", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/SetDataBlock", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string SetDataBlock(string data, int cardNumber, int partnerID, bool cardError, bool dataError, System.DateTime date, bool completed, int state) {
             // The values must stay in declaration order. Moving one bool changes which flag the
             // service receives, and nothing fails.
@@ -1860,7 +1860,7 @@ namespace Buchungssoftware.DataServices {
         /// <summary>
         /// data is a string, followed by two ints, card number then partner id.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/ProcessDataBlock", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/ProcessDataBlock", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool ProcessDataBlock(string data, int cardNumber, int partnerID) {
             object[] results = this.Invoke("ProcessDataBlock", new object[] {
                         data,
@@ -1894,7 +1894,7 @@ namespace Buchungssoftware.DataServices {
         /// partnerID comes first and cardNumber second, the reverse of most other operations. Both
         /// are ints, so a swap compiles.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetBlockCardByPartner", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetBlockCardByPartner", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string GetBlockCardByPartner(int partnerID, int cardNumber) {
             object[] results = this.Invoke("GetBlockCardByPartner", new object[] {
                         partnerID,
@@ -1926,7 +1926,7 @@ namespace Buchungssoftware.DataServices {
         /// Same order as GetBlockCardByPartner, with the date appended. The date is serialized
         /// according to its DateTimeKind.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetBlockCardByPartnerAndDate", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetBlockCardByPartnerAndDate", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string GetBlockCardByPartnerAndDate(int partnerID, int cardNumber, System.DateTime date) {
             object[] results = this.Invoke("GetBlockCardByPartnerAndDate", new object[] {
                         partnerID,
@@ -1960,7 +1960,7 @@ namespace Buchungssoftware.DataServices {
         /// repID is sent as a string and the block comes back as a string. No parsing happens on
         /// this side.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetDataBlock", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetDataBlock", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string GetDataBlock(string repID) {
             object[] results = this.Invoke("GetDataBlock", new object[] {
                         repID});
@@ -1990,7 +1990,7 @@ namespace Buchungssoftware.DataServices {
         /// repID and cardNumber are both strings, so a swap is not caught. The result is an int,
         /// unlike the decimal from GetBonus.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetBonusValue", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetBonusValue", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public int GetBonusValue(string repID, string cardNumber) {
             object[] results = this.Invoke("GetBonusValue", new object[] {
                         repID,
@@ -2022,7 +2022,7 @@ namespace Buchungssoftware.DataServices {
         /// Three target strings, then body, then subject last. All five are strings, so putting
         /// subject before body compiles and sends them swapped.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/SendEmailBestaetigungVelbevik", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/SendEmailBestaetigungGvsh", RequestElementName="SendEmailBestaetigungGvsh", ResponseElementName="SendEmailBestaetigungGvshResponse", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void SendEmailBestaetigungVelbevik(string target1, string target2, string target3, string body, string subject) {
             this.Invoke("SendEmailBestaetigungVelbevik", new object[] {
                         target1,
@@ -2059,7 +2059,7 @@ namespace Buchungssoftware.DataServices {
         /// Same five-string shape as the other confirmation mails but a separate SOAP action. The
         /// action, not the arguments, selects this mail.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/SendEmailBestaetigungGolfpaket", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/SendEmailBestaetigungGolfpaket", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void SendEmailBestaetigungGolfpaket(string target1, string target2, string target3, string body, string subject) {
             this.Invoke("SendEmailBestaetigungGolfpaket", new object[] {
                         target1,
@@ -2095,7 +2095,7 @@ namespace Buchungssoftware.DataServices {
         /// <summary>
         /// Same order rule as the other confirmation operations: targets, body, subject.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/SendEmailBestaetigungBerlin", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/SendEmailBestaetigungBerlin", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void SendEmailBestaetigungBerlin(string target1, string target2, string target3, string body, string subject) {
             this.Invoke("SendEmailBestaetigungBerlin", new object[] {
                         target1,
@@ -2132,7 +2132,7 @@ namespace Buchungssoftware.DataServices {
         /// The id is a long. Values above 2,147,483,647 do not fit in an int, so keep ids in a long
         /// on the calling side.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/ErrorData", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/ErrorData", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool ErrorData(long id) {
             object[] results = this.Invoke("ErrorData", new object[] {
                         id});
@@ -2161,7 +2161,7 @@ namespace Buchungssoftware.DataServices {
         /// <summary>
         /// Returns a long. Storing it in an int overflows once it passes 2,147,483,647.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/SendDataBonus", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/SendDataBonus", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public long SendDataBonus(string dataReceived, int sendID) {
             object[] results = this.Invoke("SendDataBonus", new object[] {
                         dataReceived,
@@ -2193,7 +2193,7 @@ namespace Buchungssoftware.DataServices {
         /// The card number is a string and bo is a decimal. The result is a decimal too, so keep
         /// the arithmetic in decimal.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetMinus", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetMinus", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public decimal GetMinus(string cardNumber, decimal bo) {
             object[] results = this.Invoke("GetMinus", new object[] {
                         cardNumber,
@@ -2225,7 +2225,7 @@ namespace Buchungssoftware.DataServices {
         /// acceptance is an int here, unlike the string acceptance of most operations. The
         /// serialized type follows this signature.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetMinusBySource", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetMinusBySource", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public decimal GetMinusBySource(string cardNumber, decimal bo, int acceptance) {
             object[] results = this.Invoke("GetMinusBySource", new object[] {
                         cardNumber,
@@ -2258,7 +2258,7 @@ namespace Buchungssoftware.DataServices {
         /// <summary>
         /// dataID is a long, after the string and the int. Positional order matters.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/TestDataBonus", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/TestDataBonus", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool TestDataBonus(string dataReceived, int sendID, long dataID) {
             object[] results = this.Invoke("TestDataBonus", new object[] {
                         dataReceived,
@@ -2292,7 +2292,7 @@ namespace Buchungssoftware.DataServices {
         /// Takes no arguments and returns an int. Each call goes to the service; nothing is cached
         /// here.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetNextBelegNr", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetNextBelegNr", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public int GetNextBelegNr() {
             object[] results = this.Invoke("GetNextBelegNr", new object[0]);
             return ((int)(results[0]));
@@ -2319,7 +2319,7 @@ namespace Buchungssoftware.DataServices {
         /// <summary>
         /// acceptance is an int for this operation.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/ReceiveData", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/ReceiveData", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public Data[] ReceiveData(int acceptance) {
             object[] results = this.Invoke("ReceiveData", new object[] {
                         acceptance});
@@ -2348,7 +2348,7 @@ namespace Buchungssoftware.DataServices {
         /// <summary>
         /// The card number is a string here and the result is a decimal.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetBonus", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetBonus", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public decimal GetBonus(string cardNumber) {
             object[] results = this.Invoke("GetBonus", new object[] {
                         cardNumber});
@@ -2377,7 +2377,7 @@ namespace Buchungssoftware.DataServices {
         /// <summary>
         /// The order id is an int, placed before the string card number. The result is a decimal.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetBonusPercentage", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetBonusPercentage", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public decimal GetBonusPercentage(int orderID, string cardNumber) {
             object[] results = this.Invoke("GetBonusPercentage", new object[] {
                         orderID,
@@ -2409,7 +2409,7 @@ namespace Buchungssoftware.DataServices {
         /// verfuegbar is a decimal between two strings, so acceptance and cardNumber cannot be
         /// swapped with it, but they can be swapped with each other.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/ShowSalesAlert", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/ShowSalesAlert", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool ShowSalesAlert(string acceptance, decimal verfuegbar, string cardNumber) {
             object[] results = this.Invoke("ShowSalesAlert", new object[] {
                         acceptance,
@@ -2442,7 +2442,7 @@ namespace Buchungssoftware.DataServices {
         /// <summary>
         /// Takes only the string card number and returns the service's boolean.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/ResetSalesAlert", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/ResetSalesAlert", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool ResetSalesAlert(string cardNumber) {
             object[] results = this.Invoke("ResetSalesAlert", new object[] {
                         cardNumber});
@@ -2471,7 +2471,7 @@ namespace Buchungssoftware.DataServices {
         /// <summary>
         /// sentby is an int after the flash string.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/SendFlash", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/SendFlash", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool SendFlash(string flash, int sentby) {
             object[] results = this.Invoke("SendFlash", new object[] {
                         flash,
@@ -2502,7 +2502,7 @@ namespace Buchungssoftware.DataServices {
         /// <summary>
         /// Adds repID as a third, string parameter after flash and sentby.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/SendFlashExt", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/SendFlashExt", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool SendFlashExt(string flash, int sentby, string repID) {
             object[] results = this.Invoke("SendFlashExt", new object[] {
                         flash,
@@ -2535,7 +2535,7 @@ namespace Buchungssoftware.DataServices {
         /// <summary>
         /// Takes no parameters and returns an int array, which may be null or empty.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetFixBoni", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetFixBoni", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public int[] GetFixBoni() {
             object[] results = this.Invoke("GetFixBoni", new object[0]);
             return ((int[])(results[0]));
@@ -2563,7 +2563,7 @@ namespace Buchungssoftware.DataServices {
         /// partnerID is a string here, while most operations take it as an int. cardNumber is a
         /// string too, so the two can be swapped without a compile error.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/IsPartner", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/IsPartner", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool IsPartner(string partnerID, string cardNumber) {
             object[] results = this.Invoke("IsPartner", new object[] {
                         partnerID,
@@ -2595,7 +2595,7 @@ namespace Buchungssoftware.DataServices {
         /// Returns every Data item for the string card number. The caller should allow for a null
         /// array.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetData", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetData", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public Data[] GetData(string cardNumber) {
             object[] results = this.Invoke("GetData", new object[] {
                         cardNumber});
@@ -2624,7 +2624,7 @@ namespace Buchungssoftware.DataServices {
         /// <summary>
         /// The card number is a string here. CloseCardNumber takes it as an int.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/IsClosed", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/IsClosed", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool IsClosed(string cardNumber) {
             object[] results = this.Invoke("IsClosed", new object[] {
                         cardNumber});
@@ -2655,7 +2655,7 @@ namespace Buchungssoftware.DataServices {
         /// case-sensitive. Renaming it to match the other operations changes the element the
         /// service receives.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/IsPelviVan", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/IsPelviVan", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool IsPelviVan(int partnerId) {
             object[] results = this.Invoke("IsPelviVan", new object[] {
                         partnerId});
@@ -2685,7 +2685,7 @@ namespace Buchungssoftware.DataServices {
         /// The card number is an int, followed by three strings: acceptance, reason and closedBy.
         /// The three strings can be swapped without a compile error.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/CloseCardNumber", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/CloseCardNumber", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string CloseCardNumber(int cardNumber, string acceptance, string reason, string closedBy) {
             object[] results = this.Invoke("CloseCardNumber", new object[] {
                         cardNumber,
@@ -2721,7 +2721,7 @@ namespace Buchungssoftware.DataServices {
         /// Returns the version as the service reports it, in string form. No comparison or parsing
         /// is done here.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetSoftwareVersion", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetSoftwareVersion", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string GetSoftwareVersion(string acceptance) {
             object[] results = this.Invoke("GetSoftwareVersion", new object[] {
                         acceptance});
@@ -2751,7 +2751,7 @@ namespace Buchungssoftware.DataServices {
         /// The return value is base64-decoded into one byte array held in memory. The response text
         /// is about 4/3 of the decoded size: 4,000,000 characters decode to 3,000,000 bytes.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetAnimation", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetAnimation", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
         public byte[] GetAnimation(int acceptance) {
             object[] results = this.Invoke("GetAnimation", new object[] {
@@ -2781,7 +2781,7 @@ namespace Buchungssoftware.DataServices {
         /// <summary>
         /// Takes no parameters and returns Partner items, possibly none.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetAboPartnerListe", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetAboPartnerListe", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public Partner[] GetAboPartnerListe() {
             object[] results = this.Invoke("GetAboPartnerListe", new object[0]);
             return ((Partner[])(results[0]));
@@ -2808,7 +2808,7 @@ namespace Buchungssoftware.DataServices {
         /// <summary>
         /// Same signature and result as GetListeDataTest, under a different SOAP action.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetListeData", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetListeData", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public ListData[] GetListeData(int partnerID) {
             object[] results = this.Invoke("GetListeData", new object[] {
                         partnerID});
@@ -2838,7 +2838,7 @@ namespace Buchungssoftware.DataServices {
         /// Returns ExtListData items, the same element type that GetVerlagDataMonth returns as a
         /// single object.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetExtListeData", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetExtListeData", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public ExtListData[] GetExtListeData(int partnerID) {
             object[] results = this.Invoke("GetExtListeData", new object[] {
                         partnerID});
@@ -2868,7 +2868,7 @@ namespace Buchungssoftware.DataServices {
         /// year is a string here, while GetVerlagDataMonth takes it as an int. Each call site must
         /// pass the type this signature declares.
         /// </summary>
-        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusring.example/aboservice/GetVerlagData", RequestNamespace="http://www.bonusring.example/aboservice/", ResponseNamespace="http://www.bonusring.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.bonusservice.example/aboservice/GetVerlagData", RequestNamespace="http://www.bonusservice.example/aboservice/", ResponseNamespace="http://www.bonusservice.example/aboservice/", Use=global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public ExtListData[] GetVerlagData(int partnerID, string year) {
             object[] results = this.Invoke("GetVerlagData", new object[] {
                         partnerID,
