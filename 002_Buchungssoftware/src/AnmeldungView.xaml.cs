@@ -6,7 +6,6 @@ using System.Windows.Media.Animation;
 using System.Windows.Threading;
 using Buchungssoftware.Database;
 using Buchungssoftware.Helpers;
-using NavigationModule;
 
 namespace Buchungssoftware
 {

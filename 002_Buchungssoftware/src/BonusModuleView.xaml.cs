@@ -1,4 +1,3 @@
-using NavigationModule;
 using System;
 using System.Windows;
 using System.Windows.Controls;

@@ -7,7 +7,6 @@ using System.Windows.Controls;
 
 
 using System.Windows.Media.Animation;
-using NavigationModule;
 using Buchungssoftware.Database;
 using Buchungssoftware.Helpers;
 using System.Text;

@@ -1,5 +1,5 @@
 using Domain.MainModule.DatenEntities;
-using Domain.MainModule.Manager;
+using Data = Domain.MainModule.DatenEntities.Data;
 using Domain.MainModule.Settings;
 using System;
 using System.Collections.Generic;

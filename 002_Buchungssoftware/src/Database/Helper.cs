@@ -1,12 +1,9 @@
 using Buchungssoftware.DataServices;
 using Buchungssoftware.Helpers;
 using Buchungssoftware.ViewModels;
-using DocumentFormat.OpenXml.Wordprocessing;
 using Domain.MainModule.DatenEntities;
 using Domain.MainModule.Settings;
-using ExcelHelper;
 using iTextSharp.text.pdf;
-using Subsembly.Sepa.Pain00100103;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows;
 using Buchungssoftware.Helpers;
-using Buchungssoftware.Pages;
 using Domain.MainModule.DatenEntities;
 using Microsoft.Win32;
 using Utilities;

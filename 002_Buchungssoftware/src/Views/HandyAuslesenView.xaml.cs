@@ -1,6 +1,4 @@
-using Buchungssoftware.DataProvider;
 using Domain.MainModule.DatenEntities;
-using Domain.MainModule.Helper;
 using System.Windows.Controls;
 
 namespace Buchungssoftware.Views {

@@ -1,0 +1,25 @@
+using System.Windows;
+using Buchungssoftware.Database;
+
+namespace Buchungssoftware
+{
+    public partial class App : Application
+    {
+        /// <summary>
+        /// Without a licence (registry value "Akzeptanz") the settings screen comes first; its Save
+        /// stores the settings and starts the program again. Otherwise the main window opens.
+        /// </summary>
+        protected override void OnStartup(StartupEventArgs e)
+        {
+            base.OnStartup(e);
+
+            var akzeptanz = Helper.GetCurrentUserRegistryKey("Akzeptanz", string.Empty);
+            if (akzeptanz == null || akzeptanz.ToString() == string.Empty)
+                MainWindow = new Settings();
+            else
+                MainWindow = new MainWindow();
+
+            MainWindow.Show();
+        }
+    }
+}
