@@ -24,10 +24,23 @@ namespace Buchungssoftware
         public static int CurrentUserID { get; set; }
         public static string CurrentCard { get; set; } = string.Empty;
         public static Kunden CurrentKunde { get; set; }
-        public static FrameworkElement CurrentView { get; set; }
+        // The WPF-typed values are kept in object fields, so the class loads where WPF is absent
+        // (Mono) and its WPF-free members, used by Helper and HelperWlan, still work there.
+        private static object currentView;
+        private static object mainContext;
+
+        public static FrameworkElement CurrentView
+        {
+            get => (FrameworkElement)currentView;
+            set => currentView = value;
+        }
 
         /// <summary>The main window's content host; its DataContext is the MainViewModel.</summary>
-        public static ContentControl MainContext { get; set; }
+        public static ContentControl MainContext
+        {
+            get => (ContentControl)mainContext;
+            set => mainContext = value;
+        }
 
         public static bool IsLoggedIn { get; set; }
         public static bool IsCardInReader { get; set; }
