@@ -165,7 +165,7 @@ namespace Buchungssoftware.ViewModels
         private void CancelExecute()
         {
             // Cancel navigates without a model, so no entered values and no receipt carry over.
-            this.NavigationController.NavigateToView(new BonusModuleView());
+            NavigationController.NavigateToView(new BonusModuleView());
         }
 
         public string CardValue
