@@ -27,7 +27,7 @@ namespace Tests.Client
         {
             using (var key = Registry.CurrentUser.OpenSubKey(SetupKey, true))
                 if (key != null)
-                    foreach (var name in new[] { "Akzeptanz", "Proxy", "WLAN-Port" })
+                    foreach (var name in new[] { "Akzeptanz", "Proxy", "WLAN-Port", "SpeicherOffline", "Datenbank" })
                         key.DeleteValue(name, false);
         }
 
@@ -50,6 +50,18 @@ namespace Tests.Client
 
             Helper.SetCurrentUserRegistryKey("Proxy", "True");
             Assert.Equal("True", Helper.GetOrCreateCurrentUserRegistryKey("Proxy", "False"));
+        }
+
+        [Fact]
+        public void LocalStoreIsTheSQLiteFileOfTheSettings()
+        {
+            Assert.Contains(@"data source=C:\Programme\BrilaLia\SC-Cash\sc_data.fdb;", Helper.GetConnString());
+
+            Helper.SetCurrentUserRegistryKey("SpeicherOffline", "/tmp/sc");
+            Helper.SetCurrentUserRegistryKey("Datenbank", "kasse.fdb");
+            var conn = Helper.GetConnString();
+            Assert.StartsWith("metadata=res://*/DatenModel.csdl|res://*/DatenModel.ssdl|res://*/DatenModel.msl;provider=System.Data.SQLite;", conn);
+            Assert.EndsWith(@"data source=/tmp/sc\kasse.fdb;", conn);
         }
 
         [Fact]
