@@ -5,7 +5,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading.Tasks;
 using Buchungssoftware.DataServices;
-using Npgsql;
 using Xunit;
 
 namespace Tests.ServiceLink
@@ -36,28 +35,15 @@ namespace Tests.ServiceLink
             return ws;
         }
 
-        static void Sql(string sql, params object[] values)
-        {
-            using (var conn = new NpgsqlConnection("Host=" + (Environment.GetEnvironmentVariable("PGHOST") ?? "127.0.0.1") + ";Port=" + (Environment.GetEnvironmentVariable("PGPORT") ?? "5432")
-                + ";Username=" + (Environment.GetEnvironmentVariable("PGUSER") ?? "postgres") + ";Database=CardSystems"))
-            {
-                conn.Open();
-                var cmd = new NpgsqlCommand(sql, conn);
-                for (int i = 0; i < values.Length; i++)
-                    cmd.Parameters.AddWithValue("p" + i, values[i]);
-                cmd.ExecuteNonQuery();
-            }
-        }
-
         // An active partner with a bonus rate of 2.5 % for cards of type "A", valid since last week.
         static int AddPartner(string company, string display)
         {
             int partnerID = Next(41000, 49999);
-            Sql("DELETE FROM \"Partner\" WHERE \"PartnerID\" = @p0; DELETE FROM \"PartnerSetting\" WHERE \"PartnerID\" = @p0; DELETE FROM \"MultiSetting\" WHERE \"MainPartnerID\" = @p0", partnerID);
-            Sql("INSERT INTO \"Partner\" (\"PartnerID\", \"Company\", \"Company1\", \"Display\", \"Active\", \"SalesAlert\", \"BillDeliveredBy\", \"BillToBeSentByEmail\", \"DistributorCux\", \"DistributorNez\", \"IsChargeAgainst\", \"IsMainEntry\", \"OrderDate\", \"PublishedInCux\", \"PublishedInNez\") "
-                + "VALUES (@p0, @p1, 'Nord', @p2, true, 1000, 0, false, false, false, false, true, now(), 0, 0)", partnerID, company, display);
-            Sql("INSERT INTO \"PartnerSetting\" (\"PartnerID\", \"CardType\", \"PercentageA\", \"PercentageB\", \"PercentageC\", \"Logo\", \"MustPickedUp\", \"PackageRent\", \"PickUpRent\", \"SubID\", \"Supplement\", \"ValidFrom\") "
-                + "VALUES (@p0, 'A', 2.5, 0, 0, 0, false, 0, 0, 0, 0, @p1)", partnerID, DateTime.Today.AddDays(-7));
+            PelroRix.Service.Clear("Partner", "PartnerID", partnerID);
+            PelroRix.Service.Clear("PartnerSetting", "PartnerID", partnerID);
+            PelroRix.Service.Clear("MultiSetting", "MainPartnerID", partnerID);
+            PelroRix.Service.Insert("Partner", new { PartnerID = partnerID, Company = company, Company1 = "Nord", Display = display, SalesAlert = 1000m });
+            PelroRix.Service.Insert("PartnerSetting", new { PartnerID = partnerID, PercentageA = 2.5m, ValidFrom = DateTime.Today.AddDays(-7) });
             return partnerID;
         }
 
@@ -66,7 +52,8 @@ namespace Tests.ServiceLink
         {
             int main = AddPartner("Bäckerei", "BAE");
             int branch = AddPartner("Fischhaus", "FIS");
-            Sql("INSERT INTO \"MultiSetting\" (\"MainPartnerID\", \"PartnerID\", \"Position\", \"Bonus\", \"IsVorverkauf\") VALUES (@p0, @p0, 1, 0, false), (@p0, @p1, 2, 0, false)", main, branch);
+            PelroRix.Service.Insert("MultiSetting", new { MainPartnerID = main, PartnerID = main, Position = 1 });
+            PelroRix.Service.Insert("MultiSetting", new { MainPartnerID = main, PartnerID = branch, Position = 2 });
 
             using (var ws = Client())
             {
