@@ -183,11 +183,16 @@ namespace Buchungssoftware.Database
             }
         }
 
-        /// <summary>Stores the user's name, password and state under its UserID, adding it when the ID is new.</summary>
+        /// <summary>
+        /// Stores the user's name, password and state under its UserID, adding it when the ID is
+        /// new; a new user without an ID (0) gets the next one below the administrators' 9998.
+        /// </summary>
         public static void SaveChangedUser(User user)
         {
             using (var ctx = new sc_userEntities(ConnString))
             {
+                if (user.UserID == 0)
+                    user.UserID = (ctx.Users.Where(em => em.UserID < 9998).Select(em => (int?)em.UserID).Max() ?? 0) + 1;
                 var stored = ctx.Users.FirstOrDefault(em => em.UserID == user.UserID);
                 if (stored == null)
                     ctx.Users.AddObject(new User { UserID = user.UserID, UserName = user.UserName, Password = user.Password, Active = user.Active });
