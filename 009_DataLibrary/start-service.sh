@@ -2,7 +2,8 @@
 # Builds PelroRix, lays out the site (Service.asmx, web.config, bin/) under /tmp, starts
 # fastcgi-mono-server4 and nginx on 127.0.0.1 and prints the service URL as its last line.
 # Environment: PGHOST/PGPORT/PGUSER (databases CardSystems and FenroLin), SERVICE_PORT (default: a
-# free port), FCGI_PORT (default: a free port), SMTP_HOST/SMTP_PORT (default 127.0.0.1 / 25).
+# free port), FCGI_PORT (default: a free port), SMTP_HOST/SMTP_PORT (default 127.0.0.1 / 25),
+# PELRORIX_SITE (the site folder, default under /tmp; animations/ and TransientStorage/ live in it).
 # stop-service.sh stops what this started.
 set -e
 HERE="$(cd "$(dirname "$0")" && pwd)"
@@ -13,13 +14,14 @@ FCGI="${FCGI_PORT:-$(freeport)}"
 "$HERE/stop-service.sh" >/dev/null 2>&1 || true
 
 dotnet build "$HERE/src/PelroRix/PelroRix.csproj" -nologo -v q >&2
-rm -rf "$STATE"; mkdir -p "$STATE/site/bin" "$STATE/tmp" "$STATE/site/TransientStorage/Storage/Eingang" "$STATE/site/Dtas"
-SITE="$STATE/site"
+SITE="${PELRORIX_SITE:-$STATE/site}"
+rm -rf "$STATE"; mkdir -p "$SITE/bin" "$STATE/tmp" "$SITE/TransientStorage/Storage/Eingang" "$SITE/Dtas" "$SITE/animations"
 cp "$HERE"/src/PelroRix/bin/Debug/net48/*.dll "$SITE/bin/"
 cp "$HERE/src/PelroRix/Service.asmx" "$SITE/"
 sed -e "s|Host=127.0.0.1;Port=5432;Username=postgres;|Host=${PGHOST:-127.0.0.1};Port=${PGPORT:-5432};Username=${PGUSER:-postgres};|" \
     -e "s|key=\"SmtpHost\" value=\"127.0.0.1\"|key=\"SmtpHost\" value=\"${SMTP_HOST:-127.0.0.1}\"|" \
     -e "s|key=\"SmtpPort\" value=\"25\"|key=\"SmtpPort\" value=\"${SMTP_PORT:-25}\"|" \
+    -e "s|\"/home/office/animations\"|\"$SITE/animations\"|" -e "s|\"/home/office/updates/Storage\"|\"$SITE/TransientStorage/Storage\"|" \
     "$HERE/src/PelroRix/web.config" > "$SITE/web.config"
 
 cat > "$STATE/nginx.conf" <<NGINX
@@ -48,7 +50,7 @@ http {
     }
 }
 NGINX
-chmod -R a+rwX "$STATE"
+chmod -R a+rwX "$STATE" "$SITE"
 
 cd "$SITE"
 nohup fastcgi-mono-server4 /applications=/:"$SITE" /socket=tcp:127.0.0.1:"$FCGI" \

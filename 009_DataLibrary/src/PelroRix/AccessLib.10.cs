@@ -210,12 +210,12 @@ namespace PelroRix
 
             from = new MailAddress("info@cardservice.example");
 
-            SmtpClient smtpClient = new SmtpClient("mail.cardservice.example")
+            SmtpClient smtpClient = new SmtpClient(SmtpHost("mail.cardservice.example"))
                                                       {
                                                           UseDefaultCredentials = false,
                                                           Credentials = new NetworkCredential("mailer@cardservice.example", "<SMTP_PASSWORD>"),
                                                           DeliveryMethod = SmtpDeliveryMethod.Network,
-                                                          Port = 25,
+                                                          Port = SmtpPort,
                                                           Timeout = 240
                                                       };
             

@@ -469,8 +469,8 @@ namespace PelroRix {
                                                                 UseDefaultCredentials = false,
                                                                 Credentials = new System.Net.NetworkCredential("pelvivan@brilalia.example", "<SMTP_PASSWORD>"),
                                                                 DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network,
-                                                                Host = "mail.brilalia.example",
-                                                                Port = 25,
+                                                                Host = SmtpHost("mail.brilalia.example"),
+                                                                Port = SmtpPort,
                                                                 Timeout = 240
                                                             };
 
@@ -551,8 +551,8 @@ namespace PelroRix {
                                                                 UseDefaultCredentials = false,
                                                                 Credentials = new System.Net.NetworkCredential("pelvivan@brilalia.example", "<SMTP_PASSWORD>"),
                                                                 DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network,
-                                                                Host = "mail.brilalia.example",
-                                                                Port = 25,
+                                                                Host = SmtpHost("mail.brilalia.example"),
+                                                                Port = SmtpPort,
                                                                 Timeout = 240
                                                             };
 
@@ -585,8 +585,8 @@ namespace PelroRix {
                                                                 UseDefaultCredentials = false,
                                                                 Credentials = new System.Net.NetworkCredential("pelvivan@brilalia.example", "<SMTP_PASSWORD>"),
                                                                 DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network,
-                                                                Host = "mail.brilalia.example",
-                                                                Port = 25,
+                                                                Host = SmtpHost("mail.brilalia.example"),
+                                                                Port = SmtpPort,
                                                                 Timeout = 240
                                                             };
 
@@ -622,8 +622,8 @@ namespace PelroRix {
                                                                 UseDefaultCredentials = false,
                                                                 Credentials = new System.Net.NetworkCredential("pelvivan@brilalia.example", "<SMTP_PASSWORD>"),
                                                                 DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network,
-                                                                Host = "mail.brilalia.example",
-                                                                Port = 25,
+                                                                Host = SmtpHost("mail.brilalia.example"),
+                                                                Port = SmtpPort,
                                                                 Timeout = 240
                                                             };
 
@@ -658,8 +658,8 @@ namespace PelroRix {
                                                                 UseDefaultCredentials = false,
                                                                 Credentials = new System.Net.NetworkCredential("pelvivan@brilalia.example", "<SMTP_PASSWORD>"),
                                                                 DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network,
-                                                                Host = "mail.brilalia.example",
-                                                                Port = 25,
+                                                                Host = SmtpHost("mail.brilalia.example"),
+                                                                Port = SmtpPort,
                                                                 Timeout = 240
                                                             };
 

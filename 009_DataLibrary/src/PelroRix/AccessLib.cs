@@ -171,15 +171,16 @@ namespace PelroRix
 
         public static byte[] GetAnimation(int acceptance)
         {
-            if (System.IO.Directory.Exists(@"/home/office/animations/" + acceptance))
+            var animations = Folder("AnimationsFolder", @"/home/office/animations");
+            if (System.IO.Directory.Exists(animations + @"/" + acceptance))
             {
-                if (System.IO.File.Exists(@"/home/office/animations/" + acceptance + @"/" + acceptance + ".xaml")) return System.IO.File.ReadAllBytes(@"/home/office/animations/" + acceptance + @"/" + acceptance + ".xaml");
+                if (System.IO.File.Exists(animations + @"/" + acceptance + @"/" + acceptance + ".xaml")) return System.IO.File.ReadAllBytes(animations + @"/" + acceptance + @"/" + acceptance + ".xaml");
             }
             else
             {
                 try
                 {
-                    System.IO.Directory.CreateDirectory(@"/home/office/animations/" + acceptance);
+                    System.IO.Directory.CreateDirectory(animations + @"/" + acceptance);
                 }
                 catch(Exception ex)
                 {
@@ -187,9 +188,9 @@ namespace PelroRix
                 }
             }
             
-            if (System.IO.Directory.Exists(@"/home/office/animations/allsccash"))
+            if (System.IO.Directory.Exists(animations + @"/allsccash"))
             {
-                if (System.IO.File.Exists(@"/home/office/animations/allsccash/all.xaml")) return System.IO.File.ReadAllBytes(@"/home/office/animations/allsccash/all.xaml");
+                if (System.IO.File.Exists(animations + @"/allsccash/all.xaml")) return System.IO.File.ReadAllBytes(animations + @"/allsccash/all.xaml");
             }
 
             return null;

@@ -27,11 +27,11 @@ namespace PelroRix
                 return;
 
             MailAddress from = new MailAddress("info@cardservice.example");
-            SmtpClient smtp = new SmtpClient("mail.cardservice.example");
+            SmtpClient smtp = new SmtpClient(SmtpHost("mail.cardservice.example"));
             smtp.UseDefaultCredentials = false;
             smtp.Credentials = new System.Net.NetworkCredential("service@cardservice.example", "<SMTP_PASSWORD>");
             smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
-            smtp.Port = 25;
+            smtp.Port = SmtpPort;
             // SmtpClient.Timeout is in milliseconds, so this allows 240 ms. It applies to
             // synchronous Send only, not to SendAsync.
             smtp.Timeout = 240;

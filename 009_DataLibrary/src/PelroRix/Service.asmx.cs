@@ -108,7 +108,7 @@ namespace PelroRix
                 Process chmodProcess = new Process();
                 chmodProcess.EnableRaisingEvents = false;
                 chmodProcess.StartInfo.FileName = "chmod";
-                chmodProcess.StartInfo.Arguments = "-R 777 /home/office/updates/Storage";
+                chmodProcess.StartInfo.Arguments = "-R 777 " + AccessLib.Folder("UpdatesStorageFolder", "/home/office/updates/Storage");
 
                 chmodProcess.Start();
                 chmodProcess.WaitForExit();
@@ -303,12 +303,12 @@ namespace PelroRix
         {
 
             MailAddress fromAddress = new MailAddress("info@bonusservice.example");
-            SmtpClient client = new SmtpClient("mail.bonusservice.example");
+            SmtpClient client = new SmtpClient(AccessLib.SmtpHost("mail.bonusservice.example"));
             client.UseDefaultCredentials = false;
             client.Credentials = new NetworkCredential("pelvivan@bonusservice.example", "<SMTP_PASSWORD>");
             client.DeliveryMethod = SmtpDeliveryMethod.Network;
 
-            client.Port = 25;
+            client.Port = AccessLib.SmtpPort;
             client.Timeout = 240;
 
 
@@ -355,12 +355,12 @@ namespace PelroRix
         {
 
             MailAddress fromAddress = new MailAddress("info@bonusservice.example");
-            SmtpClient client = new SmtpClient("mail.bonusservice.example");
+            SmtpClient client = new SmtpClient(AccessLib.SmtpHost("mail.bonusservice.example"));
             client.UseDefaultCredentials = false;
             client.Credentials = new NetworkCredential("pelvivan@bonusservice.example", "<SMTP_PASSWORD>");
             client.DeliveryMethod = SmtpDeliveryMethod.Network;
 
-            client.Port = 25;
+            client.Port = AccessLib.SmtpPort;
             client.Timeout = 240;
 
 
@@ -405,12 +405,12 @@ namespace PelroRix
         {
 
             MailAddress fromAddress = new MailAddress("info@bonusservice.example");
-            SmtpClient client = new SmtpClient("mail.bonusservice.example");
+            SmtpClient client = new SmtpClient(AccessLib.SmtpHost("mail.bonusservice.example"));
             client.UseDefaultCredentials = false;
             client.Credentials = new NetworkCredential("pelvivan@bonusservice.example", "<SMTP_PASSWORD>");
             client.DeliveryMethod = SmtpDeliveryMethod.Network;
 
-            client.Port = 25;
+            client.Port = AccessLib.SmtpPort;
             client.Timeout = 240;
 
 
