@@ -124,6 +124,9 @@ namespace Tests.PelroRix
             Assert.Equal(new byte[] { 4, 5 }, File.ReadAllBytes(files.Last()));
             if (files.Count == 2) Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(files[0]));
             Assert.InRange(files.Count, 1, 2);
+            // the storage folder is opened to all afterwards
+            var mode = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("stat", "-c %a \"" + files.Last() + "\"") { RedirectStandardOutput = true, UseShellExecute = false });
+            Assert.Equal("777", mode.StandardOutput.ReadToEnd().Trim());
 
             Assert.Equal("Upload Fehler: Ungültiger Dateiname", Call("UploadFile", "f", "AA==", "fileName", "/../../" + name, "acceptance", "40651").Field("Message"));
         }
