@@ -37,7 +37,8 @@ namespace Buchungssoftware
         public BonusModuleView(bool restart)
         {
             InitializeComponent();
-        
+            NavigationController.BonusViewModel = this.DataContext as BonusModuleViewModel;
+
             if (restart)
             {
                 var bonusModuleViewModel = this.DataContext as BonusModuleViewModel;
