@@ -13,6 +13,8 @@ namespace Tests.ServiceLink
     /// The client's proxy, created by ExtFileUploader as the client's helpers create it, against the
     /// running service (PELRORIX_URL) and its database (PGHOST/PGPORT/PGUSER, CardSystems).
     /// </summary>
+    // The config file holding ServiceUrl is shared with Tests.Screens, in this collection.
+    [Collection("Client registry")]
     public class ServiceLinkTests
     {
         static readonly Random random = new Random();

@@ -9,7 +9,9 @@ using Xunit;
 
 namespace Tests.SmartTerminal
 {
-    // One class: every test uses the stand-in's one card, so they run one after another.
+    // One class: every test uses the stand-in's one card, so they run one after another; the
+    // client's screens (Tests.Screens) read the same card, in this collection.
+    [Collection("Client registry")]
     public class CherryXX44ProxyTests
     {
         public CherryXX44ProxyTests()
