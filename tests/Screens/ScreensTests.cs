@@ -199,6 +199,16 @@ namespace Tests.Screens
             foreach (var text in new[] { "FenroLin Buchungsbeleg", "Verrechnung mit Einkauf", "51234567", "EUR 5.00", "Jansen", "Frauke", "Deichstr. 4", "25813" })
                 Assert.Contains(text, texts);
             Assert.Equal("", kunde.City);
+
+            // the forms hold every field the receipts fill, the payment type (txtArt) on PelviVan's alone
+            var all = new[] { "txtArt", "txtAusweis", "txtBar", "txtBeleg", "txtCardNumber", "txtCity", "txtDTAUS", "txtDatum", "txtKostenart", "txtName1", "txtName2",
+                "txtPartner", "txtPartnerID", "txtStreet", "txtValue", "txtValueAfter", "txtValueBefore" };
+            foreach (var (template, fields) in new[] { ("PelviVan", all), ("FenroLin", all.Skip(1).ToArray()) })
+            {
+                var form = new PdfReader(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Templates", template + "-Buchungsbeleg.pdf"));
+                Assert.Equal(fields, form.AcroFields.Fields.Keys.Cast<string>().OrderBy(k => k, StringComparer.Ordinal).ToArray());
+                form.Close();
+            }
         }
 
         [Fact]
