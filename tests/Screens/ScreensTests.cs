@@ -149,8 +149,15 @@ namespace Tests.Screens
             model.ReadCardExecute();
             Assert.Equal((6.00m, false, "Die Karte ist fehlerhaft"), (model.Kartenwert, model.ReadyToBook, model.StatusMessage));
 
-            // no card in the reader
+            // the till reads the card's number, none without a card
+            var kasse = new KasseViewModel();
+            kasse.ReadCardExecute();
+            Assert.Equal(card.ToString(), kasse.KartenNummer);
             Card.Inserted = false;
+            kasse.ReadCardExecute();
+            Assert.Equal("", kasse.KartenNummer);
+
+            // no card in the reader
             model.ReadCardExecute();
             Assert.Equal((false, false, false), (model.IsCardPresent, NavigationController.IsCardInReader, model.ReadyToBook));
 
