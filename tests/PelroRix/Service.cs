@@ -52,6 +52,7 @@ namespace Tests.PelroRix
         private static XElement Element(string name, object value)
         {
             if (value == null) return new XElement(Ns + name);
+            if (value is DateTime) return new XElement(Ns + name, value);
             if (value is string || value.GetType().IsPrimitive || value is decimal)
                 return new XElement(Ns + name, value is bool b ? (b ? "true" : "false") : Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture));
             return new XElement(Ns + name, value.GetType().GetProperties().Select(p => Element(p.Name, p.GetValue(value))));

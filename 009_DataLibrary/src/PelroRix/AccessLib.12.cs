@@ -464,8 +464,8 @@ namespace PelroRix
             {
                 int acc = int.Parse(acceptance);
                 int cardNumber = int.Parse(card);
-                // Only entries whose SentDate lies at least 15 seconds in the future are matched.
-                DateTime nn = DateTime.Now.AddSeconds(15);
+                // Only entries sent within the last 15 seconds are matched.
+                DateTime nn = DateTime.Now.AddSeconds(-15);
 
                 try
                 {

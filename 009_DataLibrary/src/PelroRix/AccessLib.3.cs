@@ -111,7 +111,7 @@ namespace PelroRix
         }
         public static ListData[] GetListeDataTest(int partnerID)
         {
-            return new ListData[0];
+            return GetListeData(partnerID).ToArray();
         }
 
         public static decimal GetMinus(string cardNumber, decimal minus, int? sentby = null)

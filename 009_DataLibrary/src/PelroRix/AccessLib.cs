@@ -124,7 +124,7 @@ namespace PelroRix
             {
                 var acc = int.Parse(acceptance);
                 var cardNumber = int.Parse(card);
-                var nn = DateTime.Now.AddSeconds(8);
+                var nn = DateTime.Now.AddSeconds(-8);
                 try
                 {
                     var entries = db.Data.Where(
@@ -146,10 +146,23 @@ namespace PelroRix
         }
 
         public static void DeleteKarteKunde(CardCustomer cardCustomer, string acceptance)
-        {}
+        {
+            using (var db = new DataLibrary.CardSystems(GetConn()))
+            {
+                db.CardCustomer.DeleteAllOnSubmit(db.CardCustomer.Where(em => em.KartenNr == cardCustomer.KartenNr && em.Identifier == cardCustomer.Identifier).ToList());
+                db.SubmitChanges(System.Data.Linq.ConflictMode.ContinueOnConflict);
+            }
+        }
 
         public static void DeleteKunde(Customer customer, string acceptance)
-        {}
+        {
+            foreach (var conn in new[] { GetConn(), new Npgsql.NpgsqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["FenroLin"].ConnectionString) })
+                using (var db = new DataLibrary.CardSystems(conn))
+                {
+                    db.Customer.DeleteAllOnSubmit(db.Customer.Where(em => em.Ident == customer.Ident).ToList());
+                    db.SubmitChanges(System.Data.Linq.ConflictMode.ContinueOnConflict);
+                }
+        }
 
         public static bool ErrorData(long id)
         {

@@ -479,7 +479,7 @@ namespace PelroRix
         [WebMethod]
         public bool TestDataBonus(string dataReceived, int sendID, long dataID)
         {
-            return ProcessDataBlock(dataReceived, sendID, (int)dataID);
+            return AccessLib.TestDataBonus(dataReceived, sendID, dataID);
         }
 
         [WebMethod]

@@ -31,7 +31,7 @@ namespace PelroRix
                 // January is bounded by an explicit date range. The other months filter on Year
                 // and Month of SentDate instead.
                 var datumB = new DateTime(year, 1, 1).Date;
-                var datumE = new DateTime(year, 1, 31).Date;
+                var datumE = new DateTime(year, 1, 31).Date.AddDays(1).AddTicks(-1);
 
                 // This filter defines a counted transaction: the partner's OrderID, DataType "A",
                 // "1" or "1E", and neither Deleted nor Hide set to true. A null Deleted or Hide
