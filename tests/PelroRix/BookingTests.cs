@@ -14,8 +14,8 @@ namespace Tests.PelroRix
     [Collection("PelroRix")]
     public class BookingTests
     {
-        private const int C1 = 61770001, C2 = 61770002, C3 = 61770003, C4 = 61770004, K1 = 51770001;
-        private static readonly int[] Cards = Enumerable.Range(61770001, 20).Concat(new[] { K1 }).ToArray();
+        private const int C1 = 61770001, C2 = 61770002, C3 = 61770003, C4 = 61770004, K1 = 51770001, W1 = 88770001;
+        private static readonly int[] Cards = Enumerable.Range(61770001, 20).Concat(new[] { K1, W1 }).ToArray();
         private static readonly int[] Partners = Enumerable.Range(40771, 9).ToArray();
         private static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
 
@@ -161,6 +161,11 @@ namespace Tests.PelroRix
             // a card's bonus entry (50.00 at 771) is booked as waiting for confirmation and its ID returned
             var id = long.Parse(Text("SendDataBonus", "dataReceived", "77101388" + C4, "sendID", 40771));
             Assert.Equal("150:5000:771KARTE:-3", Rows("Bonus,Sales,Terminal,SyncStatus", "\"ID\" = @p0", id));
+
+            // a value card at a partner without a sales limit raises the sales alarm and the value card mail; no mail server answers, the booking stands
+            Insert("Partner", new { PartnerID = 40774 });
+            Assert.True(long.Parse(Text("SendDataBonus", "dataReceived", "77401388" + W1, "sendID", 40771)) > 0);
+            Assert.Equal("0:5000:A9:true", Rows("Bonus,Sales,DataType,Umsatzalarm", "\"Card\" = @p0", W1));
 
             // a payout books an R row, a set-off against a purchase says so
             object Payout(string kartentyp) => new { ID = 0L, SA = "R", Datum = DateTime.Now, Karte = (long)C4, Betrag = -100L, Namen = "", Kostenart = "B", Terminal = "771KARTE", Ident = "", Gesendet = false, RgNr = 0L, UserID = 0L, UserName = "", Neubetrag = 0L, Auftrag = 771L, Akzeptanz = 27472000L, RepID = Guid.NewGuid().ToString(), Kartentyp = kartentyp };
