@@ -101,6 +101,18 @@ namespace Tests.PelroRix
             Assert.True(bool.Parse(Text("ProcessDataBlock", "data", block, "cardNumber", C3, "partnerID", 40771)));
             Assert.Equal(0L, Count("\"Card\" = @p0", C3));
 
+            // the second entry (key 132) is not sent for value cards (88...)
+            Text("ProcessDataBlock", "data", Block("FFFFFFFF", "77100500"), "cardNumber", W1, "partnerID", 40772);
+            Text("ProcessDataBlock", "data", Block("FFFFFFFF", "77100500"), "cardNumber", C5, "partnerID", 40772);
+            Assert.Equal(0L, Count("\"Card\" = @p0", W1));
+            Assert.Equal(1L, Count("\"Card\" = @p0", C5));
+
+            // an unprocessed copy of the same block, older than five seconds, is answered with its RepID and not booked again
+            var old = Guid.NewGuid();
+            Insert("Backup", new { CardNumber = C6, PartnerID = 40771, RepID = old, Block = string.Join(" ", Enumerable.Range(0, 136).Select(i => block.Substring(i * 2, 2))), ServerDate = DateTime.Now.AddMinutes(-1) });
+            Assert.Equal(old.ToString(), Text("SetDataBlock", "data", block, "cardNumber", C6, "partnerID", 40771, "cardError", false, "dataError", false, "date", DateTime.Now, "completed", true, "state", 1));
+            Assert.Equal(0L, Count("\"Card\" = @p0", C6));
+
             // the bookings wait for the partner's confirmation until UpdateData; DeleteData withdraws them
             Assert.Equal(new[] { "150", "0" }, Items("ReceiveData", "acceptance", 40771).Select(e => e.Field("Betrag")).OrderByDescending(x => x.Length).ToArray());
             Assert.Empty(Items("ReceiveData", "acceptance", 40779));
@@ -151,6 +163,11 @@ namespace Tests.PelroRix
             Assert.True(bool.Parse(Text("SendPelvivanExt", "d", Temp(C2, "0771TERMI", 300, 0, "00FF"))));
             Assert.True(bool.Parse(Text("SendPelvivanExt", "d", Temp(C2, "771KARTE", 0, 10000))));
             Assert.Equal("300:10000:771VERIF:0255:", Row(C2));
+
+            // the end-of-day record (S) of a terminal is kept on the card 88888888
+            Exec("DELETE FROM \"Data\" WHERE \"Card\" = 88888888 AND \"OrderID\" = 40771", "CardSystems");
+            Assert.True(bool.Parse(Text("SendPelvivanExt", "d", new { Acceptance = 27472000, Card = 0, DataType = "S", OrderID = 40771, RepID = Guid.NewGuid().ToString(), SentBy = 40771, SentDate = DateTime.Now, Terminal = "771SENDE", TerminalCounter = "", Version = "2" })));
+            Assert.Equal("S:0:-1:2", Rows("DataType,Bonus,SyncStatus,Version", "\"Card\" = 88888888 AND \"OrderID\" = 40771"));
 
             // a till booking keeps its source and is not booked twice
             var sent = DateTime.Now.Date.AddHours(9);
