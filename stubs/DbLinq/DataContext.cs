@@ -228,7 +228,7 @@ namespace DbLinq.Data.Linq
         {
             var parameter = command.CreateParameter();
             parameter.ParameterName = "p" + command.Parameters.Count;
-            parameter.Value = value == null ? DBNull.Value : value is char ? value.ToString() : value;
+            parameter.Value = value ?? DBNull.Value;
             command.Parameters.Add(parameter);
             var type = column.SqlType;
             return type == null ? "@" + parameter.ParameterName : "CAST(@" + parameter.ParameterName + " AS " + type + ")";

@@ -65,9 +65,8 @@ namespace DbLinq.Data.Linq
             var target = Nullable.GetUnderlyingType(Type) ?? Type;
             if (target.IsInstanceOfType(value)) return value;
             if (target == typeof(string)) return System.Convert.ToString(value, CultureInfo.InvariantCulture);
-            if (target == typeof(char)) return value.ToString()[0];
-            if (target == typeof(Guid)) return new Guid(value.ToString());
-            if (target == typeof(TimeSpan) && value is DateTime) return ((DateTime)value).TimeOfDay;
+            // A time column is read as a TimeSpan; its DateTime property holds the time of day.
+            if (target == typeof(DateTime) && value is TimeSpan) return new DateTime(((TimeSpan)value).Ticks);
             return System.Convert.ChangeType(value, target, CultureInfo.InvariantCulture);
         }
     }
