@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace DbLinq.Data.Linq
 {
-    public class EntitySet<TEntity> : ICollection<TEntity> where TEntity : class
+    public class EntitySet<TEntity> : IEnumerable<TEntity> where TEntity : class
     {
         private readonly List<TEntity> items = new List<TEntity>();
         private readonly Action<TEntity> onAdd;
@@ -17,10 +17,6 @@ namespace DbLinq.Data.Linq
             this.onAdd = onAdd;
             this.onRemove = onRemove;
         }
-
-        public int Count { get { return items.Count; } }
-
-        public bool IsReadOnly { get { return false; } }
 
         // Adding an entity already held does nothing, so the attach callback may add it back.
         public void Add(TEntity entity)
@@ -36,15 +32,6 @@ namespace DbLinq.Data.Linq
             if (onRemove != null) onRemove(entity);
             return true;
         }
-
-        public void Clear()
-        {
-            foreach (var entity in items.ToArray()) Remove(entity);
-        }
-
-        public bool Contains(TEntity entity) { return items.Contains(entity); }
-
-        public void CopyTo(TEntity[] array, int index) { items.CopyTo(array, index); }
 
         public IEnumerator<TEntity> GetEnumerator() { return items.GetEnumerator(); }
 
