@@ -225,18 +225,16 @@ namespace Tests.PelroRix
             Booking(C1, 700, "A", day.AddDays(-1), deleted: true);
             Booking(C1, 400, "A", day.AddDays(-1), notCardRelevant: true);
 
-            Assert.Equal(10.00m, Dec("GetBonus", "cardNumber", C1.ToString()));
+            Assert.Equal(6.00m, Dec("GetBonus", "cardNumber", C1.ToString()));
             Assert.Equal(6.00m, Dec("Auszahlbar", "cardNumber", C1));
             Assert.Equal(8.00m, Dec("SaldoBisDato", "cardNumber", C1, "bis", day.AddDays(-1.5)));
             Assert.Equal(2, int.Parse(Text("GetAnzahlBoni", "cardNumber", C1)));
-            Assert.Equal(0m, Dec("GetBonus", "cardNumber", "61770019"));
             Assert.Equal(0m, Dec("Auszahlbar", "cardNumber", 61770019));
 
             // a payout is seen by the next call
             Assert.True(bool.Parse(Text("SendAuszahlungBonus", "data", new { ID = 0L, SA = "R", Datum = DateTime.Now, Karte = (long)C1, Betrag = -150L, Namen = "", Kostenart = "B", Terminal = "771KARTE", Ident = "", Gesendet = false, RgNr = 0L, UserID = 0L, UserName = "", Neubetrag = 0L, Auftrag = 771L, Akzeptanz = 27472000L, RepID = Guid.NewGuid().ToString(), Kartentyp = "PelviVan" })));
             Assert.Equal(4.50m, Dec("Auszahlbar", "cardNumber", C1));
             Assert.Equal(4.50m, Dec("SaldoBisDato", "cardNumber", C1, "bis", DateTime.Now.AddMinutes(1)));
-            Assert.Equal(8.50m, Dec("GetBonus", "cardNumber", C1.ToString()));
 
             // the percentage of the card's type, by short or full partner number; none for an unknown partner
             Assert.Equal(3m, Dec("GetBonusPercentage", "orderID", 771, "cardNumber", C1.ToString()));

@@ -50,19 +50,10 @@ namespace PelroRix
             }
         }
 
-        /// <summary>
-        /// The bonus on a card in currency units: the bookings GetData lists (types 1, 1E, A, A1
-        /// and R, neither deleted nor hidden), summed from cents.
-        /// </summary>
+        /// <summary>The bonus on a card in currency units that can be paid out (Auszahlbar).</summary>
         public static decimal GetBonus(string cardNumber)
         {
-            var card = int.Parse(cardNumber);
-            using (var db = new CardSystems(GetConn()))
-            {
-                var bonus = db.Data.Where(em => em.Card == card && (em.DataType == "1" || em.DataType == "1E" || em.DataType == "A" || em.DataType == "A1" || em.DataType == "R") &&
-                    (em.Deleted == null || em.Deleted == false) && (em.Hide == null || em.Hide == false)).Select(em => em.Bonus).ToList();
-                return bonus.Sum() / 100.00m;
-            }
+            return Auszahlbar(int.Parse(cardNumber));
         }
 
         /// <summary>
@@ -136,42 +127,10 @@ namespace PelroRix
             }
         }
 
-        /// <summary>
-        /// One month of GetVerlagData(partnerID, year): the same sums and counts, the logo fee,
-        /// and all zero for a month of the current year that has not begun.
-        /// </summary>
+        /// <summary>One month of GetVerlagData(partnerID, year).</summary>
         public static ExtListData GetVerlagData(int partnerID, int year, int month)
         {
-            using (var m = new CardSystems(GetConn()))
-            {
-                var dataList = m.Data.Where(em => em.OrderID == partnerID && (em.DataType == "A" || em.DataType == "1" || em.DataType == "1E") && em.SentDate.Value.Year == year && em.SentDate.Value.Month == month && (em.Deleted == false || em.Deleted == null) && (em.Hide == false || em.Hide == null)).OrderBy(em => em.SentDate).ToList();
-                var curData = new ExtListData
-                {
-                    ID = month,
-                    Logo = GetLogoData(partnerID, year, month),
-                    Bonus = dataList.Sum(em => em.Bonus) / 100M,
-                    Kunden = dataList.Select(em => em.Card).Distinct().Count(),
-                    Menge = dataList.Count,
-                    Monat = month,
-                    Umsatz = dataList.Sum(em => em.Sales) / 100M,
-                };
-                var ende = new DateTime(year, month, 1);
-                foreach (var card in dataList.Select(em => em.Card).Distinct().ToList())
-                {
-                    if (m.Data.Count(em => em.Card == card && em.SentDate < ende && (em.DataType == "A" || em.DataType == "1" || em.DataType == "1E") && em.OrderID == partnerID && (em.Deleted == false || em.Deleted == null) && (em.Hide == false || em.Hide == null)) <= 0)
-                    {
-                        curData.NeuKunden += 1;
-                        curData.UmsatzNeukunden += dataList.Where(em => em.Card == card).Sum(em => em.Sales) / 100M;
-                    }
-                }
-                curData.Durchschnitt = curData.Kunden != 0 ? Math.Round(curData.Umsatz / curData.Kunden, 2) : 0;
-                curData.Steigerung = curData.Kunden == 0 || curData.Umsatz == 0
-                    ? 0
-                    : Math.Round((Convert.ToDecimal(curData.NeuKunden) * curData.Umsatz / curData.Kunden) / curData.Umsatz * 100M, 1);
-                if (DateTime.Now.Year == year && DateTime.Now.Month <= month - 1)
-                    return new ExtListData { ID = month, Monat = month };
-                return curData;
-            }
+            return GetVerlagData(partnerID, year.ToString())[month - 1];
         }
     }
 }
