@@ -12,6 +12,7 @@ freeport() { python3 -c 'import socket;s=socket.socket();s.bind(("127.0.0.1",0))
 PORT="${SERVICE_PORT:-$(freeport)}"
 FCGI="${FCGI_PORT:-$(freeport)}"
 "$HERE/stop-service.sh" >/dev/null 2>&1 || true
+trap '"$HERE/stop-service.sh" >/dev/null 2>&1' EXIT  # a failed start leaves nothing running
 
 dotnet build "$HERE/src/PelroRix/PelroRix.csproj" -nologo -v q >&2
 SITE="${PELRORIX_SITE:-$STATE/site}"
@@ -60,7 +61,7 @@ nginx -p "$STATE" -c "$STATE/nginx.conf" -g 'daemon on;' >&2
 URL="http://127.0.0.1:$PORT/Service.asmx"
 for i in $(seq 1 120); do
     if python3 -c "import urllib.request,sys;urllib.request.urlopen(sys.argv[1]+'?wsdl',timeout=30).read()" "$URL" 2>/dev/null; then
-        echo "$URL"; exit 0
+        trap - EXIT; echo "$URL"; exit 0
     fi
     sleep 1
 done
