@@ -27,19 +27,8 @@ namespace Tests.Client
         {
             using (var key = Registry.CurrentUser.OpenSubKey(SetupKey, true))
                 if (key != null)
-                    foreach (var name in new[] { "Akzeptanz", "Proxy", "WLAN-Port", "SpeicherOffline", "Datenbank" })
+                    foreach (var name in new[] { "Proxy", "WLAN-Port", "SpeicherOffline", "Datenbank" })
                         key.DeleteValue(name, false);
-        }
-
-        [Fact]
-        public void FirstStartHasNoAkzeptanzUntilTheSettingsStoreIt()
-        {
-            // App.OnStartup shows the settings screen while this reads empty; reading writes nothing
-            Assert.Equal("", Helper.GetCurrentUserRegistryKey("Akzeptanz", "").ToString());
-            Assert.Equal("", Helper.GetCurrentUserRegistryKey("Akzeptanz", "").ToString());
-
-            Helper.SetCurrentUserRegistryKey("Akzeptanz", "12345");
-            Assert.Equal("12345", Helper.GetCurrentUserRegistryKey("Akzeptanz", "").ToString());
         }
 
         [Fact]

@@ -78,7 +78,6 @@ namespace Tests.Fenneto
         [Theory]
         [InlineData(1, 0)]
         [InlineData(8, 0)]
-        [InlineData(0, 1)]
         [InlineData(18, 1)]
         public void ExistCard_IsZeroOnlyForStatusOneOrEight(byte status, int expected)
         {

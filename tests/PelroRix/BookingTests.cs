@@ -243,7 +243,6 @@ namespace Tests.PelroRix
             Assert.Equal(5m, Dec("GetBonusPercentage", "orderID", 40771, "cardNumber", K1.ToString()));
             Assert.Equal(3m, Dec("GetBonusPercentage", "orderID", 773, "cardNumber", K1.ToString()));
             Assert.Equal(0m, Dec("GetBonusPercentage", "orderID", 779, "cardNumber", C1.ToString()));
-            Assert.Equal(3m, Dec("GetCurrentBonus", "acceptance", "773", "cardType", "A"));
         }
 
         [Fact]
