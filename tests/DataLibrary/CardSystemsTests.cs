@@ -4,6 +4,7 @@ using System.Linq;
 using DataLibrary;
 using Npgsql;
 using Xunit;
+using static Tests.PelroRix.Service;
 
 namespace Tests.DataLibrary
 {
@@ -12,11 +13,7 @@ namespace Tests.DataLibrary
     {
         static readonly Random random = new Random();
 
-        static NpgsqlConnection Connection()
-        {
-            return new NpgsqlConnection("Host=" + (Environment.GetEnvironmentVariable("PGHOST") ?? "127.0.0.1") + ";Port=" + (Environment.GetEnvironmentVariable("PGPORT") ?? "5432")
-                + ";Username=" + (Environment.GetEnvironmentVariable("PGUSER") ?? "postgres") + ";Database=CardSystems");
-        }
+        static NpgsqlConnection Connection() => new NpgsqlConnection(ConnectionString("CardSystems"));
 
         static int NewAcceptance()
         {
@@ -24,32 +21,9 @@ namespace Tests.DataLibrary
         }
 
         // Writes a booking with plain SQL, as another program would, and returns its ID.
-        static long AddData(int acceptance, int card, int sales, string terminal, int? sentBy = null)
-        {
-            using (var conn = Connection())
-            {
-                conn.Open();
-                var cmd = new NpgsqlCommand("INSERT INTO \"Data\" (\"Acceptance\", \"BillID\", \"Bonus\", \"BonusA\", \"Card\", \"DataType\", \"OrderID\", \"Sales\", \"SalesAlert\", \"SyncStatus\", \"Terminal\", \"SentBy\") "
-                    + "VALUES (@a, 0, 1, 0.5, @c, 'U', 0, @s, false, 0, @t, @b) RETURNING \"ID\"", conn);
-                cmd.Parameters.AddWithValue("a", acceptance);
-                cmd.Parameters.AddWithValue("c", card);
-                cmd.Parameters.AddWithValue("s", sales);
-                cmd.Parameters.AddWithValue("t", (object)terminal ?? DBNull.Value);
-                cmd.Parameters.AddWithValue("b", (object)sentBy ?? DBNull.Value);
-                return (long)cmd.ExecuteScalar();
-            }
-        }
-
-        static object Scalar(string sql, object id)
-        {
-            using (var conn = Connection())
-            {
-                conn.Open();
-                var cmd = new NpgsqlCommand(sql, conn);
-                cmd.Parameters.AddWithValue("id", id);
-                return cmd.ExecuteScalar();
-            }
-        }
+        static long AddData(int acceptance, int card, int sales, string terminal, int? sentBy = null) =>
+            (long)Scalar("INSERT INTO \"Data\" (\"Acceptance\", \"BillID\", \"Bonus\", \"BonusA\", \"Card\", \"DataType\", \"OrderID\", \"Sales\", \"SalesAlert\", \"SyncStatus\", \"Terminal\", \"SentBy\") "
+                + "VALUES (@p0, 0, 1, 0.5, @p1, 'U', 0, @p2, false, 0, @p3, @p4) RETURNING \"ID\"", acceptance, card, sales, terminal, sentBy);
 
         [Fact]
         public void Query_FiltersOrdersCountsAndSumsTheDatabaseRows()
@@ -91,8 +65,8 @@ namespace Tests.DataLibrary
 
                 Assert.True(partner.ID > 0);
                 Assert.True(data.ID > 0);
-                Assert.Equal("Test GmbH", Scalar("SELECT \"Company\" FROM \"Partner\" WHERE \"ID\" = @id", partner.ID));
-                Assert.Equal(new DateTime(2012, 7, 3, 10, 30, 0), Scalar("SELECT \"Created\" FROM \"Data\" WHERE \"ID\" = @id", data.ID));
+                Assert.Equal("Test GmbH", Scalar("SELECT \"Company\" FROM \"Partner\" WHERE \"ID\" = @p0", partner.ID));
+                Assert.Equal(new DateTime(2012, 7, 3, 10, 30, 0), Scalar("SELECT \"Created\" FROM \"Data\" WHERE \"ID\" = @p0", data.ID));
                 Assert.Same(partner, db.Partner.First(p => p.PartnerID == acceptance));
             }
         }
@@ -115,10 +89,10 @@ namespace Tests.DataLibrary
                 db.SubmitChanges();
             }
 
-            Assert.Equal(99, Scalar("SELECT \"Sales\" FROM \"Data\" WHERE \"ID\" = @id", changedId));
-            Assert.Equal(DBNull.Value, Scalar("SELECT \"Terminal\" FROM \"Data\" WHERE \"ID\" = @id", changedId));
-            Assert.Equal(0L, Scalar("SELECT count(*) FROM \"Data\" WHERE \"ID\" = @id", deletedId));
-            Assert.Equal(30, Scalar("SELECT \"Sales\" FROM \"Data\" WHERE \"ID\" = @id", keptId));
+            Assert.Equal(99, Scalar("SELECT \"Sales\" FROM \"Data\" WHERE \"ID\" = @p0", changedId));
+            Assert.Equal(DBNull.Value, Scalar("SELECT \"Terminal\" FROM \"Data\" WHERE \"ID\" = @p0", changedId));
+            Assert.Equal(0L, Scalar("SELECT count(*) FROM \"Data\" WHERE \"ID\" = @p0", deletedId));
+            Assert.Equal(30, Scalar("SELECT \"Sales\" FROM \"Data\" WHERE \"ID\" = @p0", keptId));
         }
 
         [Fact]
@@ -142,8 +116,8 @@ namespace Tests.DataLibrary
                 Assert.Equal("23502", error.SqlState);
             }
 
-            Assert.Equal(10, Scalar("SELECT \"Sales\" FROM \"Data\" WHERE \"ID\" = @id", id));
-            Assert.Equal(0L, Scalar("SELECT count(*) FROM \"Partner\" WHERE \"PartnerID\" = @id", acceptance));
+            Assert.Equal(10, Scalar("SELECT \"Sales\" FROM \"Data\" WHERE \"ID\" = @p0", id));
+            Assert.Equal(0L, Scalar("SELECT count(*) FROM \"Partner\" WHERE \"PartnerID\" = @p0", acceptance));
         }
     }
 }

@@ -101,6 +101,31 @@ namespace Tests.PelroRix
 
         public static object Scalar(string sql, params object[] args) => Exec(sql, "CardSystems", args);
 
+        private static readonly Random random = new Random();
+        private static int lastPartner = 40800;
+
+        /// <summary>A card number for a test's own bookings, drawn at random so that rows of earlier runs do not meet it.</summary>
+        public static int NewCard()
+        {
+            lock (random) return random.Next(30000000, 39999999);
+        }
+
+        /// <summary>
+        /// A partner number no other test of the run has (40801, 40802, ...: its branch number, the
+        /// partner less 40000, has three digits, as the service books it), cleared and inserted
+        /// active with a bonus rate of 2.5 % for cards of type "A", valid since last week.
+        /// </summary>
+        public static int AddPartner(string company, string display)
+        {
+            int partnerID = System.Threading.Interlocked.Increment(ref lastPartner);
+            Clear("Partner", "PartnerID", partnerID);
+            Clear("PartnerSetting", "PartnerID", partnerID);
+            Clear("MultiSetting", "MainPartnerID", partnerID);
+            Insert("Partner", new { PartnerID = partnerID, Company = company, Company1 = "Nord", Display = display, SalesAlert = 1000m });
+            Insert("PartnerSetting", new { PartnerID = partnerID, PercentageA = 2.5m, ValidFrom = DateTime.Today.AddDays(-7) });
+            return partnerID;
+        }
+
         /// <summary>Deletes the rows of a table whose column holds one of the keys.</summary>
         public static void Clear(string table, string column, params int[] keys)
         {

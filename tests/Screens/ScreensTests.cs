@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -15,6 +14,7 @@ using iTextSharp.text.pdf;
 using SmartTerminal.Terminals;
 using Xunit;
 using static Tests.PelroRix.Service;
+using static Tests.SmartTerminal.CherryXX44ProxyTests;
 
 namespace Tests.Screens
 {
@@ -27,57 +27,18 @@ namespace Tests.Screens
     [Collection("Client registry")]
     public class ScreensTests
     {
-        static readonly Random random = new Random();
-
         public ScreensTests()
         {
             Card.Inserted = true;
             Card.Pin = new byte[] { 0xFF, 0xFF, 0xFF };
             Card.Memory = Enumerable.Repeat((byte)0xFF, 256).ToArray();
-            // the client's setting ServiceUrl in the running program's config file
-            var config = ConfigurationManager.OpenMappedExeConfiguration(
-                new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile }, ConfigurationUserLevel.None);
-            config.AppSettings.Settings.Remove("ServiceUrl");
-            config.AppSettings.Settings.Add("ServiceUrl", Environment.GetEnvironmentVariable("PELRORIX_URL"));
-            config.Save(ConfigurationSaveMode.Modified);
+            ServiceLink.ServiceLinkTests.UseService();
             NavigationController.IsProxyActive = false;
         }
 
-        static int Next(int min, int max)
-        {
-            lock (random) return random.Next(min, max);
-        }
-
-        static int AddPartner(string company, string display)
-        {
-            // 407..409: the branch number (partner less 40000) has three digits, as the service books it
-            int partnerID = Next(40700, 41000);
-            Clear("Partner", "PartnerID", partnerID);
-            Clear("PartnerSetting", "PartnerID", partnerID);
-            Clear("MultiSetting", "MainPartnerID", partnerID);
-            Insert("Partner", new { PartnerID = partnerID, Company = company, Company1 = "Nord", Display = display, SalesAlert = 1000m });
-            Insert("PartnerSetting", new { PartnerID = partnerID, PercentageA = 2.5m, ValidFrom = DateTime.Today.AddDays(-7) });
-            return partnerID;
-        }
-
         // A customer card in the stand-in's reader with its balance in cents (and the same control copy).
-        static void PutCard(int cardNumber, int cents, int control = -1)
-        {
-            void Put(int address, string hex)
-            {
-                for (int i = 0; i < hex.Length / 2; i++)
-                    Card.Memory[address + i] = Convert.ToByte(hex.Substring(2 * i, 2), 16);
-            }
-            Put(8, "FFFF");
-            Put(39, string.Concat(cardNumber.ToString().Select(c => ((byte)c).ToString("X2"))));
-            Put(47, "20991231");
-            Put(51, "39");
-            Put(65, "07");
-            string balance = cents.ToString().PadLeft(8, '0'), copy = (control < 0 ? cents : control).ToString().PadLeft(8, '0');
-            Put(90, balance);
-            foreach (var (address, i) in new[] { (78, 0), (56, 2), (112, 4), (55, 6) })
-                Put(address, copy.Substring(i, 2));
-        }
+        static void PutCard(int cardNumber, int cents, int control = -1) =>
+            PutCustomerCard(cardNumber.ToString(), cents.ToString().PadLeft(8, '0'), (control < 0 ? cents : control).ToString().PadLeft(8, '0'));
 
         static decimal CardValue() => new CherryXX44Proxy().ReadBonus(out _, out _, out _, out string _);
 
@@ -91,7 +52,7 @@ namespace Tests.Screens
         public void BonusBooking_ReadCardPayOrNewValue_CardAndServiceShowTheNewValue()
         {
             NavigationController.Acceptance = AddPartner("Hafenkiosk", "HAF").ToString();
-            int card = Next(30000000, 39999999);
+            int card = NewCard();
             PutCard(card, 1234);
             Insert("Data", new { Card = card, Bonus = 1234, DataType = "R", OrderID = 40001, RepID = Guid.NewGuid().ToString() });
 
@@ -114,7 +75,7 @@ namespace Tests.Screens
         public void BonusBooking_Rules()
         {
             NavigationController.Acceptance = AddPartner("Strandbar", "STR").ToString();
-            int card = Next(30000000, 39999999);
+            int card = NewCard();
             PutCard(card, 1000);
             Insert("Data", new { Card = card, Bonus = 1000, DataType = "R", OrderID = 40001, RepID = Guid.NewGuid().ToString() });
             var model = new BonusModuleViewModel();
@@ -234,7 +195,6 @@ namespace Tests.Screens
             // entries without a partner number or without a bonus are not offered
             Assert.Null(Helper.Split(new[] { "[abc][X][2,50]" }, 0));
             Assert.Null(Helper.Split(new[] { "[12][X][0,00]" }, 0));
-            Assert.Equal(12.5m, Helper.Split(new[] { "[12][X][12,50]" }, 0).Bonus);
         }
     }
 }

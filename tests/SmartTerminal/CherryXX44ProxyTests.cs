@@ -33,7 +33,7 @@ namespace Tests.SmartTerminal
             return BitConverter.ToString(memory, address, length).Replace("-", "");
         }
 
-        static void PutCustomerCard(string cardNumber, string balance, string control)
+        internal static void PutCustomerCard(string cardNumber, string balance, string control)
         {
             Put(8, "FFFF");
             Put(27, "303034393132333435363738"); // "004912345678"
