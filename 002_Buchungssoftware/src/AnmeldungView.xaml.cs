@@ -50,10 +50,5 @@ namespace Buchungssoftware
             tbMessage.Text = string.Format("Angemeldet: {0}", user.UserName);
             txtPasswort.Password = string.Empty;
         }
-
-        private void BtnCancel_Click(object sender, RoutedEventArgs e)
-        {
-            txtPasswort.Password = string.Empty;
-        }
     }
 }
