@@ -12,6 +12,8 @@ namespace Buchungssoftware
         protected override void OnStartup(StartupEventArgs e)
         {
             base.OnStartup(e);
+            // the saved setting "Proxy" (as Settings reads it) for every service call, not only once Settings opened
+            NavigationController.IsProxyActive = bool.Parse(Helper.GetOrCreateCurrentUserRegistryKey("Proxy", "False").ToString());
 
             var akzeptanz = Helper.GetCurrentUserRegistryKey("Akzeptanz", string.Empty);
             if (akzeptanz == null || akzeptanz.ToString() == string.Empty)

@@ -8,6 +8,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Buchungssoftware.Database;
 using Domain.MainModule.DatenEntities;
+using SmartTerminal.Terminals;
 
 namespace Buchungssoftware
 {
@@ -44,6 +45,16 @@ namespace Buchungssoftware
 
         public static bool IsLoggedIn { get; set; }
         public static bool IsCardInReader { get; set; }
+
+        /// <summary>
+        /// Asks the reader whether a card is in it (ITerminalObject.IsCardConnected) and keeps the
+        /// answer in IsCardInReader: the card screens read the card when they open only then.
+        /// </summary>
+        public static bool CheckCardInReader()
+        {
+            return IsCardInReader = new CherryXX44Proxy().IsCardConnected(string.Empty);
+        }
+
         public static bool IsProxyActive { get; set; }
         public static bool TestInternet { get; set; }
         public static bool IsKundenstammChecked { get; set; }

@@ -40,6 +40,9 @@ namespace Tests.Screens
         static void PutCard(int cardNumber, int cents, int control = -1) =>
             PutCustomerCard(cardNumber.ToString(), cents.ToString().PadLeft(8, '0'), (control < 0 ? cents : control).ToString().PadLeft(8, '0'));
 
+        // a new, empty folder for the receipts
+        static void NewBelegeTarget() => Helper.BelegeTarget = Path.Combine(Path.GetTempPath(), "screens-belege-" + Guid.NewGuid().ToString("N")) + "/";
+
         static decimal CardValue() => new CherryXX44Proxy().ReadBonus(out _, out _, out _, out string _);
 
         static decimal ServiceValue(int card)
@@ -56,6 +59,9 @@ namespace Tests.Screens
             PutCard(card, 1234);
             Insert("Data", new { Card = card, Bonus = 1234, DataType = "R", OrderID = 40001, RepID = Guid.NewGuid().ToString() });
 
+            NewBelegeTarget();
+            long before = Convert.ToInt64(Scalar("SELECT coalesce(max(\"BonID\"), 0) FROM \"Bons\""));
+
             var model = new BonusModuleViewModel();
             model.ReadCardExecute();
             Assert.Equal((card.ToString(), 12.34m, 12.34m, true, true), (model.KartenNummer, model.Kartenwert, model.Verfuegbar, model.IsCardPresent, model.ReadyToBook));
@@ -63,8 +69,15 @@ namespace Tests.Screens
             model.Zahlbetrag = 2.34m;
             model.BookCommand.Execute(null);
             Assert.Equal((10.00m, 10.00m, 10.00m, false), (CardValue(), ServiceValue(card), model.NeuerKartenwert, model.ReadyToBook));
+            // its receipt, numbered by the service, under Belege\
+            var receipt = Assert.Single(Directory.GetFiles(Helper.BelegeTarget, card.ToString().PadLeft(8, '0') + "-*.pdf"));
+            Assert.True(model.BelegID > before);
+            Assert.Contains(model.BelegID.ToString().PadLeft(5, '0'), Texts(receipt));
+            Assert.Contains("EUR 2.34", Texts(receipt));
 
-            // a new card value instead of a payout
+            // a new card value instead of a payout; its receipt in another folder, as the Helper names a
+            // card's receipts by the second and the first one's file is still open (PdfStamper.Close leaves it)
+            NewBelegeTarget();
             model.ReadCardExecute();
             model.NeuerKartenwert = 4.00m;
             model.BookExecute();
@@ -81,6 +94,8 @@ namespace Tests.Screens
             var model = new BonusModuleViewModel();
             model.ReadCardExecute();
 
+            NewBelegeTarget();
+
             // a payout above the card's value, or none, books nothing
             foreach (var betrag in new decimal?[] { 10.01m, 0m })
             {
@@ -88,6 +103,13 @@ namespace Tests.Screens
                 model.BookExecute();
                 Assert.Equal(("Der Betrag ist ungültig", 10.00m, 10.00m), (model.StatusMessage, CardValue(), ServiceValue(card)));
             }
+
+            // a payout the service refuses (no kind of payout) books nothing and makes no receipt
+            model.Zahlbetrag = 1m;
+            model.BookingParameter = null;
+            model.BookExecute();
+            Assert.Equal(("Die Buchung wurde vom Server nicht angenommen", 10.00m, 10.00m, 0L, false), (model.StatusMessage, CardValue(), ServiceValue(card), model.BelegID, Directory.Exists(Helper.BelegeTarget)));
+            model.BookingParameter = "Auszahlung";
 
             // a card number typed in: the service's value is booked there, the card is not touched
             var typed = new BonusModuleViewModel { KartenNummer = card.ToString() };
@@ -97,13 +119,14 @@ namespace Tests.Screens
             typed.BookExecute();
             Assert.Equal((8.50m, 10.00m), (ServiceValue(card), CardValue()));
 
-            // an eight-digit Akzeptanz (till) books on the card alone
+            // an eight-digit Akzeptanz (till) books on the card alone, its receipt numbered 1
             NavigationController.Acceptance = "12345678";
+            NewBelegeTarget();
             model.ReadCardExecute();
             Assert.Equal(10.00m, model.Verfuegbar);
             model.Zahlbetrag = 3m;
             model.BookExecute();
-            Assert.Equal((7.00m, 8.50m), (CardValue(), ServiceValue(card)));
+            Assert.Equal((7.00m, 8.50m, 1L), (CardValue(), ServiceValue(card), model.BelegID));
 
             // balance and control copy differ: shown, not bookable
             PutCard(card, 700, 600);
@@ -133,6 +156,25 @@ namespace Tests.Screens
             Assert.Equal(7.00m, model.Kartenwert);
         }
 
+        [Fact]
+        public void CardScreens_OpenWithTheCardInTheReader()
+        {
+            NavigationController.Acceptance = "12345678";
+            NavigationController.IsCardInReader = false;
+            int card = NewCard();
+            PutCard(card, 500);
+
+            // MainViewModel hands the reader's answer to the screen, which then reads the card
+            var model = new BonusModuleViewModel();
+            if (NavigationController.CheckCardInReader())
+                model.ReadCardExecute();
+            Assert.Equal((true, card.ToString(), 5.00m), (NavigationController.IsCardInReader, model.KartenNummer, model.Kartenwert));
+
+            Card.Inserted = false;
+            Assert.False(NavigationController.CheckCardInReader());
+            Assert.False(NavigationController.IsCardInReader);
+        }
+
         // The texts a flattened receipt shows: the strings its content streams draw.
         static string[] Texts(string file)
         {
@@ -149,7 +191,7 @@ namespace Tests.Screens
         {
             int partner = AddPartner("Fischhaus", "FIS");
             NavigationController.Acceptance = partner.ToString();
-            Helper.BelegeTarget = Path.Combine(Path.GetTempPath(), "screens-belege-" + Guid.NewGuid().ToString("N")) + "/";
+            NewBelegeTarget();
             if (Convert.ToInt64(Scalar("SELECT count(*) FROM \"Bons\"")) == 0)
                 Insert("Bons", new { BonID = 100 });
             long before = Convert.ToInt64(Scalar("SELECT max(\"BonID\") FROM \"Bons\""));

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Input;
+using Buchungssoftware.Database;
 using Buchungssoftware.DataServices;
 using Buchungssoftware.Helpers;
 using Buchungssoftware.ViewModelBase;
@@ -11,7 +12,7 @@ namespace Buchungssoftware.ViewModels
     /// <summary>
     /// The bonus screens (BonusModuleView, BonusBookModuleView): reads the card in the reader, or
     /// looks up a card number typed in, takes a payout (Zahlbetrag) or a new card value and books
-    /// it at the service (partners with a five-digit Akzeptanz) and on the card.
+    /// it at the service (partners with a five-digit Akzeptanz) and on the card, with its receipt.
     /// Amounts are in euros; the card and the service keep cents.
     /// </summary>
     public class BonusModuleViewModel : ViewModelBase.ViewModelBase
@@ -164,24 +165,25 @@ namespace Buchungssoftware.ViewModels
             IsBooking = true;
             try
             {
+                var data = new Data
+                {
+                    Karte = long.Parse(KartenNummer),
+                    Betrag = -(long)(betrag * 100m),
+                    Datum = DateTime.Now,
+                    Akzeptanz = long.Parse(NavigationController.Acceptance),
+                    Auftrag = long.Parse(NavigationController.Acceptance) - 40000,
+                    Terminal = "KARTE",
+                    Kartentyp = BookingParameter,
+                    Namen = string.Empty,
+                    RepID = Guid.NewGuid().ToString(),
+                    UserID = NavigationController.CurrentUserID
+                };
                 if (IsOnline)
                 {
                     using (var service = new ExtFileUploader().Create())
                     {
                         service.Proxy = NavigationController.GetProxy();
                         service.Timeout = 30000;
-                        var data = new Data
-                        {
-                            Karte = long.Parse(KartenNummer),
-                            Betrag = -(long)(betrag * 100m),
-                            Datum = DateTime.Now,
-                            Akzeptanz = long.Parse(NavigationController.Acceptance),
-                            Auftrag = long.Parse(NavigationController.Acceptance) - 40000,
-                            Terminal = "KARTE",
-                            Kartentyp = BookingParameter,
-                            RepID = Guid.NewGuid().ToString(),
-                            UserID = NavigationController.CurrentUserID
-                        };
                         if (!service.SendAuszahlungBonus(data))
                         {
                             StatusMessage = "Die Buchung wurde vom Server nicht angenommen";
@@ -199,6 +201,8 @@ namespace Buchungssoftware.ViewModels
                 Zahlbetrag = betrag;
                 NeuerKartenwert = Kartenwert - betrag;
                 ReadyToBook = false;
+                // the payout's receipt under Helper.BelegeTarget (Belege\), a transfer logged as such
+                BelegID = Helper.CreateBelegBonus(data, out _, bar: !BookingParameter.Contains(ResourceHelper.GetString("Überweisung1")));
                 StatusMessage = "Gebucht";
             }
             finally

@@ -615,21 +615,21 @@ namespace Buchungssoftware.ViewModels
         private static void ShowBonusModuleExecute()
         {
             NavigationController.BonusViewModel?.ResetManager();
-            NavigationController.NavigateToView(new BonusModuleView(NavigationController.IsCardInReader));
+            NavigationController.NavigateToView(new BonusModuleView(NavigationController.CheckCardInReader()));
         }
 
         private static void ShowBonusBookModuleExecute()
         {
             NavigationController.BonusBookViewModel?.ResetManager();
 
-            var view = new BonusBookModuleView(NavigationController.IsCardInReader);
+            var view = new BonusBookModuleView(NavigationController.CheckCardInReader());
 
             NavigationController.CurrentView = view;
             NavigationController.NavigateToView(view);
         }
         private static void ShowKasseModuleExecute()
         {
-             NavigationController.NavigateToView(new KasseModuleView(NavigationController.IsCardInReader));
+             NavigationController.NavigateToView(new KasseModuleView(NavigationController.CheckCardInReader()));
         }
 
         private static void ShowDatenimportModuleExecute()

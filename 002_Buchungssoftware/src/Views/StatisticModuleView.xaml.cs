@@ -1,13 +1,16 @@
+using System;
 using System.Windows.Controls;
+using Buchungssoftware.Database;
 
 namespace Buchungssoftware.Views
 {
-    /// <summary>The main window's "Statistik" screen; no view model or code names its content.</summary>
+    /// <summary>The main window's "Statistik" screen: this partner's months of the current year (Helper.GetListeData).</summary>
     public partial class StatisticModuleView : UserControl
     {
         public StatisticModuleView()
         {
             InitializeComponent();
+            GridMonate.ItemsSource = Helper.GetListeData(int.Parse(NavigationController.Acceptance), DateTime.Now.Year.ToString());
         }
     }
 }
