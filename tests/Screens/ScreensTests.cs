@@ -72,8 +72,9 @@ namespace Tests.Screens
             // its receipt, numbered by the service, under Belege\
             var receipt = Assert.Single(Directory.GetFiles(Helper.BelegeTarget, card.ToString().PadLeft(8, '0') + "-*.pdf"));
             Assert.True(model.BelegID > before);
-            Assert.Contains(model.BelegID.ToString().PadLeft(5, '0'), Texts(receipt));
-            Assert.Contains("EUR 2.34", Texts(receipt));
+            var texts = Texts(receipt);
+            Assert.Contains(model.BelegID.ToString().PadLeft(5, '0'), texts);
+            Assert.Contains("EUR 2.34", texts);
 
             // a new card value instead of a payout; its receipt in another folder, as the Helper names a
             // card's receipts by the second and the first one's file is still open (PdfStamper.Close leaves it)
