@@ -12,9 +12,9 @@ namespace Bons.Converter
             if (value == null) return 0.00m;
             // Only the exact suffix " EUR" with a leading space is removed. Any other suffix or
             // thousands separator makes the parse throw.
-            var eurValue = value.ToString().Replace(" EUR", "");
-            // InvariantCulture requires a dot as the decimal separator, so "11,90" fails
-            // regardless of UI culture.
+            var eurValue = value.ToString().Replace(" EUR", "").Replace(",", ".");
+            // A comma is read as the decimal separator and turned into a dot, so "11,90"
+            // parses as 11.90 regardless of UI culture.
             var preis = decimal.Parse(eurValue, CultureInfo.InvariantCulture);
             // VAT portion of a gross price at a fixed 19% rate: 11.90 gives 11.90 - 10.00 = 1.90.
             // Other rates are not handled.
@@ -35,7 +35,7 @@ namespace Bons.Converter
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             if (value == null) return 0.00m;
-            var eurValue = value.ToString().Replace(" EUR", "");
+            var eurValue = value.ToString().Replace(" EUR", "").Replace(",", ".");
             var preis = decimal.Parse(eurValue, CultureInfo.InvariantCulture);
             return preis / 1.19m;
         }
