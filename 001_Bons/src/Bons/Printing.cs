@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Printing;
 using System.Windows.Controls;
@@ -24,9 +25,15 @@ namespace Bons
                                                              EnumeratedPrintQueueTypes.Connections
                                                          });
 
-            // The name must match exactly, case included. If no queue matches, PrintQueue becomes
-            // null and the next line throws.
-            printDialog.PrintQueue = printQueues.FirstOrDefault(em => em.Name == printerQueueString);
+            // The name is matched ignoring case. If no queue matches, the default queue and its
+            // capabilities are kept.
+            var selectedQueue = printQueues.FirstOrDefault(em => string.Equals(em.Name, printerQueueString, StringComparison.OrdinalIgnoreCase));
+            if (selectedQueue == null)
+            {
+                capabilities = defaultCapability;
+                return printDialog;
+            }
+            printDialog.PrintQueue = selectedQueue;
 
             // The capabilities are read for the chosen queue, not for the default queue.
             capabilities = printDialog.PrintQueue.GetPrintCapabilities(printDialog.PrintTicket);
