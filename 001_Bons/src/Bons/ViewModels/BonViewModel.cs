@@ -808,7 +808,7 @@ namespace Bons.ViewModels
                         continue;
                     int rows = MengeAndBezeichnungElement(article, row);
                     BuchungspreisElement(article, row, rows, true);
-                    SteuerElement(article, row, rows, (daten.Count > 0 && daten[0].Satzart == 1001) ? true : false);
+                    SteuerElement(article, row, rows, (daten != null && daten.Count > 0 && daten[0].Satzart == 1001) ? true : false);
                     if (showSinglePriceOnBons)
                     {
                         SinglePriceElement(article, row);
@@ -1281,11 +1281,10 @@ namespace Bons.ViewModels
 
         private void IsKurzbon(string kurzbon, DateTime? abschlussdatum = null)
         {
-            Art = Verkaufsart.BarAufbuchen;
             kurzbon = "0";
 
-            bool isKarteBar = true;
             bool isCash = Buchungen != null && Buchungen.Count > 0 && Buchungen.Any(t => t.Zahlart == "BAR");
+            bool isKarteBar = IsKarte() && isCash;
 
             if  (isKarteBar || (!string.IsNullOrWhiteSpace(CardNumber) && CardNumber != "00000000"))
             {
@@ -2244,7 +2243,7 @@ namespace Bons.ViewModels
                 // rebuilds them from the printed articles only, leaving out "Teilzahlung Karte"
                 // and ECBARSPLITT.
                 testTax = tax.Select(tax1 => new Tuple<int, Tax, decimal>(tax1.SteuerNummer, tax1, 0.00M)).ToList();
-                if (daten.Count > 0)
+                if (daten != null && daten.Count > 0)
                 {
                     if (daten[0].Z_Mittel == EnumZMittel.AMEX || daten[0].Z_Mittel == EnumZMittel.Maestro)
                     {
@@ -2278,7 +2277,7 @@ namespace Bons.ViewModels
                     }
                     rows = MengeAndBezeichnungElement(article, row);
                     BuchungspreisElement(article, row, rows);
-                    SteuerElement(article, row, rows,(daten.Count > 0 && daten[0].Satzart == 1001)?true:false);
+                    SteuerElement(article, row, rows,(daten != null && daten.Count > 0 && daten[0].Satzart == 1001)?true:false);
                     if (showSinglePriceOnBons)
                     {
                         SinglePriceElement(article, row);
