@@ -306,6 +306,8 @@ namespace Bons.ViewModels
                               ContactName = ContactName,
                               Printed=Printed,
                               ECBarSplitt = ECBarSplitt,
+                              Haendlermode = Haendlermode,
+                              Art = Art,
                        };
         }
 
