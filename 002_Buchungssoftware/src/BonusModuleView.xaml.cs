@@ -82,8 +82,8 @@ namespace Buchungssoftware
 
         /// <summary>
         /// This allows one comma and at most two digits after it. For "12,34" the comma is at 2 and
-        /// the length is 5, and 5 − 2 = 3 &gt; 2. Every further key is then swallowed unless some
-        /// text is selected.
+        /// the length is 5, and 5 − 2 = 3 &gt; 2. Every further key except editing and navigation
+        /// keys is then swallowed unless some text is selected.
         /// </summary>
         private void KeyDownExecute(object sender, KeyEventArgs e)
         {
@@ -105,7 +105,7 @@ namespace Buchungssoftware
                             var len = tb.Text.Length;
                             if ((len - ix) > 2)
                             {
-                                if (tb.SelectionLength <= 0)
+                                if (tb.SelectionLength <= 0 && !IsEditOrNavigationKey(e.Key))
                                     e.Handled = true;
                             }
                         }
@@ -113,6 +113,12 @@ namespace Buchungssoftware
                 }
             }
 
+        }
+
+        private static bool IsEditOrNavigationKey(Key key)
+        {
+            return key == Key.Back || key == Key.Delete || key == Key.Left || key == Key.Right
+                || key == Key.Up || key == Key.Down || key == Key.Home || key == Key.End || key == Key.Tab;
         }
 
         private void txtNeuerKartenwert_GotKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
