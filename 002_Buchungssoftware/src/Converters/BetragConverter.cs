@@ -71,9 +71,9 @@ namespace Buchungssoftware.Converters
             {
                 if (value != null)
                 {
-                    // The parsed display value is not scaled back to cents. Input that cannot be
+                    // The parsed display value is scaled back to cents. Input that cannot be
                     // parsed yields 0.
-                    return decimal.Parse(value.ToString());
+                    return decimal.Parse(value.ToString()) * 100;
                 }
                 return 0.00M;
             }
