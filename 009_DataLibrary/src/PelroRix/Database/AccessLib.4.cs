@@ -386,11 +386,12 @@ namespace PelroRix
                     }
                     catch
                     {
+                        return false;
                     }
                 }
             }
-            // Reaching this point returns true, including after an exception in the matching block
-            // above or when a booking was skipped as a duplicate.
+            // Reaching this point returns true, including when a booking was skipped as a
+            // duplicate.
             return true;
         }
     }
