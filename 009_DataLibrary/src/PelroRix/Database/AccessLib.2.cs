@@ -92,9 +92,8 @@ namespace PelroRix
                     el.Durchschnitt = el.Kunden != 0 ? el.Umsatz / (decimal)el.Kunden : 0;
                     // Umsatz cancels out of this expression, which reduces to the share of new
                     // cards in percent, rounded to one decimal. For example, 3 new out of 12 cards
-                    // gives 25.0. The Kunden check covers only the card count, and the division by
-                    // Umsatz is still evaluated.
-                    el.Steigerung = el.Kunden != 0 ? Math.Round(Convert.ToDecimal((((decimal)(el.NeuKunden) * el.Umsatz) / (decimal)(el.Kunden) / el.Umsatz) * 100), 1) : 0;
+                    // gives 25.0. A month with cards but no sales gives 0.
+                    el.Steigerung = el.Kunden != 0 && el.Umsatz != 0 ? Math.Round(Convert.ToDecimal((((decimal)(el.NeuKunden) * el.Umsatz) / (decimal)(el.Kunden) / el.Umsatz) * 100), 1) : 0;
 
 
                     extListe.Add(el);

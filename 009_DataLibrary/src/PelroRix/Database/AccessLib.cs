@@ -100,7 +100,7 @@ namespace PelroRix
                     // out of 8, Umsatz 400.00 gives 3 * 50.00 = 150.00, then 150.00 / 400.00 * 100
                     // = 37.5. The Kunden == 0 guard cannot fire inside this block, because at
                     // least one booking means at least one card.
-                    data.Steigerung = data.Kunden == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
+                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
                     list.Add(data);
                     id++;
                 }
@@ -138,7 +138,7 @@ namespace PelroRix
                         }
                     }
                     data.Durchschnitt = data.Kunden == 0 ? 0 : data.Umsatz / data.Kunden;
-                    data.Steigerung = data.Kunden == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
+                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
                     list.Add(data);
                     id++;
                 }
@@ -170,7 +170,7 @@ namespace PelroRix
                         }
                     }
                     data.Durchschnitt = data.Kunden == 0 ? 0 : data.Umsatz / data.Kunden;
-                    data.Steigerung = data.Kunden == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
+                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
                     list.Add(data);
                     id++;
                 }
@@ -202,7 +202,7 @@ namespace PelroRix
                         }
                     }
                     data.Durchschnitt = data.Kunden == 0 ? 0 : data.Umsatz / data.Kunden;
-                    data.Steigerung = data.Kunden == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
+                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
                     list.Add(data);
                     id++;
                 }
@@ -236,7 +236,7 @@ namespace PelroRix
                         }
                     }
                     data.Durchschnitt = data.Kunden == 0 ? 0 : data.Umsatz / data.Kunden;
-                    data.Steigerung = data.Kunden == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
+                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
                     list.Add(data);
                     id++;
                 }
@@ -268,7 +268,7 @@ namespace PelroRix
                         }
                     }
                     data.Durchschnitt = data.Kunden == 0 ? 0 : data.Umsatz / data.Kunden;
-                    data.Steigerung = data.Kunden == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
+                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
                     list.Add(data);
                     id++;
                 }
@@ -300,7 +300,7 @@ namespace PelroRix
                         }
                     }
                     data.Durchschnitt = data.Kunden == 0 ? 0 : data.Umsatz / data.Kunden;
-                    data.Steigerung = data.Kunden == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
+                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
                     list.Add(data);
                     id++;
                 }
@@ -332,7 +332,7 @@ namespace PelroRix
                         }
                     }
                     data.Durchschnitt = data.Kunden == 0 ? 0 : data.Umsatz / data.Kunden;
-                    data.Steigerung = data.Kunden == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
+                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
                     list.Add(data);
                     id++;
                 }
@@ -364,7 +364,7 @@ namespace PelroRix
                         }
                     }
                     data.Durchschnitt = data.Kunden == 0 ? 0 : data.Umsatz / data.Kunden;
-                    data.Steigerung = data.Kunden == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
+                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
                     list.Add(data);
                     id++;
                 }
@@ -396,7 +396,7 @@ namespace PelroRix
                         }
                     }
                     data.Durchschnitt = data.Kunden == 0 ? 0 : data.Umsatz / data.Kunden;
-                    data.Steigerung = data.Kunden == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
+                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
                     list.Add(data);
                     id++;
                 }
@@ -428,7 +428,7 @@ namespace PelroRix
                         }
                     }
                     data.Durchschnitt = data.Kunden == 0 ? 0 : data.Umsatz / data.Kunden;
-                    data.Steigerung = data.Kunden == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
+                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
                     list.Add(data);
                     id++;
                 }
@@ -462,7 +462,7 @@ namespace PelroRix
                         }
                     }
                     data.Durchschnitt = data.Kunden == 0 ? 0 : data.Umsatz / data.Kunden;
-                    data.Steigerung = data.Kunden == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
+                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
                     list.Add(data);
                     id++;
                 }
