@@ -214,18 +214,18 @@ namespace Buchungssoftware.Database
                     fields.SetField("txtStreet", String.Empty);
                     fields.SetField("txtCity", String.Empty);
                     // The payment-type text is set only on the PelviVan template. Here bar = true
-                    // selects the "Überweisung1" resource and false selects "Auszahlung", the
-                    // opposite of the Bar and Ueberweisung columns written below.
+                    // selects the "Auszahlung" resource and false selects "Überweisung1", matching
+                    // the Bar and Ueberweisung columns written below.
                     if (!d.Karte.ToString().PadLeft(8, '0').StartsWith("5"))
                     {
                         if (bar)
                         {
-                            fields.SetField("txtArt", ResourceHelper.GetString("Überweisung1"));
+                            fields.SetField("txtArt", ResourceHelper.GetString("Auszahlung"));
 
                         }
                         else
                         {
-                            fields.SetField("txtArt", ResourceHelper.GetString("Auszahlung"));
+                            fields.SetField("txtArt", ResourceHelper.GetString("Überweisung1"));
                         }
                     }
                     fields.SetField("txtBar", "X");
@@ -409,12 +409,12 @@ namespace Buchungssoftware.Database
                     {
                         if (bar)
                         {
-                            fields.SetField("txtArt", ResourceHelper.GetString("Überweisung1"));
+                            fields.SetField("txtArt", ResourceHelper.GetString("Auszahlung"));
 
                         }
                         else
                         {
-                            fields.SetField("txtArt", ResourceHelper.GetString("Auszahlung"));
+                            fields.SetField("txtArt", ResourceHelper.GetString("Überweisung1"));
                         }
                     }
 
@@ -505,10 +505,9 @@ namespace Buchungssoftware.Database
                     // Kartenwert is already in euros, unlike Betrag, which is divided by 100.
                     fields.SetField("txtValueBefore", String.Format("EUR {0:#,##0.00}", Math.Abs(model.Kartenwert)));
                     fields.SetField("txtValue", String.Format("EUR {0:#,##0.00}", Math.Abs((decimal)d.Betrag / 100)));
-                    // Prints Kartenwert minus NeuerKartenwert, not the new value itself, and never
-                    // shows a negative amount. Example: 50.00 and 30.00 print "EUR 20.00"; 30.00
-                    // and 50.00 print "EUR 0.00".
-                    fields.SetField("txtValueAfter", String.Format("EUR {0:#,##0.00}", model.Kartenwert - model.NeuerKartenwert > 0m ? Math.Abs(model.Kartenwert - model.NeuerKartenwert) : 0.00m));
+                    // Prints the new card value NeuerKartenwert as an absolute amount, like the
+                    // value before.
+                    fields.SetField("txtValueAfter", String.Format("EUR {0:#,##0.00}", Math.Abs(model.NeuerKartenwert)));
                     fields.SetField("txtName1", d.Namen);
                     fields.SetField("txtName2", String.IsNullOrWhiteSpace(name2) ? string.Empty : name2);
                     // street and city are passed through unchecked. Defaults are empty strings,
@@ -564,7 +563,7 @@ namespace Buchungssoftware.Database
                     fields.SetField("txtDatum", String.Format("{0:dd.MM.yyyy HH:mm}", DateTime.Now));
                     fields.SetField("txtValueBefore", String.Format("EUR {0:#,##0.00}", Math.Abs(model.Kartenwert)));
                     fields.SetField("txtValue", String.Format("EUR {0:#,##0.00}", Math.Abs((decimal)d.Betrag / 100)));
-                    fields.SetField("txtValueAfter", String.Format("EUR {0:#,##0.00}", model.Kartenwert - model.NeuerKartenwert > 0m ? Math.Abs(model.Kartenwert - model.NeuerKartenwert) : 0.00m));
+                    fields.SetField("txtValueAfter", String.Format("EUR {0:#,##0.00}", Math.Abs(model.NeuerKartenwert)));
                     fields.SetField("txtName1", d.Namen);
                     fields.SetField("txtName2", String.IsNullOrWhiteSpace(name2) ? string.Empty : name2);
                     fields.SetField("txtStreet", street);
