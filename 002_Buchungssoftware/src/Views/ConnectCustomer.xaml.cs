@@ -381,6 +381,7 @@ namespace Buchungssoftware.Views
                     JahrEinzug = 0,
 
                 };
+                this.FillControls();
                 this.lstKunden.Items.Add(this.CurrentCustomer);
                 foreach (var kunde in result)
                 {
