@@ -6,8 +6,8 @@ using System.ComponentModel;
 namespace DataLibrary
 {
     /// <summary>
-    /// Maps one row of the e-mail address table. No property is flagged as primary key, so the
-    /// mapper has no key column to match rows by when updating or deleting.
+    /// Maps one row of the e-mail address table. The ID property is flagged as primary key, so the
+    /// mapper matches rows by that column when updating or deleting.
     /// </summary>
     [global::System.Data.Linq.Mapping.TableAttribute(Name = "public.\"Email_new\"")]
     public  class EmailNew : global::System.ComponentModel.INotifyPropertyChanged
@@ -47,7 +47,7 @@ namespace DataLibrary
         /// <summary>
         /// There is no documentation for this property
         /// </summary>
-        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_id", Name = "\"ID\"", DbType = "integer(32,0)", IsDbGenerated = true, CanBeNull = false, Expression = "nextval('\"Email_ID_seq\"')")]
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage = "_id", Name = "\"ID\"", DbType = "integer(32,0)", IsPrimaryKey = true, IsDbGenerated = true, CanBeNull = false, Expression = "nextval('\"Email_ID_seq\"')")]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public int ID
         {
