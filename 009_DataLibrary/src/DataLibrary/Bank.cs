@@ -290,7 +290,7 @@ namespace DataLibrary
 		/// into PartnerID. Setting PartnerID directly does neither, so the reference and the key
 		/// can then disagree.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_partner", ThisKey="PartnerID", IsForeignKey=true, Name="\"fBankPartnerID\"")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_partner", ThisKey="PartnerID", OtherKey="PartnerID", IsForeignKey=true, Name="\"fBankPartnerID\"")]
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		public Partner Partner
 		{

@@ -334,7 +334,7 @@ namespace DataLibrary
 		/// copies the key into PartnerID. Writing PartnerID directly updates neither side of the
 		/// link.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_partner", ThisKey="PartnerID", IsForeignKey=true, Name="\"fBillAddressPartnerID_PartnerID\"")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_partner", ThisKey="PartnerID", OtherKey="PartnerID", IsForeignKey=true, Name="\"fBillAddressPartnerID_PartnerID\"")]
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		public Partner Partner
 		{

@@ -229,7 +229,7 @@ namespace DataLibrary
 		/// The association is joined through the PartnerID property named in ThisKey, so renaming
 		/// that property breaks the mapping.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_partner", ThisKey="PartnerID", Name="\"Visit_PartnerID_fkey\"", IsForeignKey=true)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_partner", ThisKey="PartnerID", OtherKey="PartnerID", Name="\"Visit_PartnerID_fkey\"", IsForeignKey=true)]
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		public Partner Partner {
 			get {

@@ -434,7 +434,7 @@ namespace DataLibrary {
 		}
 		
 		[global::System.Diagnostics.DebuggerNonUserCode()]
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_partner", ThisKey="PartnerID", Name="\"fPartnerAppointmentPartnerID_PartnerPartnerID\"", IsForeignKey=true)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_partner", ThisKey="PartnerID", OtherKey="PartnerID", Name="\"fPartnerAppointmentPartnerID_PartnerPartnerID\"", IsForeignKey=true)]
 		public Partner Partner
 		{
 			get
@@ -993,7 +993,7 @@ namespace DataLibrary {
 		}
 		
 		[global::System.Diagnostics.DebuggerNonUserCode()]
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_partner", ThisKey="PartnerID", Name="\"fPartnerSettingPartnerID_PartnerPartnerID\"", IsForeignKey=true)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_partner", ThisKey="PartnerID", OtherKey="PartnerID", Name="\"fPartnerSettingPartnerID_PartnerPartnerID\"", IsForeignKey=true)]
 		public Partner Partner
 		{
 			get

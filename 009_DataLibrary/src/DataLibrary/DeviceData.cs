@@ -247,7 +247,7 @@ namespace DataLibrary
 		/// The partner the device belongs to. Assigning it moves this row between partners'
 		/// DeviceData collections and copies the key into PartnerID.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_partner", ThisKey="PartnerID", IsForeignKey=true, Name="\"fDeviceDataPartnerID\"")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_partner", ThisKey="PartnerID", OtherKey="PartnerID", IsForeignKey=true, Name="\"fDeviceDataPartnerID\"")]
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		public Partner Partner
 		{

@@ -96,7 +96,7 @@ namespace DataLibrary
 	/// There is no documentation for this property
 	/// </summary>
 	[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-	[global::System.Data.Linq.Mapping.AssociationAttribute(Storage = "_partner", ThisKey = "PartnerID", Name = "\"Information_PartnerID_fkey\"", IsForeignKey=true)]
+	[global::System.Data.Linq.Mapping.AssociationAttribute(Storage = "_partner", ThisKey = "PartnerID", OtherKey = "PartnerID", Name = "\"Information_PartnerID_fkey\"", IsForeignKey=true)]
 	public Partner Partner
 	{
 	  get

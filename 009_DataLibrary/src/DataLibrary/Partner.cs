@@ -1045,10 +1045,10 @@ namespace DataLibrary {
 		
 		/// <summary>
 		/// Child rows are matched on their own PartnerID column, joined by the association to this
-		/// entity's key. Adding an entity to the set runs Information_Attach, which points the
+		/// entity's PartnerID. Adding an entity to the set runs Information_Attach, which points the
 		/// child back at this partner.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_information", OtherKey="PartnerID", Name="\"Information_PartnerID_fkey\"")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_information", OtherKey="PartnerID", ThisKey="PartnerID", Name="\"Information_PartnerID_fkey\"")]
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		public EntitySet<Information> Information {
 			get {
@@ -1062,7 +1062,7 @@ namespace DataLibrary {
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_visit", OtherKey="PartnerID", Name="\"Visit_PartnerID_fkey\"")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_visit", OtherKey="PartnerID", ThisKey="PartnerID", Name="\"Visit_PartnerID_fkey\"")]
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		public EntitySet<Visit> Visit {
 			get {
@@ -1073,7 +1073,7 @@ namespace DataLibrary {
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_bank", OtherKey="PartnerID", Name="\"fBankPartnerID\"")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_bank", OtherKey="PartnerID", ThisKey="PartnerID", Name="\"fBankPartnerID\"")]
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		public EntitySet<Bank> Bank {
 			get {
@@ -1084,7 +1084,7 @@ namespace DataLibrary {
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_billAddress", OtherKey="PartnerID", Name="\"fBillAddressPartnerID_PartnerID\"")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_billAddress", OtherKey="PartnerID", ThisKey="PartnerID", Name="\"fBillAddressPartnerID_PartnerID\"")]
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		public EntitySet<BillAddress> BillAddress {
 			get {
@@ -1095,7 +1095,7 @@ namespace DataLibrary {
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_deviceData", OtherKey="PartnerID", Name="\"fDeviceDataPartnerID\"")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_deviceData", OtherKey="PartnerID", ThisKey="PartnerID", Name="\"fDeviceDataPartnerID\"")]
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		public EntitySet<DeviceData> DeviceData {
 			get {
@@ -1106,7 +1106,7 @@ namespace DataLibrary {
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_partnerAppointment", OtherKey="PartnerID", Name="\"fPartnerAppointmentPartnerID_PartnerPartnerID\"")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_partnerAppointment", OtherKey="PartnerID", ThisKey="PartnerID", Name="\"fPartnerAppointmentPartnerID_PartnerPartnerID\"")]
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		public EntitySet<PartnerAppointment> PartnerAppointment {
 			get {
@@ -1117,7 +1117,7 @@ namespace DataLibrary {
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_partnerSetting", OtherKey="PartnerID", Name="\"fPartnerSettingPartnerID_PartnerPartnerID\"")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Storage="_partnerSetting", OtherKey="PartnerID", ThisKey="PartnerID", Name="\"fPartnerSettingPartnerID_PartnerPartnerID\"")]
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		public EntitySet<PartnerSetting> PartnerSetting {
 			get {
