@@ -47,7 +47,7 @@ namespace PelroRix
                     if (!(from em in lt.Data
                           where em.DataType == "S"
                           && em.OrderID == d1.OrderID
-                          select em).Any())
+                          select em).AsEnumerable().Except(listDel).Any())
                     {
                         var InstData = new DataLibrary.Data()
                         {
