@@ -548,7 +548,7 @@ namespace PelroRix
                 }
                 else
                 {
-                    CopyObjectData(piTarget, target, "", memberAccess);
+                    CopyObjectData(sourceValue, target, "", memberAccess);
                 }
             }
         }
