@@ -151,13 +151,14 @@ namespace PelroRix
 
                         try
                         {
-                            // A save error is reported by mail and not rethrown, so the caller
-                            // still receives data.ID.
+                            // A save error is reported by mail and not rethrown; the caller
+                            // then receives -1.
                             db.SubmitChanges(ConflictMode.ContinueOnConflict);
                         }
                         catch(Exception ex)
                         {
                             SendEmailStatus(data, ex.Message, (ex.InnerException != null ? ex.InnerException.Message : string.Empty));
+                            return -1;
                         }
 
                         return data.ID;
@@ -201,6 +202,7 @@ namespace PelroRix
                     catch(Exception ex)
                     {
                         SendEmailStatus(data1, ex.Message, (ex.InnerException != null ? ex.InnerException.Message : string.Empty));
+                        return -1;
                     }
 
                     return data1.ID;
