@@ -459,6 +459,11 @@ namespace PelroRix {
             return InsertDataBonusID(currentBonus, dataReceived, sendID, pos);
         }
 
+        private static System.Net.NetworkCredential GetSmtpCredentials() {
+            return new System.Net.NetworkCredential("pelvivan@brilalia.example",
+                System.Web.Configuration.WebConfigurationManager.AppSettings["SmtpPassword"]);
+        }
+
         /// <summary>
         /// Subject wording depends on sentBy: 40900-40999 inclusive gets the short form.
         /// </summary>
@@ -467,7 +472,7 @@ namespace PelroRix {
 
             var smtpClient = new System.Net.Mail.SmtpClient {
                                                                 UseDefaultCredentials = false,
-                                                                Credentials = new System.Net.NetworkCredential("pelvivan@brilalia.example", "<SMTP_PASSWORD>"),
+                                                                Credentials = GetSmtpCredentials(),
                                                                 DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network,
                                                                 Host = SmtpHost("mail.brilalia.example"),
                                                                 Port = SmtpPort,
@@ -549,7 +554,7 @@ namespace PelroRix {
 
             var smtpClient = new System.Net.Mail.SmtpClient {
                                                                 UseDefaultCredentials = false,
-                                                                Credentials = new System.Net.NetworkCredential("pelvivan@brilalia.example", "<SMTP_PASSWORD>"),
+                                                                Credentials = GetSmtpCredentials(),
                                                                 DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network,
                                                                 Host = SmtpHost("mail.brilalia.example"),
                                                                 Port = SmtpPort,
@@ -583,7 +588,7 @@ namespace PelroRix {
 
             var smtpClient = new System.Net.Mail.SmtpClient {
                                                                 UseDefaultCredentials = false,
-                                                                Credentials = new System.Net.NetworkCredential("pelvivan@brilalia.example", "<SMTP_PASSWORD>"),
+                                                                Credentials = GetSmtpCredentials(),
                                                                 DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network,
                                                                 Host = SmtpHost("mail.brilalia.example"),
                                                                 Port = SmtpPort,
@@ -620,7 +625,7 @@ namespace PelroRix {
 
             var smtpClient = new System.Net.Mail.SmtpClient {
                                                                 UseDefaultCredentials = false,
-                                                                Credentials = new System.Net.NetworkCredential("pelvivan@brilalia.example", "<SMTP_PASSWORD>"),
+                                                                Credentials = GetSmtpCredentials(),
                                                                 DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network,
                                                                 Host = SmtpHost("mail.brilalia.example"),
                                                                 Port = SmtpPort,
@@ -656,7 +661,7 @@ namespace PelroRix {
 
             var smtpClient = new System.Net.Mail.SmtpClient {
                                                                 UseDefaultCredentials = false,
-                                                                Credentials = new System.Net.NetworkCredential("pelvivan@brilalia.example", "<SMTP_PASSWORD>"),
+                                                                Credentials = GetSmtpCredentials(),
                                                                 DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network,
                                                                 Host = SmtpHost("mail.brilalia.example"),
                                                                 Port = SmtpPort,
