@@ -162,6 +162,11 @@ namespace PelroRix
                             // Renaming the terminal takes a DTAKONTO entry out of the query above
                             // in the same way.
                             data.Terminal = data.Terminal.Replace("DTAKONTO", "GEBKONTO");
+                            if (!data.DateCard.HasValue)
+                            {
+                                data.DateCard = DateTime.Now;
+                                data.SentByCard = sentby;
+                            }
                         }
                         bon += data.Bonus;
                     }
