@@ -165,7 +165,7 @@ namespace PelroRix
                     }
                 }
                 catch
-                { return 1; }
+                { throw; }
                 return 1;
             }
         }
