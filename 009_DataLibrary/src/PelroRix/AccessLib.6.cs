@@ -23,7 +23,7 @@ namespace PelroRix
         /// </summary>
         public static void SaveKunde(Customer kunden, string acceptance)
         {
-            // Any exception is swallowed, so callers never learn whether either save happened. A
+            // Any exception is passed on to the caller. A
             // failure in the first database also skips the second.
             try
             {
@@ -99,7 +99,7 @@ namespace PelroRix
                         else
                         {
                             // The passed object is attached to this context on insert. The second
-                            // block inserts the same instance into another context.
+                            // block inserts a copy of it into its own context.
                             kunden.PartnerID = number;
                             lib.Customer.InsertOnSubmit(kunden);
                         }
@@ -170,7 +170,29 @@ namespace PelroRix
                     else
                     {
                         kunden.PartnerID = number;
-                        lib.Customer.InsertOnSubmit(kunden);
+                        lib.Customer.InsertOnSubmit(new Customer
+                        {
+                            Ident = kunden.Ident,
+                            Konto = kunden.Konto,
+                            Akzeptanz = kunden.Akzeptanz,
+                            Bank = kunden.Bank,
+                            Blz = kunden.Blz,
+                            City = kunden.City,
+                            CustomerCode = kunden.CustomerCode,
+                            Email = kunden.Email,
+                            FirstName = kunden.FirstName,
+                            LastName = kunden.LastName,
+                            Plz = kunden.Plz,
+                            Sonstiges = kunden.Sonstiges,
+                            Street = kunden.Street,
+                            Telefon = kunden.Telefon,
+                            NoEinzug = kunden.NoEinzug,
+                            ViertelEinzug = kunden.ViertelEinzug,
+                            HalbEinzug = kunden.HalbEinzug,
+                            JahrEinzug = kunden.JahrEinzug,
+                            Gesendet = kunden.Gesendet,
+                            PartnerID = number
+                        });
                     }
 
 
@@ -181,6 +203,7 @@ namespace PelroRix
             }
             catch (Exception ex)
             {
+                throw;
                 
             }
         }
