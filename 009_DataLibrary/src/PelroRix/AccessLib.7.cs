@@ -10,9 +10,8 @@ namespace PelroRix
         #region Pelvivan extended
 
         /// <summary>
-        /// Books one record from a terminal or card entry. Returns false only when a save fails; it
-        /// returns true when nothing is inserted or an unexpected error is swallowed by the outer
-        /// catch.
+        /// Books one record from a terminal or card entry. Returns false when a save fails or an
+        /// unexpected error is caught by the outer catch; it returns true when nothing is inserted.
         /// </summary>
         public static bool SendPelvivanExt(DataTempExt data, int source)
         {
@@ -49,8 +48,7 @@ namespace PelroRix
                 };
 
                 // A terminal ending in "SENDE" forces type S on cur_data only. The S branch
-                // further down tests data.DataType, so a SENDE record whose incoming type is not
-                // "S" still goes on to the sales path.
+                // further down tests cur_data.DataType, so a SENDE record is handled as type S.
                 if (data.Terminal.EndsWith("SENDE"))
                     cur_data.DataType = "S";
 
@@ -104,7 +102,7 @@ namespace PelroRix
 
                 // Type S records leave here with their own handler and never reach the percentage,
                 // card number or matching logic below.
-                if (data.DataType == "S")
+                if (cur_data.DataType == "S")
                 {
                     var appointment = cardsystems.PartnerAppointment.FirstOrDefault(em => em.PartnerID == cur_data.OrderID);
                     return HandleDataTypeS(data, month, appointment, cardsystems, cur_data);
@@ -492,7 +490,7 @@ namespace PelroRix
                     }
 
                 }
-                catch { }
+                catch { return false; }
                 SentDateByBookingDate();
                 return true;
                 #endregion Die Daten sind ein Absatzdatensatz
