@@ -118,10 +118,9 @@ namespace PelroRix
                 // The month is used only by the "S" path.
                 int month = DateTime.Now.Month;
 
-                // The branch tests the incoming DataType, not d1.DataType. A record marked "S"
-                // only through the SENDE suffix goes on through the bonus and pairing steps below,
-                // with NotCardRelevant set to true.
-                if (data.DataType == "S")
+                // The branch tests d1.DataType, so a record marked "S" only through the SENDE
+                // suffix is handled as type S too.
+                if (d1.DataType == "S")
                 {
                     var obj = db.PartnerAppointment.FirstOrDefault(em => em.PartnerID == d1.OrderID);
 
@@ -522,6 +521,7 @@ namespace PelroRix
                 }
                 catch
                 {
+                    return false;
                 }
 
                 SentDateByBookingDate();
