@@ -44,6 +44,16 @@ namespace PelroRix
                     TerminalID = data.TerminalID
 
                 };
+            // The incoming data and d1 are both rewritten here. For example, "0123KARTE" becomes
+            // "123KARTE" and OrderID becomes 123 + 40000 = 40123.
+            if(data.Terminal.Length == 9)
+                if(data.Terminal.StartsWith("0"))
+                {
+                data.Terminal = data.Terminal.Substring(1);
+                data.OrderID = int.Parse(data.Terminal.Substring(0,3))+40000;
+                d1.Terminal = data.Terminal;
+                d1.OrderID = data.OrderID;
+                }
                 if (d1.DataType != "S" && d1.DataType != "R")
                 {
                   // The kind of entry is read from the characters after the first three of
@@ -63,14 +73,6 @@ namespace PelroRix
 
 
             d1.NotCardRelevant = !IsPartnerActive(d1.OrderID);
-            // Only the incoming data is rewritten here, not d1. For example, "0123KARTE" becomes
-            // "123KARTE" and OrderID becomes 123 + 40000 = 40123.
-            if(data.Terminal.Length == 9)
-                if(data.Terminal.StartsWith("0"))
-                {
-                data.Terminal = data.Terminal.Substring(1);
-                data.OrderID = int.Parse(data.Terminal.Substring(0,3))+40000;
-                }
   
             string cardType = "A";
 	          // Only a number that has eight digits and starts with 5 counts as "K": 51234567 is
