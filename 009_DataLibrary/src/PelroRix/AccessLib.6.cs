@@ -81,10 +81,8 @@ namespace PelroRix
                                         {
                                             // ToUpper runs with the current culture, so the match
                                             // depends on it mapping "ü" to "Ü". A null Remark
-                                            // throws here, and the catch below then drops the rest
-                                            // of the card loop. The customer update is still
-                                            // submitted.
-                                            if (blackList.Remark.ToUpper().Contains("ÜBERWEISUNG VORGEMERKT"))
+                                            // counts as empty.
+                                            if ((blackList.Remark ?? string.Empty).ToUpper().Contains("ÜBERWEISUNG VORGEMERKT"))
                                             {
                                                 lib.BlackList.DeleteOnSubmit(blackList);
                                             }
@@ -155,7 +153,7 @@ namespace PelroRix
                                         lib.BlackList.FirstOrDefault(em => em.CardNumber == card.KartenNr);
                                     if (blackList != null)
                                     {
-                                        if (blackList.Remark.ToUpper().Contains("ÜBERWEISUNG VORGEMERKT"))
+                                        if ((blackList.Remark ?? string.Empty).ToUpper().Contains("ÜBERWEISUNG VORGEMERKT"))
                                         {
                                             lib.BlackList.DeleteOnSubmit(blackList);
                                         }

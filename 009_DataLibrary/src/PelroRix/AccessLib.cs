@@ -257,7 +257,7 @@ namespace PelroRix
             var proList = new List<BlackList>();
             using (var db = new DataLibrary.CardSystems(dc))
                 proList = db.BlackList.OrderBy(em => em.CardNumber).Select(em => em).ToList();
-            var list = proList.Where(em => em.Remark.ToLower().Contains("spendenaktion") == false);
+            var list = proList.Where(em => (em.Remark ?? string.Empty).ToLower().Contains("spendenaktion") == false);
             var result = new List<BlackList>();
             foreach (var entry in list)
             {
