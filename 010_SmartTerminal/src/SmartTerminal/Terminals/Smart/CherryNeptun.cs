@@ -51,6 +51,10 @@ namespace SmartTerminal.Terminals.Smart
             // Drops the current card handle first, so the old connection is not left open under a
             // new context.
             uint retCode = this.DisConnect();
+            if (this.scardcontext != IntPtr.Zero)
+            {
+                UnsafeNativeMethods.ReleaseContext(this.scardcontext);
+            }
             // Cleared before the call because SCardEstablishContext writes the new context into
             // this field by reference.
             this.scardcontext = IntPtr.Zero;
