@@ -168,6 +168,10 @@ namespace Tests.PelroRix
             Exec("DELETE FROM \"Data\" WHERE \"Card\" = 88888888 AND \"OrderID\" = 40771", "CardSystems");
             Assert.True(bool.Parse(Text("SendPelvivanExt", "d", new { Acceptance = 27472000, Card = 0, DataType = "S", OrderID = 40771, RepID = Guid.NewGuid().ToString(), SentBy = 40771, SentDate = DateTime.Now, Terminal = "771SENDE", TerminalCounter = "", Version = "2" })));
             Assert.Equal("S:0:-1:2", Rows("DataType,Bonus,SyncStatus,Version", "\"Card\" = 88888888 AND \"OrderID\" = 40771"));
+            // a SENDE terminal's record is an end-of-day record whatever type it is sent with
+            Assert.True(bool.Parse(Text("SendPelvivanExt", "d", Temp(C5, "771SENDE", 0, 5000))));
+            Assert.True(bool.Parse(Text("SendPelvivanExtWithSource", "d", Temp(C5, "771SENDE", 0, 5000), "source", 2)));
+            Assert.Equal(0L, Count("\"Card\" = @p0", C5));
 
             // a till booking keeps its source and is not booked twice
             var sent = DateTime.Now.Date.AddHours(9);
@@ -261,6 +265,12 @@ namespace Tests.PelroRix
             Assert.Equal(-4.00m, Dec("GetMinus", "cardNumber", C3.ToString(), "bo", 1m));
             Assert.Equal("100:1E|-500:1", Rows("Bonus,DataType", "\"Card\" = @p0", C3));
 
+            // a DTAKONTO credit counts once: it cannot carry a newer loading below zero
+            Booking(C5, -150, "1", day.AddDays(-2));
+            Booking(C5, 100, "A", day.AddDays(-1), terminal: "DTAKONTO");
+            Dec("GetMinus", "cardNumber", C5.ToString(), "bo", 0m);
+            Assert.Equal("-150:1:771TERMI|100:A:GEBKONTO", Rows("Bonus,DataType,Terminal", "\"Card\" = @p0", C5));
+
             Booking(C4, 100, "A", day.AddDays(-1), salesAlert: true);
             Booking(C4, 100, "A", day.AddDays(-1), salesAlert: true, deleted: true);
             Assert.True(bool.Parse(Text("ShowSalesAlert", "acceptance", "40771", "verfuegbar", 1m, "cardNumber", C4.ToString())));
@@ -298,6 +308,11 @@ namespace Tests.PelroRix
             Assert.All(verlag, e => Assert.Equal(17.85m, decimal.Parse(e.Field("Logo"), Inv)));
             Assert.Equal("2 2 70 2.1 2 2 0 35 0 0", Line(Call("GetVerlagDataMonth", "partnerID", 40773, "year", year, "month", 2)));
             Assert.Equal("12 12 10 0.3 1 1 1 10 10 100", Line(Call("GetVerlagDataMonth", "partnerID", 40773, "year", year - 1, "month", 12)));
+
+            // a month whose bookings carry no sales shows no rise
+            Booking(C4, 40, "1", new DateTime(year, 1, 20), 0, 40771);
+            Assert.Equal("1 1 0 0.4 1 1 1 0 0 0", Line(Assert.Single(Items("GetListeData", "partnerID", 40771))));
+            Assert.Equal("1 1 0 0.4 1 1 1 0 0 0", Line(Assert.Single(Items("GetExtListeData", "partnerID", 40771))));
         }
 
         [Fact]

@@ -117,8 +117,10 @@ namespace Tests.PelroRix
         {
             Insert("BlackList", new { CardNumber = 61410013, Remark = "gesperrt" });
             Insert("BlackList", new { CardNumber = 61410014, Remark = "Spendenaktion 2020" });
+            Insert("BlackList", new { CardNumber = 61410016 });
             var cards = Items("GetBlackList").Select(e => e.Field("CardNumber")).ToList();
             Assert.Contains("61410013", cards);
+            Assert.Contains("61410016", cards);
             Assert.DoesNotContain("61410014", cards);
         }
 

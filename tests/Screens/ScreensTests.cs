@@ -210,6 +210,9 @@ namespace Tests.Screens
             foreach (var text in new[] { "FenroLin Buchungsbeleg", "Verrechnung mit Einkauf", "51234567", "EUR 5.00", "Jansen", "Frauke", "Deichstr. 4", "25813" })
                 Assert.Contains(text, texts);
             Assert.Equal("", kunde.City);
+            // an identity-checked PelviVan payout in cash: the payment type (txtArt) says so too
+            Helper.CreateBelegBonus(new Data { Karte = 31234568, Betrag = -200, Namen = "Karte", Kartentyp = "Bar" }, out file, ausweis: true);
+            Assert.Equal(2, Texts(file).Count(t => t == "Auszahlung"));
 
             // the forms hold every field the receipts fill, the payment type (txtArt) on PelviVan's alone
             var all = new[] { "txtArt", "txtAusweis", "txtBar", "txtBeleg", "txtCardNumber", "txtCity", "txtDTAUS", "txtDatum", "txtKostenart", "txtName1", "txtName2",
