@@ -1,5 +1,5 @@
 // Stand-in for the outside Solvodor EP plug-in (not served anywhere): own code, only the members
-// that PelroRix calls (AccessLib.10.cs SendDtaAttachment).
+// that PelroRix calls (AccessLib.SendData.cs SendDtaAttachment).
 using System;
 using System.Collections.Generic;
 using Solvodor.Plugin.EP.Germany;
