@@ -1,9 +1,9 @@
 /*
  * STAND-IN for the card reader's native library csremote.dll (a serial chip-card reader, a device).
- * Not the vendor's code: a plain replacement written from the calls in 003_Fenneto/src/Fenneto.cs,
+ * Not the vendor's code: a plain replacement written from the calls in Fenneto/Fenneto.cs,
  * so that the project's own code reads and writes real bytes. It holds one card: a 256-byte memory
  * card (card 0), a 32 KiB logic card (card 1) and the status byte that remote_c reports.
- * Built into libcsremote.so by 003_Fenneto/Fenneto.csproj (gcc); Mono finds it for "csremote.dll".
+ * Built into libcsremote.so by Fenneto/Fenneto.csproj (gcc); Mono finds it for "csremote.dll".
  * The csremote_* functions are stand-in-only hooks for the tests (set the card, see the port).
  * Return values: 0 = success, any other value is an error number.
  */

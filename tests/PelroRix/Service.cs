@@ -9,7 +9,7 @@ using Npgsql;
 namespace Tests.PelroRix
 {
     /// <summary>
-    /// Calls the running service (PELRORIX_URL, started by 009_DataLibrary/start-service.sh) by SOAP
+    /// Calls the running service (PELRORIX_URL, started by PelroRix/start-service.sh) by SOAP
     /// and puts rows into the databases of PGHOST/PGPORT/PGUSER.
     /// </summary>
     internal static class Service
@@ -21,7 +21,7 @@ namespace Tests.PelroRix
         public static XElement Call(string method, params object[] nameValuePairs)
         {
             var url = Environment.GetEnvironmentVariable("PELRORIX_URL");
-            if (string.IsNullOrEmpty(url)) throw new InvalidOperationException("PELRORIX_URL is not set (009_DataLibrary/start-service.sh)");
+            if (string.IsNullOrEmpty(url)) throw new InvalidOperationException("PELRORIX_URL is not set (PelroRix/start-service.sh)");
             var body = new XElement(Ns + method);
             for (int i = 0; i < nameValuePairs.Length; i += 2)
                 body.Add(Element((string)nameValuePairs[i], nameValuePairs[i + 1]));

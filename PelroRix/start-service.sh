@@ -14,16 +14,16 @@ FCGI="${FCGI_PORT:-$(freeport)}"
 "$HERE/stop-service.sh" >/dev/null 2>&1 || true
 trap '"$HERE/stop-service.sh" >/dev/null 2>&1' EXIT  # a failed start leaves nothing running
 
-dotnet build "$HERE/src/PelroRix/PelroRix.csproj" -nologo -v q >&2
+dotnet build "$HERE/PelroRix.csproj" -nologo -v q >&2
 SITE="${PELRORIX_SITE:-$STATE/site}"
 rm -rf "$STATE"; mkdir -p "$SITE/bin" "$STATE/tmp" "$SITE/TransientStorage/Storage/Eingang" "$SITE/Dtas" "$SITE/animations"
-cp "$HERE"/src/PelroRix/bin/Debug/net48/*.dll "$SITE/bin/"
-cp "$HERE/src/PelroRix/Service.asmx" "$SITE/"
+cp "$HERE"/bin/Debug/net48/*.dll "$SITE/bin/"
+cp "$HERE/Service.asmx" "$SITE/"
 sed -e "s|Host=127.0.0.1;Port=5432;Username=postgres;|Host=${PGHOST:-127.0.0.1};Port=${PGPORT:-5432};Username=${PGUSER:-postgres};|" \
     -e "s|key=\"SmtpHost\" value=\"127.0.0.1\"|key=\"SmtpHost\" value=\"${SMTP_HOST:-127.0.0.1}\"|" \
     -e "s|key=\"SmtpPort\" value=\"25\"|key=\"SmtpPort\" value=\"${SMTP_PORT:-25}\"|" \
     -e "s|\"/home/office/animations\"|\"$SITE/animations\"|" -e "s|\"/home/office/updates/Storage\"|\"$SITE/TransientStorage/Storage\"|" \
-    "$HERE/src/PelroRix/web.config" > "$SITE/web.config"
+    "$HERE/web.config" > "$SITE/web.config"
 
 cat > "$STATE/nginx.conf" <<NGINX
 worker_processes 1;

@@ -1,6 +1,6 @@
 -- Schema of the database CardSystems (also loaded into FenroLin): every table that DataLibrary maps,
 -- with the types, NOT NULL columns, sequence defaults and primary keys its mapping attributes give.
--- Load into a fresh database: psql -v ON_ERROR_STOP=1 -d CardSystems -f 009_DataLibrary/sql/CardSystems.sql
+-- Load into a fresh database: psql -v ON_ERROR_STOP=1 -d CardSystems -f DataLibrary/sql/CardSystems.sql
 
 CREATE SCHEMA log;
 
