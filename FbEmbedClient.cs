@@ -10,7 +10,7 @@ using FirebirdSql.Data.Common;
 /// name and signature. Keep both in step: a mismatch in parameter order, type or ref-ness corrupts
 /// the native stack rather than failing to compile.
 /// </summary>
-class FB_965910463_Class : FirebirdSql.Data.Client.Native.IFbClient {
+class FbEmbedClient : FirebirdSql.Data.Client.Native.IFbClient {
     /// <summary>
     /// The library is found by name at the first call of any extern here, not when the class loads.
     /// If "fbembed" cannot be found, that first call throws DllNotFoundException, and every member
@@ -28,7 +28,7 @@ class FB_965910463_Class : FirebirdSql.Data.Client.Native.IFbClient {
         // Returns the engine's status value unchanged. Error details reach the caller only through
         // statusVector, which the engine fills in place. That is why the array is marshalled In
         // and Out on every call here.
-        return FB_965910463_Class.isc_dsql_fetch(statusVector,ref stmtHandle,daVersion,xsqlda );
+        return FbEmbedClient.isc_dsql_fetch(statusVector,ref stmtHandle,daVersion,xsqlda );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
@@ -39,7 +39,7 @@ class FB_965910463_Class : FirebirdSql.Data.Client.Native.IFbClient {
     /// dropping the statement, is decided by the engine, not here.
     /// </summary>
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.isc_dsql_free_statement([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 stmtHandle, Int16 option) { 
-        return FB_965910463_Class.isc_dsql_free_statement(statusVector,ref stmtHandle,option );
+        return FbEmbedClient.isc_dsql_free_statement(statusVector,ref stmtHandle,option );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
@@ -50,7 +50,7 @@ class FB_965910463_Class : FirebirdSql.Data.Client.Native.IFbClient {
     /// pass lengths that match the arrays they supply, because the engine trusts the stated length.
     /// </summary>
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.isc_dsql_sql_info([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 stmtHandle, Int16 itemsLength, Byte[] items, Int16 bufferLength, Byte[] buffer) { 
-        return FB_965910463_Class.isc_dsql_sql_info(statusVector,ref stmtHandle,itemsLength,items,bufferLength,buffer );
+        return FbEmbedClient.isc_dsql_sql_info(statusVector,ref stmtHandle,itemsLength,items,bufferLength,buffer );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
@@ -62,7 +62,7 @@ class FB_965910463_Class : FirebirdSql.Data.Client.Native.IFbClient {
     /// comes back in an IntPtr, so callers narrow it themselves.
     /// </summary>
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.isc_vax_integer(Byte[] buffer, Int16 length) { 
-        return FB_965910463_Class.isc_vax_integer(buffer,length );
+        return FbEmbedClient.isc_vax_integer(buffer,length );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
@@ -74,7 +74,7 @@ class FB_965910463_Class : FirebirdSql.Data.Client.Native.IFbClient {
     /// calls.
     /// </summary>
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.isc_service_attach([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, Int16 serviceLength, String service, ref Int32 svcHandle, Int16 spbLength, Byte[] spb) { 
-        return FB_965910463_Class.isc_service_attach(statusVector,serviceLength,service,ref svcHandle,spbLength,spb );
+        return FbEmbedClient.isc_service_attach(statusVector,serviceLength,service,ref svcHandle,spbLength,spb );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
@@ -85,14 +85,14 @@ class FB_965910463_Class : FirebirdSql.Data.Client.Native.IFbClient {
     /// expected back.
     /// </summary>
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.isc_service_start([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 svcHandle, ref Int32 reserved, Int16 spbLength, Byte[] spb) { 
-        return FB_965910463_Class.isc_service_start(statusVector,ref svcHandle,ref reserved,spbLength,spb );
+        return FbEmbedClient.isc_service_start(statusVector,ref svcHandle,ref reserved,spbLength,spb );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
     private static extern IntPtr isc_service_detach([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 svcHandle);
     
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.isc_service_detach([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 svcHandle) { 
-        return FB_965910463_Class.isc_service_detach(statusVector,ref svcHandle );
+        return FbEmbedClient.isc_service_detach(statusVector,ref svcHandle );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
@@ -103,7 +103,7 @@ class FB_965910463_Class : FirebirdSql.Data.Client.Native.IFbClient {
     /// the answer into buffer up to bufferLength bytes.
     /// </summary>
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.isc_service_query([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 svcHandle, ref Int32 reserved, Int16 sendSpbLength, Byte[] sendSpb, Int16 requestSpbLength, Byte[] requestSpb, Int16 bufferLength, Byte[] buffer) { 
-        return FB_965910463_Class.isc_service_query(statusVector,ref svcHandle,ref reserved,sendSpbLength,sendSpb,requestSpbLength,requestSpb,bufferLength,buffer );
+        return FbEmbedClient.isc_service_query(statusVector,ref svcHandle,ref reserved,sendSpbLength,sendSpb,requestSpbLength,requestSpb,bufferLength,buffer );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
@@ -115,14 +115,14 @@ class FB_965910463_Class : FirebirdSql.Data.Client.Native.IFbClient {
     /// whole call.
     /// </summary>
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.isc_array_get_slice([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 dbHandle, ref Int32 trHandle, ref Int64 arrayId, IntPtr desc, Byte[] destArray, ref Int32 sliceLength) { 
-        return FB_965910463_Class.isc_array_get_slice(statusVector,ref dbHandle,ref trHandle,ref arrayId,desc,destArray,ref sliceLength );
+        return FbEmbedClient.isc_array_get_slice(statusVector,ref dbHandle,ref trHandle,ref arrayId,desc,destArray,ref sliceLength );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
     private static extern IntPtr isc_array_put_slice([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 dbHandle, ref Int32 trHandle, ref Int64 arrayId, IntPtr desc, Byte[] sourceArray, ref Int32 sliceLength);
     
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.isc_array_put_slice([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 dbHandle, ref Int32 trHandle, ref Int64 arrayId, IntPtr desc, Byte[] sourceArray, ref Int32 sliceLength) { 
-        return FB_965910463_Class.isc_array_put_slice(statusVector,ref dbHandle,ref trHandle,ref arrayId,desc,sourceArray,ref sliceLength );
+        return FbEmbedClient.isc_array_put_slice(statusVector,ref dbHandle,ref trHandle,ref arrayId,desc,sourceArray,ref sliceLength );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
@@ -133,14 +133,14 @@ class FB_965910463_Class : FirebirdSql.Data.Client.Native.IFbClient {
     /// store the blob in a row, and the handle to write segments and then close or cancel it.
     /// </summary>
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.isc_create_blob2([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 dbHandle, ref Int32 trHandle, ref Int32 blobHandle, ref Int64 blobId, Int16 bpbLength, Byte[] bpbAddress) { 
-        return FB_965910463_Class.isc_create_blob2(statusVector,ref dbHandle,ref trHandle,ref blobHandle,ref blobId,bpbLength,bpbAddress );
+        return FbEmbedClient.isc_create_blob2(statusVector,ref dbHandle,ref trHandle,ref blobHandle,ref blobId,bpbLength,bpbAddress );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
     private static extern IntPtr isc_open_blob2([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 dbHandle, ref Int32 trHandle, ref Int32 blobHandle, ref Int64 blobId, Int16 bpbLength, Byte[] bpbAddress);
     
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.isc_open_blob2([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 dbHandle, ref Int32 trHandle, ref Int32 blobHandle, ref Int64 blobId, Int16 bpbLength, Byte[] bpbAddress) { 
-        return FB_965910463_Class.isc_open_blob2(statusVector,ref dbHandle,ref trHandle,ref blobHandle,ref blobId,bpbLength,bpbAddress );
+        return FbEmbedClient.isc_open_blob2(statusVector,ref dbHandle,ref trHandle,ref blobHandle,ref blobId,bpbLength,bpbAddress );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
@@ -151,14 +151,14 @@ class FB_965910463_Class : FirebirdSql.Data.Client.Native.IFbClient {
     /// segBufferLength, so callers read only that many bytes.
     /// </summary>
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.isc_get_segment([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 blobHandle, ref Int16 actualSegLength, Int16 segBufferLength, Byte[] segBuffer) { 
-        return FB_965910463_Class.isc_get_segment(statusVector,ref blobHandle,ref actualSegLength,segBufferLength,segBuffer );
+        return FbEmbedClient.isc_get_segment(statusVector,ref blobHandle,ref actualSegLength,segBufferLength,segBuffer );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
     private static extern IntPtr isc_put_segment([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 blobHandle, Int16 segBufferLength, Byte[] segBuffer);
     
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.isc_put_segment([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 blobHandle, Int16 segBufferLength, Byte[] segBuffer) { 
-        return FB_965910463_Class.isc_put_segment(statusVector,ref blobHandle,segBufferLength,segBuffer );
+        return FbEmbedClient.isc_put_segment(statusVector,ref blobHandle,segBufferLength,segBuffer );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
@@ -169,14 +169,14 @@ class FB_965910463_Class : FirebirdSql.Data.Client.Native.IFbClient {
     /// of blobHandle.
     /// </summary>
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.isc_cancel_blob([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 blobHandle) { 
-        return FB_965910463_Class.isc_cancel_blob(statusVector,ref blobHandle );
+        return FbEmbedClient.isc_cancel_blob(statusVector,ref blobHandle );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
     private static extern IntPtr isc_close_blob([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 blobHandle);
     
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.isc_close_blob([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 blobHandle) { 
-        return FB_965910463_Class.isc_close_blob(statusVector,ref blobHandle );
+        return FbEmbedClient.isc_close_blob(statusVector,ref blobHandle );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
@@ -188,7 +188,7 @@ class FB_965910463_Class : FirebirdSql.Data.Client.Native.IFbClient {
     /// characters.
     /// </summary>
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.isc_attach_database([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, Int16 dbNameLength, Byte[] dbName, ref Int32 dbHandle, Int16 parmBufferLength, Byte[] parmBuffer) { 
-        return FB_965910463_Class.isc_attach_database(statusVector,dbNameLength,dbName,ref dbHandle,parmBufferLength,parmBuffer );
+        return FbEmbedClient.isc_attach_database(statusVector,dbNameLength,dbName,ref dbHandle,parmBufferLength,parmBuffer );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
@@ -199,14 +199,14 @@ class FB_965910463_Class : FirebirdSql.Data.Client.Native.IFbClient {
     /// of the handle elsewhere must not be reused.
     /// </summary>
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.isc_detach_database([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 dbHandle) { 
-        return FB_965910463_Class.isc_detach_database(statusVector,ref dbHandle );
+        return FbEmbedClient.isc_detach_database(statusVector,ref dbHandle );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
     private static extern IntPtr isc_database_info([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 dbHandle, Int16 itemListBufferLength, Byte[] itemListBuffer, Int16 resultBufferLength, Byte[] resultBuffer);
     
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.isc_database_info([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 dbHandle, Int16 itemListBufferLength, Byte[] itemListBuffer, Int16 resultBufferLength, Byte[] resultBuffer) { 
-        return FB_965910463_Class.isc_database_info(statusVector,ref dbHandle,itemListBufferLength,itemListBuffer,resultBufferLength,resultBuffer );
+        return FbEmbedClient.isc_database_info(statusVector,ref dbHandle,itemListBufferLength,itemListBuffer,resultBufferLength,resultBuffer );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
@@ -217,14 +217,14 @@ class FB_965910463_Class : FirebirdSql.Data.Client.Native.IFbClient {
     /// in dbHandle, exactly like attaching to one.
     /// </summary>
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.isc_create_database([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, Int16 dbNameLength, Byte[] dbName, ref Int32 dbHandle, Int16 parmBufferLength, Byte[] parmBuffer, Int16 dbType) { 
-        return FB_965910463_Class.isc_create_database(statusVector,dbNameLength,dbName,ref dbHandle,parmBufferLength,parmBuffer,dbType );
+        return FbEmbedClient.isc_create_database(statusVector,dbNameLength,dbName,ref dbHandle,parmBufferLength,parmBuffer,dbType );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
     private static extern IntPtr isc_drop_database([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 dbHandle);
     
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.isc_drop_database([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 dbHandle) { 
-        return FB_965910463_Class.isc_drop_database(statusVector,ref dbHandle );
+        return FbEmbedClient.isc_drop_database(statusVector,ref dbHandle );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
@@ -235,14 +235,14 @@ class FB_965910463_Class : FirebirdSql.Data.Client.Native.IFbClient {
     /// must equal that entry count, and the memory must stay valid until the call returns.
     /// </summary>
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.isc_start_multiple([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 trHandle, Int16 dbHandleCount, IntPtr tebVectorAddress) { 
-        return FB_965910463_Class.isc_start_multiple(statusVector,ref trHandle,dbHandleCount,tebVectorAddress );
+        return FbEmbedClient.isc_start_multiple(statusVector,ref trHandle,dbHandleCount,tebVectorAddress );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
     private static extern IntPtr isc_commit_transaction([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 trHandle);
     
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.isc_commit_transaction([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 trHandle) { 
-        return FB_965910463_Class.isc_commit_transaction(statusVector,ref trHandle );
+        return FbEmbedClient.isc_commit_transaction(statusVector,ref trHandle );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
@@ -253,14 +253,14 @@ class FB_965910463_Class : FirebirdSql.Data.Client.Native.IFbClient {
     /// caller must still end the transaction later with a full commit or a rollback.
     /// </summary>
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.isc_commit_retaining([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 trHandle) { 
-        return FB_965910463_Class.isc_commit_retaining(statusVector,ref trHandle );
+        return FbEmbedClient.isc_commit_retaining(statusVector,ref trHandle );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
     private static extern IntPtr isc_rollback_transaction([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 trHandle);
     
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.isc_rollback_transaction([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 trHandle) { 
-        return FB_965910463_Class.isc_rollback_transaction(statusVector,ref trHandle );
+        return FbEmbedClient.isc_rollback_transaction(statusVector,ref trHandle );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
@@ -270,7 +270,7 @@ class FB_965910463_Class : FirebirdSql.Data.Client.Native.IFbClient {
     /// Like commit_retaining, this keeps trHandle open after undoing the work.
     /// </summary>
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.isc_rollback_retaining([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 trHandle) { 
-        return FB_965910463_Class.isc_rollback_retaining(statusVector,ref trHandle );
+        return FbEmbedClient.isc_rollback_retaining(statusVector,ref trHandle );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
@@ -281,7 +281,7 @@ class FB_965910463_Class : FirebirdSql.Data.Client.Native.IFbClient {
     /// not a statement.
     /// </summary>
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.fb_cancel_operation([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 dbHandle, Int32 option) { 
-        return FB_965910463_Class.fb_cancel_operation(statusVector,ref dbHandle,option );
+        return FbEmbedClient.fb_cancel_operation(statusVector,ref dbHandle,option );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
@@ -292,21 +292,21 @@ class FB_965910463_Class : FirebirdSql.Data.Client.Native.IFbClient {
     /// isc_dsql_free_statement, or the statement stays allocated on the attachment.
     /// </summary>
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.isc_dsql_allocate_statement([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 dbHandle, ref Int32 stmtHandle) { 
-        return FB_965910463_Class.isc_dsql_allocate_statement(statusVector,ref dbHandle,ref stmtHandle );
+        return FbEmbedClient.isc_dsql_allocate_statement(statusVector,ref dbHandle,ref stmtHandle );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
     private static extern IntPtr isc_dsql_describe([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 stmtHandle, Int16 daVersion, IntPtr xsqlda);
     
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.isc_dsql_describe([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 stmtHandle, Int16 daVersion, IntPtr xsqlda) { 
-        return FB_965910463_Class.isc_dsql_describe(statusVector,ref stmtHandle,daVersion,xsqlda );
+        return FbEmbedClient.isc_dsql_describe(statusVector,ref stmtHandle,daVersion,xsqlda );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
     private static extern IntPtr isc_dsql_describe_bind([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 stmtHandle, Int16 daVersion, IntPtr xsqlda);
     
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.isc_dsql_describe_bind([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 stmtHandle, Int16 daVersion, IntPtr xsqlda) { 
-        return FB_965910463_Class.isc_dsql_describe_bind(statusVector,ref stmtHandle,daVersion,xsqlda );
+        return FbEmbedClient.isc_dsql_describe_bind(statusVector,ref stmtHandle,daVersion,xsqlda );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
@@ -318,14 +318,14 @@ class FB_965910463_Class : FirebirdSql.Data.Client.Native.IFbClient {
     /// memory large enough for the expected columns.
     /// </summary>
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.isc_dsql_prepare([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 trHandle, ref Int32 stmtHandle, Int16 length, Byte[] statement, Int16 dialect, IntPtr xsqlda) { 
-        return FB_965910463_Class.isc_dsql_prepare(statusVector,ref trHandle,ref stmtHandle,length,statement,dialect,xsqlda );
+        return FbEmbedClient.isc_dsql_prepare(statusVector,ref trHandle,ref stmtHandle,length,statement,dialect,xsqlda );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
     private static extern IntPtr isc_dsql_execute([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 trHandle, ref Int32 stmtHandle, Int16 daVersion, IntPtr xsqlda);
     
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.isc_dsql_execute([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 trHandle, ref Int32 stmtHandle, Int16 daVersion, IntPtr xsqlda) { 
-        return FB_965910463_Class.isc_dsql_execute(statusVector,ref trHandle,ref stmtHandle,daVersion,xsqlda );
+        return FbEmbedClient.isc_dsql_execute(statusVector,ref trHandle,ref stmtHandle,daVersion,xsqlda );
     }
     
     [System.Runtime.InteropServices.DllImport("fbembed")]
@@ -337,6 +337,6 @@ class FB_965910463_Class : FirebirdSql.Data.Client.Native.IFbClient {
     /// unused.
     /// </summary>
     IntPtr FirebirdSql.Data.Client.Native.IFbClient.isc_dsql_execute2([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] IntPtr[] statusVector, ref Int32 trHandle, ref Int32 stmtHandle, Int16 da_version, IntPtr inXsqlda, IntPtr outXsqlda) { 
-        return FB_965910463_Class.isc_dsql_execute2(statusVector,ref trHandle,ref stmtHandle,da_version,inXsqlda,outXsqlda );
+        return FbEmbedClient.isc_dsql_execute2(statusVector,ref trHandle,ref stmtHandle,da_version,inXsqlda,outXsqlda );
     }
 }
