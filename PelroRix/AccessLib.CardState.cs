@@ -82,12 +82,12 @@ namespace PelroRix
         {
             // Cards blocked as defective, broken or damaged are not processed at all, and other
             // block reasons do not stop processing.
-            var istGesperrt = GetBlackListEntry(cardNumber);
-            if (!string.IsNullOrEmpty(istGesperrt))
+            var blackListRemark = GetBlackListEntry(cardNumber);
+            if (!string.IsNullOrEmpty(blackListRemark))
             {
-                if (istGesperrt.ToUpper().Contains("DEFEKT") ||
-                    istGesperrt.ToUpper().Contains("KAPUTT") ||
-                    istGesperrt.ToUpper().Contains("BESCHÄDIGT"))
+                if (blackListRemark.ToUpper().Contains("DEFEKT") ||
+                    blackListRemark.ToUpper().Contains("KAPUTT") ||
+                    blackListRemark.ToUpper().Contains("BESCHÄDIGT"))
                 {
                     return;
                 }

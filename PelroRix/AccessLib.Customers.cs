@@ -76,17 +76,11 @@ namespace PelroRix
                    return new List<Customer>();
                 
 
-                DateTime serverDate = DateTime.MinValue;
-                DateTime serverDateWithAddMinit = DateTime.MinValue;
-
                 // Only the newest backup counts. If its server date is more than 10 minutes before
                 // the local clock, the list is empty.
-                serverDate = backup.ServerDate;
-                serverDateWithAddMinit = serverDate;
-
                 var cardNumber = backup.CardNumber;
                 //Check is Backup vorhanden
-                if (serverDateWithAddMinit.AddMinutes(10) < DateTime.Now)
+                if (backup.ServerDate.AddMinutes(10) < DateTime.Now)
                     return new List<Customer>();
 
                 var cardCustomer = cardSys.CardCustomer.Where(em => em.KartenNr == cardNumber).FirstOrDefault();
@@ -143,7 +137,7 @@ namespace PelroRix
                     // each one to bon.
                     if (data.Bonus >= 0)
                     {
-                        //Lades sind schnell von der Seite abgebucht ungerade IMPT-109
+                        //Lades sind schnell von der Seite abgebucht ungerade
                         if ((data.DataType == "1" || data.DataType == "2"))
                         {
                             // After the change to 1E or 2E, the entry no longer matches the type
@@ -189,7 +183,7 @@ namespace PelroRix
                     // and bon becomes 100.
                     if (data.Bonus + bon >= 0)
                     {
-                        //Lades sind schnell von der Seite abgebucht ungerade IMPT-109
+                        //Lades sind schnell von der Seite abgebucht ungerade
                         if ((data.DataType == "1" || data.DataType == "2"))
                         {
                             data.DataType = data.DataType == "1" ? "1E" : "2E";

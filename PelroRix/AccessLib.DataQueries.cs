@@ -17,11 +17,11 @@ namespace PelroRix
         public static decimal GetCurrentBonus(string acceptance, string cardType)
         {
             var conn = GetConn();
-            var partnerI = 40000 + int.Parse(acceptance);
+            var partnerID = 40000 + int.Parse(acceptance);
             if (int.Parse(acceptance) >= 40000)
-                partnerI = int.Parse(acceptance);
+                partnerID = int.Parse(acceptance);
             var dt = string.Format("{0:yyyy-MM-dd}", DateTime.Now.Date);
-            var cmd = new NpgsqlCommand("select \"PercentageA\" from \"PartnerSetting\" where \"PartnerID\"=" + partnerI + " and \"ValidFrom\" is not null and \"ValidFrom\" <= '" + dt + "' " +
+            var cmd = new NpgsqlCommand("select \"PercentageA\" from \"PartnerSetting\" where \"PartnerID\"=" + partnerID + " and \"ValidFrom\" is not null and \"ValidFrom\" <= '" + dt + "' " +
                 "order by \"ValidFrom\" desc", conn);
             conn.Open();
             object obj = null;
@@ -150,7 +150,7 @@ namespace PelroRix
                     newData.Namen = string.Empty;
                     newData.Neubetrag = row.Sales;
                     newData.RepID = row.RepID;
-                    newData.RgNr = (int)row.BillID;
+                    newData.RgNr = row.BillID;
                     newData.SA = row.DataType;
                     newData.Terminal = row.Terminal.Substring(0, 3);
                     newData.UserID = 0;

@@ -93,7 +93,7 @@ namespace PelroRix
                     // Umsatz cancels out of this expression, which reduces to the share of new
                     // cards in percent, rounded to one decimal. For example, 3 new out of 12 cards
                     // gives 25.0. A month with cards but no sales gives 0.
-                    el.Steigerung = el.Kunden != 0 && el.Umsatz != 0 ? Math.Round(Convert.ToDecimal((((decimal)(el.NeuKunden) * el.Umsatz) / (decimal)(el.Kunden) / el.Umsatz) * 100), 1) : 0;
+                    el.Steigerung = el.Kunden != 0 && el.Umsatz != 0 ? Math.Round((((decimal)(el.NeuKunden) * el.Umsatz) / (decimal)(el.Kunden) / el.Umsatz) * 100, 1) : 0;
 
 
                     extListe.Add(el);
@@ -143,7 +143,7 @@ namespace PelroRix
                     el.Durchschnitt = el.Kunden != 0 ? el.Umsatz / (decimal)el.Kunden : 0;
                     // The result is the percentage of this month's cards that are new, rounded to
                     // one decimal place. For example, 1 new out of 8 cards gives 12.5.
-                    el.Steigerung = el.Kunden != 0 ? Math.Round(Convert.ToDecimal((((decimal)(el.NeuKunden) * el.Umsatz) / (decimal)(el.Kunden) / el.Umsatz) * 100), 1) : 0;
+                    el.Steigerung = el.Kunden != 0 ? Math.Round((((decimal)(el.NeuKunden) * el.Umsatz) / (decimal)(el.Kunden) / el.Umsatz) * 100, 1) : 0;
 
 
                     extListe.Add(el);
@@ -182,7 +182,7 @@ namespace PelroRix
 
 
                     el.Durchschnitt = el.Kunden != 0 ? el.Umsatz / (decimal)el.Kunden : 0;
-                    el.Steigerung = el.Kunden != 0 ? Math.Round(Convert.ToDecimal((((decimal)(el.NeuKunden) * el.Umsatz) / (decimal)(el.Kunden) / el.Umsatz) * 100), 1) : 0;
+                    el.Steigerung = el.Kunden != 0 ? Math.Round((((decimal)(el.NeuKunden) * el.Umsatz) / (decimal)(el.Kunden) / el.Umsatz) * 100, 1) : 0;
 
 
                     extListe.Add(el);
@@ -221,7 +221,7 @@ namespace PelroRix
 
 
                     el.Durchschnitt = el.Kunden != 0 ? el.Umsatz / (decimal)el.Kunden : 0;
-                    el.Steigerung = el.Kunden != 0 ? Math.Round(Convert.ToDecimal((((decimal)(el.NeuKunden) * el.Umsatz) / (decimal)(el.Kunden) / el.Umsatz) * 100), 1) : 0;
+                    el.Steigerung = el.Kunden != 0 ? Math.Round((((decimal)(el.NeuKunden) * el.Umsatz) / (decimal)(el.Kunden) / el.Umsatz) * 100, 1) : 0;
 
 
                     extListe.Add(el);
@@ -260,7 +260,7 @@ namespace PelroRix
 
 
                     el.Durchschnitt = el.Kunden != 0 ? el.Umsatz / (decimal)el.Kunden : 0;
-                    el.Steigerung = el.Kunden != 0 ? Math.Round(Convert.ToDecimal((((decimal)(el.NeuKunden) * el.Umsatz) / (decimal)(el.Kunden) / el.Umsatz) * 100), 1) : 0;
+                    el.Steigerung = el.Kunden != 0 ? Math.Round((((decimal)(el.NeuKunden) * el.Umsatz) / (decimal)(el.Kunden) / el.Umsatz) * 100, 1) : 0;
 
 
                     extListe.Add(el);
@@ -299,7 +299,7 @@ namespace PelroRix
 
 
                     el.Durchschnitt = el.Kunden != 0 ? el.Umsatz / (decimal)el.Kunden : 0;
-                    el.Steigerung = el.Kunden != 0 ? Math.Round(Convert.ToDecimal((((decimal)(el.NeuKunden) * el.Umsatz) / (decimal)(el.Kunden) / el.Umsatz) * 100), 1) : 0;
+                    el.Steigerung = el.Kunden != 0 ? Math.Round((((decimal)(el.NeuKunden) * el.Umsatz) / (decimal)(el.Kunden) / el.Umsatz) * 100, 1) : 0;
 
 
                     extListe.Add(el);
@@ -337,7 +337,7 @@ namespace PelroRix
 
 
                     el.Durchschnitt = el.Kunden != 0 ? el.Umsatz / (decimal)el.Kunden : 0;
-                    el.Steigerung = el.Kunden != 0 ? Math.Round(Convert.ToDecimal((((decimal)(el.NeuKunden) * el.Umsatz) / (decimal)(el.Kunden) / el.Umsatz) * 100), 1) : 0;
+                    el.Steigerung = el.Kunden != 0 ? Math.Round((((decimal)(el.NeuKunden) * el.Umsatz) / (decimal)(el.Kunden) / el.Umsatz) * 100, 1) : 0;
 
 
                     extListe.Add(el);
@@ -375,7 +375,7 @@ namespace PelroRix
 
 
                     el.Durchschnitt = el.Kunden != 0 ? el.Umsatz / (decimal)el.Kunden : 0;
-                    el.Steigerung = el.Kunden != 0 ? Math.Round(Convert.ToDecimal((((decimal)(el.NeuKunden) * el.Umsatz) / (decimal)(el.Kunden) / el.Umsatz) * 100), 1) : 0;
+                    el.Steigerung = el.Kunden != 0 ? Math.Round((((decimal)(el.NeuKunden) * el.Umsatz) / (decimal)(el.Kunden) / el.Umsatz) * 100, 1) : 0;
 
 
                     extListe.Add(el);
@@ -413,7 +413,7 @@ namespace PelroRix
 
 
                     el.Durchschnitt = el.Kunden != 0 ? el.Umsatz / (decimal)el.Kunden : 0;
-                    el.Steigerung = el.Kunden != 0 ? Math.Round(Convert.ToDecimal((((decimal)(el.NeuKunden) * el.Umsatz) / (decimal)(el.Kunden) / el.Umsatz) * 100), 1) : 0;
+                    el.Steigerung = el.Kunden != 0 ? Math.Round((((decimal)(el.NeuKunden) * el.Umsatz) / (decimal)(el.Kunden) / el.Umsatz) * 100, 1) : 0;
 
 
                     extListe.Add(el);
@@ -451,7 +451,7 @@ namespace PelroRix
 
 
                     el.Durchschnitt = el.Kunden != 0 ? el.Umsatz / (decimal)el.Kunden : 0;
-                    el.Steigerung = el.Kunden != 0 ? Math.Round(Convert.ToDecimal((((decimal)(el.NeuKunden) * el.Umsatz) / (decimal)(el.Kunden) / el.Umsatz) * 100), 1) : 0;
+                    el.Steigerung = el.Kunden != 0 ? Math.Round((((decimal)(el.NeuKunden) * el.Umsatz) / (decimal)(el.Kunden) / el.Umsatz) * 100, 1) : 0;
 
 
                     extListe.Add(el);
@@ -489,7 +489,7 @@ namespace PelroRix
 
 
                     el.Durchschnitt = el.Kunden != 0 ? el.Umsatz / (decimal)el.Kunden : 0;
-                    el.Steigerung = el.Kunden != 0 ? Math.Round(Convert.ToDecimal((((decimal)(el.NeuKunden) * el.Umsatz) / (decimal)(el.Kunden) / el.Umsatz) * 100), 1) : 0;
+                    el.Steigerung = el.Kunden != 0 ? Math.Round((((decimal)(el.NeuKunden) * el.Umsatz) / (decimal)(el.Kunden) / el.Umsatz) * 100, 1) : 0;
 
 
                     extListe.Add(el);
@@ -527,7 +527,7 @@ namespace PelroRix
 
 
                     el.Durchschnitt = el.Kunden != 0 ? el.Umsatz / (decimal)el.Kunden : 0;
-                    el.Steigerung = el.Kunden != 0 ? Math.Round(Convert.ToDecimal((((decimal)(el.NeuKunden) * el.Umsatz) / (decimal)(el.Kunden) / el.Umsatz) * 100), 1) : 0;
+                    el.Steigerung = el.Kunden != 0 ? Math.Round((((decimal)(el.NeuKunden) * el.Umsatz) / (decimal)(el.Kunden) / el.Umsatz) * 100, 1) : 0;
 
 
                     extListe.Add(el);

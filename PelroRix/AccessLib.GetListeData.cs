@@ -54,14 +54,14 @@ namespace PelroRix
                     // Bonus and Sales are stored in hundredths and are turned into currency units
                     // here. For example, a sum of 12345 becomes 123.45. The literal 100.00m keeps
                     // the division in decimal, so no floating-point rounding is introduced.
-                    data.Bonus = Convert.ToDecimal(DatenMonat.Sum(em => em.Bonus) / 100.00m);
+                    data.Bonus = DatenMonat.Sum(em => em.Bonus) / 100.00m;
                     // Kunden is the number of distinct cards that booked this month. A card with
                     // several bookings counts once here but once per booking in Menge.
                     data.Kunden = DatenMonat.Select(em => em.Card).Distinct().Count();
                     // Menge counts bookings, not customers.
                     data.Menge = DatenMonat.Count();
                     data.Monat = 1;
-                    data.Umsatz = Convert.ToDecimal(DatenMonat.Sum(em => em.Sales) / 100.00m);
+                    data.Umsatz = DatenMonat.Sum(em => em.Sales) / 100.00m;
                     // This list holds the same distinct cards used for Kunden. Each one is checked
                     // once for being new.
                     var Kunden = DatenMonat.Select(em => em.Card).Distinct().ToList();
@@ -89,7 +89,7 @@ namespace PelroRix
                             // Only the new card's sales within this month are added, taken from
                             // the already loaded month list rather than its lifetime sales.
                             // Divided by 100 like the other amounts.
-                            data.UmsatzNeukunden = data.UmsatzNeukunden + Convert.ToDecimal(DatenMonat.Where(em => em.Card == k).Sum(em => em.Sales) / 100.00m);
+                            data.UmsatzNeukunden = data.UmsatzNeukunden + DatenMonat.Where(em => em.Card == k).Sum(em => em.Sales) / 100.00m;
                         }
                     }
                     // Durchschnitt is the average sales per distinct card, not per booking.
@@ -100,7 +100,7 @@ namespace PelroRix
                     // out of 8, Umsatz 400.00 gives 3 * 50.00 = 150.00, then 150.00 / 400.00 * 100
                     // = 37.5. The Kunden == 0 guard cannot fire inside this block, because at
                     // least one booking means at least one card.
-                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
+                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100, 1);
                     list.Add(data);
                     id++;
                 }
@@ -117,11 +117,11 @@ namespace PelroRix
                 if (DatenMonat.Count > 0)
                 {
                     data.ID = id;
-                    data.Bonus = Convert.ToDecimal(DatenMonat.Sum(em => em.Bonus) / 100.00m);
+                    data.Bonus = DatenMonat.Sum(em => em.Bonus) / 100.00m;
                     data.Kunden = DatenMonat.Select(em => em.Card).Distinct().Count();
                     data.Menge = DatenMonat.Count();
                     data.Monat = 2;
-                    data.Umsatz = Convert.ToDecimal(DatenMonat.Sum(em => em.Sales) / 100.00m);
+                    data.Umsatz = DatenMonat.Sum(em => em.Sales) / 100.00m;
                     var Kunden = DatenMonat.Select(em => em.Card).Distinct().ToList();
                     data.NeuKunden = 0;
                     data.UmsatzNeukunden = 0;
@@ -134,11 +134,11 @@ namespace PelroRix
                         {
 
                             data.NeuKunden = data.NeuKunden + 1;
-                            data.UmsatzNeukunden = data.UmsatzNeukunden + Convert.ToDecimal(DatenMonat.Where(em => em.Card == k).Sum(em => em.Sales) / 100.00m);
+                            data.UmsatzNeukunden = data.UmsatzNeukunden + DatenMonat.Where(em => em.Card == k).Sum(em => em.Sales) / 100.00m;
                         }
                     }
                     data.Durchschnitt = data.Kunden == 0 ? 0 : data.Umsatz / data.Kunden;
-                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
+                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100, 1);
                     list.Add(data);
                     id++;
                 }
@@ -151,11 +151,11 @@ namespace PelroRix
                 if (DatenMonat.Count > 0)
                 {
                     data.ID = id;
-                    data.Bonus = Convert.ToDecimal(DatenMonat.Sum(em => em.Bonus) / 100.00m);
+                    data.Bonus = DatenMonat.Sum(em => em.Bonus) / 100.00m;
                     data.Kunden = DatenMonat.Select(em => em.Card).Distinct().Count();
                     data.Menge = DatenMonat.Count();
                     data.Monat = 3;
-                    data.Umsatz = Convert.ToDecimal(DatenMonat.Sum(em => em.Sales) / 100.00m);
+                    data.Umsatz = DatenMonat.Sum(em => em.Sales) / 100.00m;
                     var Kunden = DatenMonat.Select(em => em.Card).Distinct().ToList();
                     data.NeuKunden = 0;
                     data.UmsatzNeukunden = 0;
@@ -166,11 +166,11 @@ namespace PelroRix
                         {
 
                             data.NeuKunden = data.NeuKunden + 1;
-                            data.UmsatzNeukunden = data.UmsatzNeukunden + Convert.ToDecimal(DatenMonat.Where(em => em.Card == k).Sum(em => em.Sales) / 100.00m);
+                            data.UmsatzNeukunden = data.UmsatzNeukunden + DatenMonat.Where(em => em.Card == k).Sum(em => em.Sales) / 100.00m;
                         }
                     }
                     data.Durchschnitt = data.Kunden == 0 ? 0 : data.Umsatz / data.Kunden;
-                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
+                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100, 1);
                     list.Add(data);
                     id++;
                 }
@@ -183,11 +183,11 @@ namespace PelroRix
                 if (DatenMonat.Count > 0)
                 {
                     data.ID = id;
-                    data.Bonus = Convert.ToDecimal(DatenMonat.Sum(em => em.Bonus) / 100.00m);
+                    data.Bonus = DatenMonat.Sum(em => em.Bonus) / 100.00m;
                     data.Kunden = DatenMonat.Select(em => em.Card).Distinct().Count();
                     data.Menge = DatenMonat.Count();
                     data.Monat = 4;
-                    data.Umsatz = Convert.ToDecimal(DatenMonat.Sum(em => em.Sales) / 100.00m);
+                    data.Umsatz = DatenMonat.Sum(em => em.Sales) / 100.00m;
                     var Kunden = DatenMonat.Select(em => em.Card).Distinct().ToList();
                     data.NeuKunden = 0;
                     data.UmsatzNeukunden = 0;
@@ -198,11 +198,11 @@ namespace PelroRix
                         {
 
                             data.NeuKunden = data.NeuKunden + 1;
-                            data.UmsatzNeukunden = data.UmsatzNeukunden + Convert.ToDecimal(DatenMonat.Where(em => em.Card == k).Sum(em => em.Sales) / 100.00m);
+                            data.UmsatzNeukunden = data.UmsatzNeukunden + DatenMonat.Where(em => em.Card == k).Sum(em => em.Sales) / 100.00m;
                         }
                     }
                     data.Durchschnitt = data.Kunden == 0 ? 0 : data.Umsatz / data.Kunden;
-                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
+                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100, 1);
                     list.Add(data);
                     id++;
                 }
@@ -215,11 +215,11 @@ namespace PelroRix
                 if (DatenMonat.Count > 0)
                 {
                     data.ID = id;
-                    data.Bonus = Convert.ToDecimal(DatenMonat.Sum(em => em.Bonus) / 100.00m);
+                    data.Bonus = DatenMonat.Sum(em => em.Bonus) / 100.00m;
                     data.Kunden = DatenMonat.Select(em => em.Card).Distinct().Count();
                     data.Menge = DatenMonat.Count();
                     data.Monat = 5;
-                    data.Umsatz = Convert.ToDecimal(DatenMonat.Sum(em => em.Sales) / 100.00m);
+                    data.Umsatz = DatenMonat.Sum(em => em.Sales) / 100.00m;
                     var Kunden = DatenMonat.Select(em => em.Card).Distinct().ToList();
                     data.NeuKunden = 0;
                     data.UmsatzNeukunden = 0;
@@ -232,11 +232,11 @@ namespace PelroRix
                         {
 
                             data.NeuKunden = data.NeuKunden + 1;
-                            data.UmsatzNeukunden = data.UmsatzNeukunden + Convert.ToDecimal(DatenMonat.Where(em => em.Card == k).Sum(em => em.Sales) / 100.00m);
+                            data.UmsatzNeukunden = data.UmsatzNeukunden + DatenMonat.Where(em => em.Card == k).Sum(em => em.Sales) / 100.00m;
                         }
                     }
                     data.Durchschnitt = data.Kunden == 0 ? 0 : data.Umsatz / data.Kunden;
-                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
+                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100, 1);
                     list.Add(data);
                     id++;
                 }
@@ -249,11 +249,11 @@ namespace PelroRix
                 if (DatenMonat.Count > 0)
                 {
                     data.ID = id;
-                    data.Bonus = Convert.ToDecimal(DatenMonat.Sum(em => em.Bonus) / 100.00m);
+                    data.Bonus = DatenMonat.Sum(em => em.Bonus) / 100.00m;
                     data.Kunden = DatenMonat.Select(em => em.Card).Distinct().Count();
                     data.Menge = DatenMonat.Count();
                     data.Monat = 6;
-                    data.Umsatz = Convert.ToDecimal(DatenMonat.Sum(em => em.Sales) / 100.00m);
+                    data.Umsatz = DatenMonat.Sum(em => em.Sales) / 100.00m;
                     var Kunden = DatenMonat.Select(em => em.Card).Distinct().ToList();
                     data.NeuKunden = 0;
                     data.UmsatzNeukunden = 0;
@@ -264,11 +264,11 @@ namespace PelroRix
                         {
 
                             data.NeuKunden = data.NeuKunden + 1;
-                            data.UmsatzNeukunden = data.UmsatzNeukunden + Convert.ToDecimal(DatenMonat.Where(em => em.Card == k).Sum(em => em.Sales) / 100.00m);
+                            data.UmsatzNeukunden = data.UmsatzNeukunden + DatenMonat.Where(em => em.Card == k).Sum(em => em.Sales) / 100.00m;
                         }
                     }
                     data.Durchschnitt = data.Kunden == 0 ? 0 : data.Umsatz / data.Kunden;
-                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
+                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100, 1);
                     list.Add(data);
                     id++;
                 }
@@ -281,11 +281,11 @@ namespace PelroRix
                 if (DatenMonat.Count > 0)
                 {
                     data.ID = id;
-                    data.Bonus = Convert.ToDecimal(DatenMonat.Sum(em => em.Bonus) / 100.00m);
+                    data.Bonus = DatenMonat.Sum(em => em.Bonus) / 100.00m;
                     data.Kunden = DatenMonat.Select(em => em.Card).Distinct().Count();
                     data.Menge = DatenMonat.Count();
                     data.Monat = 7;
-                    data.Umsatz = Convert.ToDecimal(DatenMonat.Sum(em => em.Sales) / 100.00m);
+                    data.Umsatz = DatenMonat.Sum(em => em.Sales) / 100.00m;
                     var Kunden = DatenMonat.Select(em => em.Card).Distinct().ToList();
                     data.NeuKunden = 0;
                     data.UmsatzNeukunden = 0;
@@ -296,11 +296,11 @@ namespace PelroRix
                         {
 
                             data.NeuKunden = data.NeuKunden + 1;
-                            data.UmsatzNeukunden = data.UmsatzNeukunden + Convert.ToDecimal(DatenMonat.Where(em => em.Card == k).Sum(em => em.Sales) / 100.00m);
+                            data.UmsatzNeukunden = data.UmsatzNeukunden + DatenMonat.Where(em => em.Card == k).Sum(em => em.Sales) / 100.00m;
                         }
                     }
                     data.Durchschnitt = data.Kunden == 0 ? 0 : data.Umsatz / data.Kunden;
-                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
+                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100, 1);
                     list.Add(data);
                     id++;
                 }
@@ -313,11 +313,11 @@ namespace PelroRix
                 if (DatenMonat.Count > 0)
                 {
                     data.ID = id;
-                    data.Bonus = Convert.ToDecimal(DatenMonat.Sum(em => em.Bonus) / 100.00m);
+                    data.Bonus = DatenMonat.Sum(em => em.Bonus) / 100.00m;
                     data.Kunden = DatenMonat.Select(em => em.Card).Distinct().Count();
                     data.Menge = DatenMonat.Count();
                     data.Monat = 8;
-                    data.Umsatz = Convert.ToDecimal(DatenMonat.Sum(em => em.Sales) / 100.00m);
+                    data.Umsatz = DatenMonat.Sum(em => em.Sales) / 100.00m;
                     var Kunden = DatenMonat.Select(em => em.Card).Distinct().ToList();
                     data.NeuKunden = 0;
                     data.UmsatzNeukunden = 0;
@@ -328,11 +328,11 @@ namespace PelroRix
                         {
 
                             data.NeuKunden = data.NeuKunden + 1;
-                            data.UmsatzNeukunden = data.UmsatzNeukunden + Convert.ToDecimal(DatenMonat.Where(em => em.Card == k).Sum(em => em.Sales) / 100.00m);
+                            data.UmsatzNeukunden = data.UmsatzNeukunden + DatenMonat.Where(em => em.Card == k).Sum(em => em.Sales) / 100.00m;
                         }
                     }
                     data.Durchschnitt = data.Kunden == 0 ? 0 : data.Umsatz / data.Kunden;
-                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
+                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100, 1);
                     list.Add(data);
                     id++;
                 }
@@ -345,11 +345,11 @@ namespace PelroRix
                 if (DatenMonat.Count > 0)
                 {
                     data.ID = id;
-                    data.Bonus = Convert.ToDecimal(DatenMonat.Sum(em => em.Bonus) / 100.00m);
+                    data.Bonus = DatenMonat.Sum(em => em.Bonus) / 100.00m;
                     data.Kunden = DatenMonat.Select(em => em.Card).Distinct().Count();
                     data.Menge = DatenMonat.Count();
                     data.Monat = 9;
-                    data.Umsatz = Convert.ToDecimal(DatenMonat.Sum(em => em.Sales) / 100.00m);
+                    data.Umsatz = DatenMonat.Sum(em => em.Sales) / 100.00m;
                     var Kunden = DatenMonat.Select(em => em.Card).Distinct().ToList();
                     data.NeuKunden = 0;
                     data.UmsatzNeukunden = 0;
@@ -360,11 +360,11 @@ namespace PelroRix
                         {
 
                             data.NeuKunden = data.NeuKunden + 1;
-                            data.UmsatzNeukunden = data.UmsatzNeukunden + Convert.ToDecimal(DatenMonat.Where(em => em.Card == k).Sum(em => em.Sales) / 100.00m);
+                            data.UmsatzNeukunden = data.UmsatzNeukunden + DatenMonat.Where(em => em.Card == k).Sum(em => em.Sales) / 100.00m;
                         }
                     }
                     data.Durchschnitt = data.Kunden == 0 ? 0 : data.Umsatz / data.Kunden;
-                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
+                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100, 1);
                     list.Add(data);
                     id++;
                 }
@@ -377,11 +377,11 @@ namespace PelroRix
                 if (DatenMonat.Count > 0)
                 {
                     data.ID = id;
-                    data.Bonus = Convert.ToDecimal(DatenMonat.Sum(em => em.Bonus) / 100.00m);
+                    data.Bonus = DatenMonat.Sum(em => em.Bonus) / 100.00m;
                     data.Kunden = DatenMonat.Select(em => em.Card).Distinct().Count();
                     data.Menge = DatenMonat.Count();
                     data.Monat = 10;
-                    data.Umsatz = Convert.ToDecimal(DatenMonat.Sum(em => em.Sales) / 100.00m);
+                    data.Umsatz = DatenMonat.Sum(em => em.Sales) / 100.00m;
                     var Kunden = DatenMonat.Select(em => em.Card).Distinct().ToList();
                     data.NeuKunden = 0;
                     data.UmsatzNeukunden = 0;
@@ -392,11 +392,11 @@ namespace PelroRix
                         {
 
                             data.NeuKunden = data.NeuKunden + 1;
-                            data.UmsatzNeukunden = data.UmsatzNeukunden + Convert.ToDecimal(DatenMonat.Where(em => em.Card == k).Sum(em => em.Sales) / 100.00m);
+                            data.UmsatzNeukunden = data.UmsatzNeukunden + DatenMonat.Where(em => em.Card == k).Sum(em => em.Sales) / 100.00m;
                         }
                     }
                     data.Durchschnitt = data.Kunden == 0 ? 0 : data.Umsatz / data.Kunden;
-                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
+                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100, 1);
                     list.Add(data);
                     id++;
                 }
@@ -409,11 +409,11 @@ namespace PelroRix
                 if (DatenMonat.Count > 0)
                 {
                     data.ID = id;
-                    data.Bonus = Convert.ToDecimal(DatenMonat.Sum(em => em.Bonus) / 100.00m);
+                    data.Bonus = DatenMonat.Sum(em => em.Bonus) / 100.00m;
                     data.Kunden = DatenMonat.Select(em => em.Card).Distinct().Count();
                     data.Menge = DatenMonat.Count();
                     data.Monat = 11;
-                    data.Umsatz = Convert.ToDecimal(DatenMonat.Sum(em => em.Sales) / 100.00m);
+                    data.Umsatz = DatenMonat.Sum(em => em.Sales) / 100.00m;
                     var Kunden = DatenMonat.Select(em => em.Card).Distinct().ToList();
                     data.NeuKunden = 0;
                     data.UmsatzNeukunden = 0;
@@ -424,11 +424,11 @@ namespace PelroRix
                         {
 
                             data.NeuKunden = data.NeuKunden + 1;
-                            data.UmsatzNeukunden = data.UmsatzNeukunden + Convert.ToDecimal(DatenMonat.Where(em => em.Card == k).Sum(em => em.Sales) / 100.00m);
+                            data.UmsatzNeukunden = data.UmsatzNeukunden + DatenMonat.Where(em => em.Card == k).Sum(em => em.Sales) / 100.00m;
                         }
                     }
                     data.Durchschnitt = data.Kunden == 0 ? 0 : data.Umsatz / data.Kunden;
-                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
+                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100, 1);
                     list.Add(data);
                     id++;
                 }
@@ -441,11 +441,11 @@ namespace PelroRix
                 if (DatenMonat.Count > 0)
                 {
                     data.ID = id;
-                    data.Bonus = Convert.ToDecimal(DatenMonat.Sum(em => em.Bonus) / 100.00m);
+                    data.Bonus = DatenMonat.Sum(em => em.Bonus) / 100.00m;
                     data.Kunden = DatenMonat.Select(em => em.Card).Distinct().Count();
                     data.Menge = DatenMonat.Count();
                     data.Monat = 12;
-                    data.Umsatz = Convert.ToDecimal(DatenMonat.Sum(em => em.Sales) / 100.00m);
+                    data.Umsatz = DatenMonat.Sum(em => em.Sales) / 100.00m;
                     var Kunden = DatenMonat.Select(em => em.Card).Distinct().ToList();
                     data.NeuKunden = 0;
                     data.UmsatzNeukunden = 0;
@@ -458,11 +458,11 @@ namespace PelroRix
                         {
 
                             data.NeuKunden = data.NeuKunden + 1;
-                            data.UmsatzNeukunden = data.UmsatzNeukunden + Convert.ToDecimal(DatenMonat.Where(em => em.Card == k).Sum(em => em.Sales) / 100.00m);
+                            data.UmsatzNeukunden = data.UmsatzNeukunden + DatenMonat.Where(em => em.Card == k).Sum(em => em.Sales) / 100.00m;
                         }
                     }
                     data.Durchschnitt = data.Kunden == 0 ? 0 : data.Umsatz / data.Kunden;
-                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round(Convert.ToDecimal((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100), 1);
+                    data.Steigerung = data.Kunden == 0 || data.Umsatz == 0 ? 0 : Math.Round((data.NeuKunden * data.Umsatz / data.Kunden) / data.Umsatz * 100, 1);
                     list.Add(data);
                     id++;
                 }

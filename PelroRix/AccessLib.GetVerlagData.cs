@@ -63,13 +63,13 @@ namespace PelroRix
                 };
                 // These are the same distinct cards as in Kunden, so NeuKunden can never exceed
                 // Kunden.
-                List<int> listLogo = dataList.Select(em => em.Card).Distinct().ToList();
+                List<int> distinctCards = dataList.Select(em => em.Card).Distinct().ToList();
                 curData.NeuKunden = 0;
                 curData.UmsatzNeukunden = 0;
                 // Midnight on the first day of the month. History is everything strictly before it
                 // with no lower bound, so all previous years count.
                 DateTime ende = new DateTime(year, 1, 1);
-                foreach (int card in listLogo)
+                foreach (int card in distinctCards)
                 {
                     // A card is new in this month when this partner has no qualifying row for it
                     // before the first of the month. One count query runs per distinct card.
@@ -119,12 +119,12 @@ namespace PelroRix
                     Monat = 2,
                     Umsatz = (dataList.Sum(em => em.Sales) / 100M),
                 };
-                List<int> listLogo = dataList.Select(em => em.Card).Distinct().ToList();
+                List<int> distinctCards = dataList.Select(em => em.Card).Distinct().ToList();
                 curData.NeuKunden = 0;
                 curData.UmsatzNeukunden = 0;
                 // A card seen in January or in any earlier year is not new in February.
                 DateTime ende = new DateTime(year, 2, 1);
-                foreach (int card in listLogo)
+                foreach (int card in distinctCards)
                 {
                     if (m.Data.Count(em => em.Card == card && em.SentDate < ende && (em.DataType == "A" || em.DataType == "1" || em.DataType == "1E") && em.OrderID == partnerID && (em.Deleted == false || em.Deleted == null) && (em.Hide == false || em.Hide == null)) <= 0)
                     {
@@ -186,13 +186,13 @@ namespace PelroRix
                     Monat = 3,
                     Umsatz = (dataList.Sum(em => em.Sales) / 100M),
                 };
-                List<int> listLogo = dataList.Select(em => em.Card).Distinct().ToList();
+                List<int> distinctCards = dataList.Select(em => em.Card).Distinct().ToList();
                 curData.NeuKunden = 0;
                 curData.UmsatzNeukunden = 0;
                 // History boundary is 1 March; any qualifying row for the card before it means the
                 // card is not new.
                 DateTime ende = new DateTime(year, 3, 1);
-                foreach (int card in listLogo)
+                foreach (int card in distinctCards)
                 {
                     if (m.Data.Count(em => em.Card == card && em.SentDate < ende && (em.DataType == "A" || em.DataType == "1" || em.DataType == "1E") && em.OrderID == partnerID && (em.Deleted == false || em.Deleted == null) && (em.Hide == false || em.Hide == null)) <= 0)
                     {
@@ -245,13 +245,13 @@ namespace PelroRix
                     Monat = 4,
                     Umsatz = (dataList.Sum(em => em.Sales) / 100M),
                 };
-                List<int> listLogo = dataList.Select(em => em.Card).Distinct().ToList();
+                List<int> distinctCards = dataList.Select(em => em.Card).Distinct().ToList();
                 curData.NeuKunden = 0;
                 curData.UmsatzNeukunden = 0;
                 // History boundary is 1 April, so January to March and all earlier years count as
                 // history.
                 DateTime ende = new DateTime(year, 4, 1);
-                foreach (int card in listLogo)
+                foreach (int card in distinctCards)
                 {
                     if (m.Data.Count(em => em.Card == card && em.SentDate < ende && (em.DataType == "A" || em.DataType == "1" || em.DataType == "1E") && em.OrderID == partnerID && (em.Deleted == false || em.Deleted == null) && (em.Hide == false || em.Hide == null)) <= 0)
                     {
@@ -304,12 +304,12 @@ namespace PelroRix
                     Monat = 5,
                     Umsatz = (dataList.Sum(em => em.Sales) / 100M),
                 };
-                List<int> listLogo = dataList.Select(em => em.Card).Distinct().ToList();
+                List<int> distinctCards = dataList.Select(em => em.Card).Distinct().ToList();
                 curData.NeuKunden = 0;
                 curData.UmsatzNeukunden = 0;
                 // History boundary is 1 May; a card first seen in April is not new in May.
                 DateTime ende = new DateTime(year, 5, 1);
-                foreach (int card in listLogo)
+                foreach (int card in distinctCards)
                 {
                     if (m.Data.Count(em => em.Card == card && em.SentDate < ende && (em.DataType == "A" || em.DataType == "1" || em.DataType == "1E") && em.OrderID == partnerID && (em.Deleted == false || em.Deleted == null) && (em.Hide == false || em.Hide == null)) <= 0)
                     {
@@ -362,12 +362,12 @@ namespace PelroRix
                     Monat = 6,
                     Umsatz = (dataList.Sum(em => em.Sales) / 100M),
                 };
-                List<int> listLogo = dataList.Select(em => em.Card).Distinct().ToList();
+                List<int> distinctCards = dataList.Select(em => em.Card).Distinct().ToList();
                 curData.NeuKunden = 0;
                 curData.UmsatzNeukunden = 0;
                 // History boundary is 1 June.
                 DateTime ende = new DateTime(year, 6, 1);
-                foreach (int card in listLogo)
+                foreach (int card in distinctCards)
                 {
                     if (m.Data.Count(em => em.Card == card && em.SentDate < ende && (em.DataType == "A" || em.DataType == "1" || em.DataType == "1E") && em.OrderID == partnerID && (em.Deleted == false || em.Deleted == null) && (em.Hide == false || em.Hide == null)) <= 0)
                     {
@@ -418,13 +418,13 @@ namespace PelroRix
                     Monat = 7,
                     Umsatz = (dataList.Sum(em => em.Sales) / 100M),
                 };
-                List<int> listLogo = dataList.Select(em => em.Card).Distinct().ToList();
+                List<int> distinctCards = dataList.Select(em => em.Card).Distinct().ToList();
                 curData.NeuKunden = 0;
                 curData.UmsatzNeukunden = 0;
                 // History boundary is 1 July, so a card first seen in the first half of the year
                 // is not new.
                 DateTime ende = new DateTime(year, 7, 1);
-                foreach (int card in listLogo)
+                foreach (int card in distinctCards)
                 {
                     if (m.Data.Count(em => em.Card == card && em.SentDate < ende && (em.DataType == "A" || em.DataType == "1" || em.DataType == "1E") && em.OrderID == partnerID && (em.Deleted == false || em.Deleted == null) && (em.Hide == false || em.Hide == null)) <= 0)
                     {
@@ -474,12 +474,12 @@ namespace PelroRix
                     Monat = 8,
                     Umsatz = (dataList.Sum(em => em.Sales) / 100M),
                 };
-                List<int> listLogo = dataList.Select(em => em.Card).Distinct().ToList();
+                List<int> distinctCards = dataList.Select(em => em.Card).Distinct().ToList();
                 curData.NeuKunden = 0;
                 curData.UmsatzNeukunden = 0;
                 // History boundary is 1 August.
                 DateTime ende = new DateTime(year, 8, 1);
-                foreach (int card in listLogo)
+                foreach (int card in distinctCards)
                 {
                     if (m.Data.Count(em => em.Card == card && em.SentDate < ende && (em.DataType == "A" || em.DataType == "1" || em.DataType == "1E") && em.OrderID == partnerID && (em.Deleted == false || em.Deleted == null) && (em.Hide == false || em.Hide == null)) <= 0)
                     {
@@ -531,12 +531,12 @@ namespace PelroRix
                     Monat = 9,
                     Umsatz = (dataList.Sum(em => em.Sales) / 100M),
                 };
-                List<int> listLogo = dataList.Select(em => em.Card).Distinct().ToList();
+                List<int> distinctCards = dataList.Select(em => em.Card).Distinct().ToList();
                 curData.NeuKunden = 0;
                 curData.UmsatzNeukunden = 0;
                 // History boundary is 1 September.
                 DateTime ende = new DateTime(year, 9, 1);
-                foreach (int card in listLogo)
+                foreach (int card in distinctCards)
                 {
                     if (m.Data.Count(em => em.Card == card && em.SentDate < ende && (em.DataType == "A" || em.DataType == "1" || em.DataType == "1E") && em.OrderID == partnerID && (em.Deleted == false || em.Deleted == null) && (em.Hide == false || em.Hide == null)) <= 0)
                     {
@@ -587,12 +587,12 @@ namespace PelroRix
                     Monat = 10,
                     Umsatz = (dataList.Sum(em => em.Sales) / 100M),
                 };
-                List<int> listLogo = dataList.Select(em => em.Card).Distinct().ToList();
+                List<int> distinctCards = dataList.Select(em => em.Card).Distinct().ToList();
                 curData.NeuKunden = 0;
                 curData.UmsatzNeukunden = 0;
                 // History boundary is 1 October.
                 DateTime ende = new DateTime(year, 10, 1);
-                foreach (int card in listLogo)
+                foreach (int card in distinctCards)
                 {
                     if (m.Data.Count(em => em.Card == card && em.SentDate < ende && (em.DataType == "A" || em.DataType == "1" || em.DataType == "1E") && em.OrderID == partnerID && (em.Deleted == false || em.Deleted == null) && (em.Hide == false || em.Hide == null)) <= 0)
                     {
@@ -644,12 +644,12 @@ namespace PelroRix
                     Monat = 11,
                     Umsatz = (dataList.Sum(em => em.Sales) / 100M),
                 };
-                List<int> listLogo = dataList.Select(em => em.Card).Distinct().ToList();
+                List<int> distinctCards = dataList.Select(em => em.Card).Distinct().ToList();
                 curData.NeuKunden = 0;
                 curData.UmsatzNeukunden = 0;
                 // History boundary is 1 November.
                 DateTime ende = new DateTime(year, 11, 1);
-                foreach (int card in listLogo)
+                foreach (int card in distinctCards)
                 {
                     if (m.Data.Count(em => em.Card == card && em.SentDate < ende && (em.DataType == "A" || em.DataType == "1" || em.DataType == "1E") && em.OrderID == partnerID && (em.Deleted == false || em.Deleted == null) && (em.Hide == false || em.Hide == null)) <= 0)
                     {
@@ -701,13 +701,13 @@ namespace PelroRix
                     Monat = 12,
                     Umsatz = (dataList.Sum(em => em.Sales) / 100M),
                 };
-                List<int> listLogo = dataList.Select(em => em.Card).Distinct().ToList();
+                List<int> distinctCards = dataList.Select(em => em.Card).Distinct().ToList();
                 curData.NeuKunden = 0;
                 curData.UmsatzNeukunden = 0;
                 // History boundary is 1 December, so only cards with no row in January to November
                 // or any earlier year count as new.
                 DateTime ende = new DateTime(year, 12, 1);
-                foreach (int card in listLogo)
+                foreach (int card in distinctCards)
                 {
                     if (m.Data.Count(em => em.Card == card && em.SentDate < ende && (em.DataType == "A" || em.DataType == "1" || em.DataType == "1E") && em.OrderID == partnerID && (em.Deleted == false || em.Deleted == null) && (em.Hide == false || em.Hide == null)) <= 0)
                     {

@@ -37,7 +37,7 @@ namespace PelroRix
                         Bonus = Convert.ToInt32(bonus = Math.Round(((decimal)(Convert.ToInt32(dataReceived.Substring(3, 5), 16))/100) * GetBonusPercentage(int.Parse(dataReceived.Substring(0, 3)), dataReceived.Substring(8)), 0, MidpointRounding.AwayFromZero)),
                         BillRelevant = true,
                         Card = GetNewestCardNumber(int.Parse(dataReceived.Substring(8))),
-                        Created = (DateTime?)DateTime.Now,
+                        Created = DateTime.Now,
                         DataType = "A",
                         BonusTotal = currentBonus
                     };
@@ -67,10 +67,10 @@ namespace PelroRix
                     }
                     data.NotCardRelevant = !IsPartnerActive(data.OrderID);
                     data.RepID = Guid.NewGuid().ToString();
-                    data.Sales = (Convert.ToInt32(Convert.ToInt32(dataReceived.Substring(3, 5), 16)));
+                    data.Sales = (Convert.ToInt32(dataReceived.Substring(3, 5), 16));
                     data.SentBy = sendID;
-                    data.SentDate = (DateTime?)DateTime.Now;
-                    data.SyncStatus = -3;
+                    data.SentDate = DateTime.Now;
+                    data.SyncStatus = (int)SyncTypes.CommandPerform;
                     if (pos > -1)
                         data.CardPosition = pos;
                     data.Terminal = dataReceived.Substring(0, 3) + "KARTE";
@@ -85,12 +85,12 @@ namespace PelroRix
                         if (data.Terminal.EndsWith("TERMI"))
                         {
                             data.SentByTerminal = data.SentBy;
-                            data.DateTerminal = (DateTime?)DateTime.Now;
+                            data.DateTerminal = DateTime.Now;
                         }
                         else if (data.Terminal.EndsWith("KARTE"))
                         {
                             data.SentByCard = data.SentBy;
-                            data.DateCard = (DateTime?)DateTime.Now;
+                            data.DateCard = DateTime.Now;
                         }
                     }
 
@@ -119,18 +119,18 @@ namespace PelroRix
                     // returns the existing ID and nothing is written. It also replaces data.Card
                     // with the newest card number.
                     if (TestDataSyncron(data, out id))
-                        return (long)id;
+                        return id;
 
                     // Looks for the oldest open terminal booking of the same card, amount and
                     // branch to merge this card message into.
-                    var data1 = Queryable.Where<DataLibrary.Data>(
+                    var terminalBooking = Queryable.Where<DataLibrary.Data>(
                             db.Data,
                             em => em.Card == data.Card && em.Created.HasValue && em.SentDate.HasValue && (em.DataType == "A" || em.DataType == "A9") && em.Terminal.Substring(3) == "TERMI" && em.Sales == data.Sales && em.OrderID == data.OrderID
                         )
                         .OrderBy(em => em.Created)
                         .FirstOrDefault();
 
-                    if (data1 == null)
+                    if (terminalBooking == null)
                     {
                         if (data.DataType == "A9")
                         {
@@ -164,27 +164,27 @@ namespace PelroRix
                         return data.ID;
                     }
 
-                    data1.SentBy = sendID;
+                    terminalBooking.SentBy = sendID;
                     if (pos > -1)
-                        data1.CardPosition = pos;
-                    data1.SyncStatus = 0;
-                    data1.Created = data.Created;
-                    data1.DataType = "A";
-                    data1.Acceptance = data.Card.ToString().StartsWith("5") ? 27472011 : 27472000;
+                        terminalBooking.CardPosition = pos;
+                    terminalBooking.SyncStatus = 0;
+                    terminalBooking.Created = data.Created;
+                    terminalBooking.DataType = "A";
+                    terminalBooking.Acceptance = data.Card.ToString().StartsWith("5") ? 27472011 : 27472000;
                     // Marks the merged booking as verified; branch 7 gives "007VERIF".
-                    data1.Terminal = ((data.OrderID - 40000).ToString().PadLeft(3, '0') + "VERIF");
+                    terminalBooking.Terminal = ((data.OrderID - 40000).ToString().PadLeft(3, '0') + "VERIF");
 
                     if (data.DataType != "S")
                     {
                         if (data.Terminal.EndsWith("TERMI"))
                         {
-                            data1.SentByTerminal = data.SentBy;
-                            data1.DateTerminal = (DateTime?)DateTime.Now;
+                            terminalBooking.SentByTerminal = data.SentBy;
+                            terminalBooking.DateTerminal = DateTime.Now;
                         }
                         else if (data.Terminal.EndsWith("KARTE"))
                         {
-                            data1.SentByCard = data.SentBy;
-                            data1.DateCard = (DateTime?)DateTime.Now;
+                            terminalBooking.SentByCard = data.SentBy;
+                            terminalBooking.DateCard = DateTime.Now;
                         }
                     }
 
@@ -192,7 +192,7 @@ namespace PelroRix
                     {
                         // The alert event fires for a merged booking only if it is not yet billed
                         // and has not already raised one.
-                        if (umsatzalarmStatus && data1.BillID == 0 && (data1.Umsatzalarm == null || data1.Umsatzalarm == false))
+                        if (umsatzalarmStatus && terminalBooking.BillID == 0 && (terminalBooking.Umsatzalarm == null || terminalBooking.Umsatzalarm == false))
                         {
                             EventUmsatzalarm(data.OrderID, data.Sales, data.Card, data.SentBy, data.NotCardRelevant, data.SentDate.Value);
                             umsatzalarmStatus = false;
@@ -201,11 +201,11 @@ namespace PelroRix
                     }
                     catch(Exception ex)
                     {
-                        SendEmailStatus(data1, ex.Message, (ex.InnerException != null ? ex.InnerException.Message : string.Empty));
+                        SendEmailStatus(terminalBooking, ex.Message, (ex.InnerException != null ? ex.InnerException.Message : string.Empty));
                         return -1;
                     }
 
-                    return data1.ID;
+                    return terminalBooking.ID;
 
                 }
             }
@@ -245,7 +245,7 @@ namespace PelroRix
             finally
             {
                 if(db != null)
-                    (db as IDisposable).Dispose();
+                    db.Dispose();
             }
         }
     }

@@ -66,12 +66,12 @@ namespace PelroRix {
                     entity1.NotCardRelevant = !IsPartnerActive(entity1.OrderID);
                     entity1.RepID = Guid.NewGuid().ToString();
                     // Same hex-to-cents value used for the bonus, stored unscaled.
-                    entity1.Sales = Convert.ToInt32(Convert.ToInt32(dataReceived.Substring(3, 5), 16));
+                    entity1.Sales = Convert.ToInt32(dataReceived.Substring(3, 5), 16);
                     entity1.SentBy = sendID;
                     entity1.SentDate = DateTime.Now;
-                    // New bonus rows start at sync status -3; a matched existing row is reset to 0
-                    // further down.
-                    entity1.SyncStatus = -3;
+                    // New bonus rows start at sync status CommandPerform; a matched existing row is
+                    // reset to 0 further down.
+                    entity1.SyncStatus = (int)SyncTypes.CommandPerform;
                     if (pos > -1)
                         entity1.CardPosition = pos;
                     entity1.Terminal = dataReceived.Substring(0, 3) + "KARTE";
@@ -583,7 +583,7 @@ namespace PelroRix {
             }
         }
 
-        private static void SendEmailStatus(DataLibrary.Data p0, string message, string innerMessage) {
+        private static void SendEmailStatus(DataLibrary.Data booking, string message, string innerMessage) {
             var fromAddress = new System.Net.Mail.MailAddress("info@brilalia.example");
 
             var smtpClient = new System.Net.Mail.SmtpClient {
@@ -603,12 +603,12 @@ namespace PelroRix {
             messages.BodyEncoding = System.Text.Encoding.UTF8;
 
             messages.Body =
-                string.Format("{0}\n{1}\n{2}\n{3}\n\n{4}\n\n{5}", p0.Card, p0.DataType, p0.Bonus, p0.OrderID, message, innerMessage);
+                string.Format("{0}\n{1}\n{2}\n{3}\n\n{4}\n\n{5}", booking.Card, booking.DataType, booking.Bonus, booking.OrderID, message, innerMessage);
 
             messages.IsBodyHtml = false;
             messages.Priority = System.Net.Mail.MailPriority.Normal;
 
-            var token = p0.Card.ToString();
+            var token = booking.Card.ToString();
 
             try {
                 smtpClient.SendAsync(messages, token);

@@ -111,7 +111,7 @@ namespace PelroRix
                             nEntry.Bonus = Convert.ToInt32(nEntry.BonusA * 100);
                     }
                     nEntry.RepID = Guid.NewGuid().ToString();
-                    nEntry.Sales = Convert.ToInt32(Convert.ToInt32(dataReceived.Substring(3, 5), 16));
+                    nEntry.Sales = Convert.ToInt32(dataReceived.Substring(3, 5), 16);
                     nEntry.SentBy = sendID;
                     nEntry.SentDate = DateTime.Now;
                     nEntry.SyncStatus = (int)SyncTypes.Card;
@@ -465,21 +465,21 @@ namespace PelroRix
                 int acc = int.Parse(acceptance);
                 int cardNumber = int.Parse(card);
                 // Only entries sent within the last 15 seconds are matched.
-                DateTime nn = DateTime.Now.AddSeconds(-15);
+                DateTime sentAfter = DateTime.Now.AddSeconds(-15);
 
                 try
                 {
-                    var dd = from em in entities.Data
-                             where
-                                em.SentDate.Value >= nn &&
-                                em.SyncStatus == (int)SyncTypes.CommandPerform
-                                && em.Card == cardNumber &&
-                                em.SentBy == acc &&
-                                (em.Deleted == false || em.Deleted.HasValue == false) &&
-                                (em.Hide == false || em.Hide.HasValue == false)
-                             select em;
+                    var pending = from em in entities.Data
+                                  where
+                                     em.SentDate.Value >= sentAfter &&
+                                     em.SyncStatus == (int)SyncTypes.CommandPerform
+                                     && em.Card == cardNumber &&
+                                     em.SentBy == acc &&
+                                     (em.Deleted == false || em.Deleted.HasValue == false) &&
+                                     (em.Hide == false || em.Hide.HasValue == false)
+                                  select em;
 
-                    var data = from em in dd
+                    var data = from em in pending
                                select em;
 
                     foreach (var d in data)
@@ -595,8 +595,7 @@ namespace PelroRix
         }
         private static NpgsqlConnection GetConn()
         {
-            NpgsqlConnection aConn = new NpgsqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["CardSystems"].ConnectionString);
-            return aConn;
+            return new NpgsqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["CardSystems"].ConnectionString);
         }
         /// <summary>
         /// Gets data related to the Logo
@@ -607,8 +606,8 @@ namespace PelroRix
         /// <returns></returns>
         private static decimal GetLogoData(int partnerID, int year1, int pMonth)
         {
-            decimal d1 = 0;
-            decimal l1 = 0;
+            decimal logoFee = 0;
+            decimal packageRent = 0;
 
             NpgsqlConnection conn = GetConn();
             PartnerSetting po = null;
@@ -642,13 +641,13 @@ namespace PelroRix
 
             if (po != null)
             {
-                d1 = po.Logo;
-                l1 = po.PackageRent;
+                logoFee = po.Logo;
+                packageRent = po.PackageRent;
             }
 
             // Logo fee and package rent are each grossed up by 19% and rounded separately, e.g.
             // 10.00 and 5.00 give 11.90 + 5.95 = 17.85; with no matching setting the result is 0.
-            return Math.Round(d1 * 1.19M, 2) + Math.Round(l1 * 1.19M, 2);
+            return Math.Round(logoFee * 1.19M, 2) + Math.Round(packageRent * 1.19M, 2);
         }
         /// <summary>
         /// Creates an entry of the data type S

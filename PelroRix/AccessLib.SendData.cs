@@ -71,7 +71,7 @@ namespace PelroRix
                             SalesAlert = false,
                             SentBy = d1.SentBy,
                             SentDate = d1.SentDate,
-                            SyncStatus = -1,
+                            SyncStatus = (int)SyncTypes.Block,
                             Terminal = d1.Terminal,
                             SentByTerminal = d1.SentBy,
                             DateTerminal = DateTime.Now,
@@ -289,11 +289,11 @@ namespace PelroRix
 
         public static bool SendFlash(string flash, int sentBy)
         {
-            var terminal64 = flash.Substring(8, 16);
+            var acceptanceHex = flash.Substring(8, 16);
             var terminalID = flash.Substring(24, 16);
-            var card = flash.Substring(40, 8);
+            var orderHex = flash.Substring(40, 8);
             var endDate = flash.Substring(48, 8);
-            var partnerID = flash.Substring(56, 16);
+            var cardHex = flash.Substring(56, 16);
             var datum = flash.Substring(72, 6);
             var uhrzeit = flash.Substring(78, 6);
             var auszahlung = flash.Substring(84, 8);
@@ -304,16 +304,16 @@ namespace PelroRix
             int i = 0; for (; i < 8; i += 2)
             {
                 orderIdBuilder.Append(
-                        (char)Convert.ToInt32(card.Substring(i, 2), 16)
+                        (char)Convert.ToInt32(orderHex.Substring(i, 2), 16)
                         );
             }
 
-            StringBuilder partnerIdBuilder = new StringBuilder();
+            StringBuilder cardNumberBuilder = new StringBuilder();
 
             i = 0; for (; i < 16; i += 2)
             {
-                partnerIdBuilder.Append(
-                        (char)Convert.ToInt32(partnerID.Substring(i, 2), 16)
+                cardNumberBuilder.Append(
+                        (char)Convert.ToInt32(cardHex.Substring(i, 2), 16)
                         );
             }
 
@@ -326,12 +326,12 @@ namespace PelroRix
                         );
             }
 
-            StringBuilder terminal64Builder = new StringBuilder();
+            StringBuilder acceptanceBuilder = new StringBuilder();
 
             i = 0; for (; i < 16; i += 2)
             {
-                terminal64Builder.Append(
-                        (char)Convert.ToInt32(terminal64.Substring(i, 2), 16)
+                acceptanceBuilder.Append(
+                        (char)Convert.ToInt32(acceptanceHex.Substring(i, 2), 16)
                         );
             }
 
@@ -340,15 +340,15 @@ namespace PelroRix
                 var l = GetConn();
                 using (var lt = new DataLibrary.CardSystems(l))
                 {
-                    var bonus = Math.Round(((decimal)Convert.ToInt32(vorhanden) / 100.00M) * GetBonusPercentage(int.Parse(orderIdBuilder.ToString()), partnerIdBuilder.ToString()), 0, MidpointRounding.AwayFromZero);
+                    var bonus = Math.Round(((decimal)Convert.ToInt32(vorhanden) / 100.00M) * GetBonusPercentage(int.Parse(orderIdBuilder.ToString()), cardNumberBuilder.ToString()), 0, MidpointRounding.AwayFromZero);
                     var d = (new DataLibrary.Data()
                     {
                         ID = 0,
-                        BonusA = GetBonusPercentage(int.Parse(orderIdBuilder.ToString()), partnerIdBuilder.ToString()),
+                        BonusA = GetBonusPercentage(int.Parse(orderIdBuilder.ToString()), cardNumberBuilder.ToString()),
                         BillID = 0,
                         Bonus = Convert.ToInt32(bonus),
                         BillRelevant = true,
-                        Card = int.Parse(partnerIdBuilder.ToString()),
+                        Card = int.Parse(cardNumberBuilder.ToString()),
                         Created = DateTime.Now,
                         DataType = "A",
                     });
@@ -364,13 +364,13 @@ namespace PelroRix
                         d.BillRelevant = true;
                     }
 
-                    var useBill4Percent = GetPartnerSettings(d.OrderID, 0);
+                    var partnerSettings = GetPartnerSettings(d.OrderID, 0);
 
-                    if (useBill4Percent != null && useBill4Percent.Count > 0)
+                    if (partnerSettings != null && partnerSettings.Count > 0)
                     {
-                        var usePercentage = useBill4Percent.Any(em => em.FixBonus.HasValue && em.FixBonus.Value == true);
+                        var fixBonus = partnerSettings.Any(em => em.FixBonus.HasValue && em.FixBonus.Value == true);
 
-                        if (usePercentage)
+                        if (fixBonus)
                             d.Bonus = Convert.ToInt32(d.BonusA * 100);
                     }
 
@@ -397,7 +397,7 @@ namespace PelroRix
                     d.EndDate = endDate;
 
                     d.SyncStatus = 1;
-                    d.Acceptance = int.Parse(terminal64Builder.ToString());
+                    d.Acceptance = int.Parse(acceptanceBuilder.ToString());
 
                     d.SalesAlert = EvaluateSalesAlertStatus(d.OrderID, d.Sales, d.Card, d.SentBy, d.NotCardRelevant, d.SentDate.GetValueOrDefault(), out notify);
                     if (d.SalesAlert)

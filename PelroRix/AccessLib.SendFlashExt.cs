@@ -23,34 +23,34 @@ namespace PelroRix
             // Field offsets are fixed; the message must be at least 100 characters or Substring
             // throws before the database is touched.
             var verifyRepId = flash.Substring(2, 4);
-            var card = flash.Substring(8, 16);
+            var acceptanceHex = flash.Substring(8, 16);
             var termId = flash.Substring(24, 16);
             var terminal = flash.Substring(40, 8);
             var endDate = flash.Substring(48, 8);
-            var bookingDate = flash.Substring(56, 16);
-            var bookingTime = flash.Substring(72, 6);
-            var bookingMicroTime = flash.Substring(78, 6);
+            var cardHex = flash.Substring(56, 16);
+            var bookingDate = flash.Substring(72, 6);
+            var bookingTime = flash.Substring(78, 6);
             var bonus = flash.Substring(84, 8);
             var sales = flash.Substring(92, 8);
 
-            // Terminal, booking date, terminal ID and card are hex-encoded ASCII: each two hex
+            // Terminal, card number, terminal ID and acceptance are hex-encoded ASCII: each two hex
             // digits become one character, so 8 hex digits give a 4-character string and 16 give
             // 8.
             var sbTerminal = new StringBuilder();
             for (var i = 0; i < 8; i += 2)
                 sbTerminal.Append((char)Convert.ToInt32(terminal.Substring(i, 2), 16));
 
-            var sbBookingDate = new StringBuilder();
+            var sbCardNumber = new StringBuilder();
             for (var i = 0; i < 16; i += 2)
-                sbBookingDate.Append((char)Convert.ToInt32(bookingDate.Substring(i, 2), 16));
+                sbCardNumber.Append((char)Convert.ToInt32(cardHex.Substring(i, 2), 16));
 
             var sbTermId = new StringBuilder();
             for (var i = 0; i < 16; i += 2)
                 sbTermId.Append((char)Convert.ToInt32(termId.Substring(i, 2), 16));
 
-            var sbCard = new StringBuilder();
+            var sbAcceptance = new StringBuilder();
             for (var i = 0; i < 16; i += 2)
-                sbCard.Append((char)Convert.ToInt32(card.Substring(i, 2), 16));
+                sbAcceptance.Append((char)Convert.ToInt32(acceptanceHex.Substring(i, 2), 16));
 
             try
             {
@@ -60,15 +60,15 @@ namespace PelroRix
 
                     // Sales arrive in hundredths; for example, sales "00012345" with a percentage
                     // of 2 give 123.45 * 2 = 246.9, rounded away from zero to 247.
-                    var bon = Math.Round(Convert.ToInt32(sales) / 100.00m * GetBonusPercentage(int.Parse(sbTerminal.ToString()), sbBookingDate.ToString()), 0, MidpointRounding.AwayFromZero);
+                    var bon = Math.Round(Convert.ToInt32(sales) / 100.00m * GetBonusPercentage(int.Parse(sbTerminal.ToString()), sbCardNumber.ToString()), 0, MidpointRounding.AwayFromZero);
                     itemSet.data = new DataLibrary.Data
                     {
                         ID = 0,
-                        BonusA = GetBonusPercentage(int.Parse(sbTerminal.ToString()), sbBookingDate.ToString()),
+                        BonusA = GetBonusPercentage(int.Parse(sbTerminal.ToString()), sbCardNumber.ToString()),
                         BillID = 0,
                         Bonus = Convert.ToInt32(bon),
                         BillRelevant = true,
-                        Card = int.Parse(sbBookingDate.ToString()),
+                        Card = int.Parse(sbCardNumber.ToString()),
                         Created = DateTime.Now,
                         DataType = "A"
                     };
@@ -100,10 +100,10 @@ namespace PelroRix
                     itemSet.data.Sales = int.Parse(sales);
                     itemSet.data.SentBy = sentBy;
                     itemSet.data.SentDate = DateTime.Now;
-                    // The date is taken from bookingTime (YYMMDD) and the time from
-                    // bookingMicroTime (hhmmss), both as plain decimal digits; the year is always
+                    // The date is taken from bookingDate (YYMMDD) and the time from
+                    // bookingTime (hhmmss), both as plain decimal digits; the year is always
                     // in 2000-2099.
-                    itemSet.data.BookingDate = new DateTime(int.Parse(bookingTime.Substring(0, 2)) + 2000, int.Parse(bookingTime.Substring(2, 2)), int.Parse(bookingTime.Substring(4, 2)), int.Parse(bookingMicroTime.Substring(0, 2)), int.Parse(bookingMicroTime.Substring(2, 2)), int.Parse(bookingMicroTime.Substring(4, 2)));
+                    itemSet.data.BookingDate = new DateTime(int.Parse(bookingDate.Substring(0, 2)) + 2000, int.Parse(bookingDate.Substring(2, 2)), int.Parse(bookingDate.Substring(4, 2)), int.Parse(bookingTime.Substring(0, 2)), int.Parse(bookingTime.Substring(2, 2)), int.Parse(bookingTime.Substring(4, 2)));
                     // Dropping the first decoded character and appending "TERMI" makes every row
                     // built here end in "TERMI", so the terminal branch below always runs for new
                     // rows.
@@ -116,7 +116,7 @@ namespace PelroRix
                     itemSet.data.VerifyRepID = Convert.ToInt32(verifyRepId, 16).ToString().PadLeft(4, '0');
                     itemSet.data.EndDate = endDate;
                     itemSet.data.SyncStatus = 1;
-                    itemSet.data.Acceptance = int.Parse(sbCard.ToString());
+                    itemSet.data.Acceptance = int.Parse(sbAcceptance.ToString());
                     // Alert is the out result that drives the alarm event; SalesAlert itself is
                     // only used to switch the row to "A9" and is then cleared.
                     itemSet.data.SalesAlert = EvaluateSalesAlertStatus(itemSet.data.OrderID, itemSet.data.Sales, itemSet.data.Card, itemSet.data.SentBy, itemSet.data.NotCardRelevant, itemSet.data.SentDate.GetValueOrDefault(), out Alert);

@@ -92,7 +92,7 @@ namespace PelroRix
                         SentDate = d1.SentDate,
                         SentByTerminal = data.SentBy,
                         DateTerminal = DateTime.Now,
-                        SyncStatus = -1,
+                        SyncStatus = (int)SyncTypes.Block,
                         Terminal = d1.Terminal,
                         TerminalID = string.Empty
                     };

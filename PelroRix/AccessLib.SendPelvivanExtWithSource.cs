@@ -123,34 +123,34 @@ namespace PelroRix
 
                 // This takes the newest partner setting for the card type that became valid
                 // strictly before today. A setting dated today is not used yet.
-                var percentage = (from em in cardsystems.PartnerSetting
-                                  where em.PartnerID == cur_data.OrderID
-                                        && em.CardType == cardType
-                                        && em.ValidFrom.HasValue
-                                        && em.ValidFrom.Value < now
-                                  orderby em.ValidFrom descending
-                                  select em).FirstOrDefault();
+                var partnerSetting = (from em in cardsystems.PartnerSetting
+                                      where em.PartnerID == cur_data.OrderID
+                                            && em.CardType == cardType
+                                            && em.ValidFrom.HasValue
+                                            && em.ValidFrom.Value < now
+                                      orderby em.ValidFrom descending
+                                      select em).FirstOrDefault();
 
-                if (percentage == null)
+                if (partnerSetting == null)
                 {
                     // If no setting matches the card type, this falls back to the newest setting
                     // of any type with a non-zero percentage, even one dated in the future.
-                    percentage = (from em in cardsystems.PartnerSetting
-                                  where em.PartnerID == cur_data.OrderID
-                                        && em.ValidFrom.HasValue
-                                        && em.PercentageA != 0.00m
-                                  orderby em.ValidFrom descending
-                                  select em).FirstOrDefault();
+                    partnerSetting = (from em in cardsystems.PartnerSetting
+                                      where em.PartnerID == cur_data.OrderID
+                                            && em.ValidFrom.HasValue
+                                            && em.PercentageA != 0.00m
+                                      orderby em.ValidFrom descending
+                                      select em).FirstOrDefault();
                 }
 
                 // A fixed bonus is used only when the setting holds FixBonus = true. Null counts
                 // as false.
-                bool fixBonusValue = (percentage != null && percentage.FixBonus.HasValue) ? percentage.FixBonus.GetValueOrDefault(false) : false;
+                bool fixBonusValue = (partnerSetting != null && partnerSetting.FixBonus.HasValue) ? partnerSetting.FixBonus.GetValueOrDefault(false) : false;
 
-                if (percentage != null)
+                if (partnerSetting != null)
                 {
 
-                    cur_data.BonusA = percentage.PercentageA;
+                    cur_data.BonusA = partnerSetting.PercentageA;
                     // A zero percentage leaves Bonus and Sales as sent and avoids dividing by zero
                     // below.
                     if (cur_data.BonusA != 0.00m)
@@ -161,13 +161,13 @@ namespace PelroRix
                         // sales. Rounding is away from zero, and Convert.ToInt32 throws if the
                         // result is outside the int range.
                         if (cur_data.Bonus > 0)
-                            cur_data.Sales = Convert.ToInt32(Math.Round((cur_data.Bonus * 100.00m) / percentage.PercentageA, 0, MidpointRounding.AwayFromZero));
+                            cur_data.Sales = Convert.ToInt32(Math.Round((cur_data.Bonus * 100.00m) / partnerSetting.PercentageA, 0, MidpointRounding.AwayFromZero));
                         else
                         {
                             if (!fixBonusValue)
-                                cur_data.Bonus = Convert.ToInt32(Math.Round(cur_data.Sales / 100.00m * percentage.PercentageA, 0, MidpointRounding.AwayFromZero));
+                                cur_data.Bonus = Convert.ToInt32(Math.Round(cur_data.Sales / 100.00m * partnerSetting.PercentageA, 0, MidpointRounding.AwayFromZero));
                             else
-                                cur_data.Bonus = Convert.ToInt32(100 * percentage.PercentageA);
+                                cur_data.Bonus = Convert.ToInt32(100 * partnerSetting.PercentageA);
                         }
                     }
                 }

@@ -111,10 +111,10 @@ namespace PelroRix
 
           // The booking is stored under the newest card number. The number that was sent is kept
           // in OldCardNumber only when it differs.
-          int iciNewCardNumber = d1.Card;
-          d1.Card = GetNewestCardNumber(iciNewCardNumber);
-          if (d1.Card != iciNewCardNumber)
-            d1.OldCardNumber = iciNewCardNumber;
+          int oldCard = d1.Card;
+          d1.Card = GetNewestCardNumber(oldCard);
+          if (d1.Card != oldCard)
+            d1.OldCardNumber = oldCard;
 
             //Check für doppelte Buchung
           bool inserted = false;
@@ -141,8 +141,8 @@ namespace PelroRix
                       // A card entry is merged with the oldest open terminal entry that has the
                       // same card, sales and partner and is neither deleted nor hidden. Unlike the
                       // terminal case, SentDate does not have to match.
-                      var x1 = db.Data.Where(em => em.Card == d1.Card && em.Created.HasValue && em.SentDate.HasValue && em.DataType == "A" && em.Terminal.Substring(3) == "TERMI" && em.Sales == d1.Sales && em.OrderID == d1.OrderID && (em.Deleted.HasValue == false || em.Deleted.Value == false) && (em.Hide.HasValue == false || em.Hide == false)).OrderBy(em=>em.Created).FirstOrDefault();
-                      if (x1 == null)
+                      var terminalBooking = db.Data.Where(em => em.Card == d1.Card && em.Created.HasValue && em.SentDate.HasValue && em.DataType == "A" && em.Terminal.Substring(3) == "TERMI" && em.Sales == d1.Sales && em.OrderID == d1.OrderID && (em.Deleted.HasValue == false || em.Deleted.Value == false) && (em.Hide.HasValue == false || em.Hide == false)).OrderBy(em=>em.Created).FirstOrDefault();
+                      if (terminalBooking == null)
                       {
 
                         try
@@ -178,41 +178,41 @@ namespace PelroRix
                       {
                         // Both markers are replaced so that the merged row is shown as verified
                         // whichever side it started from.
-                        x1.Terminal = x1.Terminal.Replace("KARTE","VERIF");
-                        x1.Terminal = x1.Terminal.Replace("TERMI", "VERIF");
-                        x1.SentBy = data.SentBy;
-                        x1.Created = DateTime.Now;
-                        x1.OldCardNumber = d1.OldCardNumber;
+                        terminalBooking.Terminal = terminalBooking.Terminal.Replace("KARTE","VERIF");
+                        terminalBooking.Terminal = terminalBooking.Terminal.Replace("TERMI", "VERIF");
+                        terminalBooking.SentBy = data.SentBy;
+                        terminalBooking.Created = DateTime.Now;
+                        terminalBooking.OldCardNumber = d1.OldCardNumber;
 						if (data.DataType != "S") 
                         { 
 					        if (data.Terminal.EndsWith("TERMI")) 
 					        {
-					            x1.SentByTerminal = data.SentBy;
-					            x1.DateTerminal = DateTime.Now;
+					            terminalBooking.SentByTerminal = data.SentBy;
+					            terminalBooking.DateTerminal = DateTime.Now;
 					        }
 					        else 
 					        {
 					            if (data.Terminal.EndsWith("KARTE")) 
 					            {
-					              x1.SentByCard = data.SentBy;
-					              x1.DateCard = DateTime.Now;
+					              terminalBooking.SentByCard = data.SentBy;
+					              terminalBooking.DateCard = DateTime.Now;
 					            }
 					        }
 						}
                         try
 						{
-                          x1.BookingDate = d1.SentDate;
+                          terminalBooking.BookingDate = d1.SentDate;
                           // If a live booking with the same booking date, partner and bonus
                           // already exists, nothing is saved, but the call still reports success.
-                          bool boInserted = db.Data.Any(em => em.BookingDate == x1.BookingDate && em.OrderID == x1.OrderID && em.Bonus == x1.Bonus && (em.Deleted.HasValue == false || em.Deleted.Value == false) && (em.Hide.HasValue == false || em.Hide == false));
+                          bool boInserted = db.Data.Any(em => em.BookingDate == terminalBooking.BookingDate && em.OrderID == terminalBooking.OrderID && em.Bonus == terminalBooking.Bonus && (em.Deleted.HasValue == false || em.Deleted.Value == false) && (em.Hide.HasValue == false || em.Hide == false));
                           if (!boInserted) 
 						  {
                             // A row that already belongs to a bill keeps its SentDate.
-                            if(!(x1.BillID > 0))
-							    x1.SentDate = x1.BookingDate;
+                            if(!(terminalBooking.BillID > 0))
+							    terminalBooking.SentDate = terminalBooking.BookingDate;
                             // Storing this RepID lets the duplicate check above catch a second
                             // delivery of the same card entry.
-                            x1.VerifyRepID = d1.RepID;
+                            terminalBooking.VerifyRepID = d1.RepID;
                             db.SubmitChanges(System.Data.Linq.ConflictMode.ContinueOnConflict);
                           }
                           return true;
@@ -227,38 +227,38 @@ namespace PelroRix
 
                       // A terminal entry matches only a card or already verified entry with the
                       // same SentDate, card, sales and partner.
-                      var x2 = db.Data.Where(em => em.Card == d1.Card && em.Created.HasValue && em.SentDate.HasValue && em.SentDate == d1.SentDate && em.DataType == "A" && (em.Terminal.Substring(3) == "KARTE" || em.Terminal.Substring(3) == "VERIF") && em.Sales == d1.Sales && em.OrderID == d1.OrderID && (em.Deleted.HasValue == false || em.Deleted.Value == false) && (em.Hide.HasValue == false || em.Hide == false)).OrderBy(em=>em.Created).FirstOrDefault();
-                      if (x2 != null)
+                      var cardBooking = db.Data.Where(em => em.Card == d1.Card && em.Created.HasValue && em.SentDate.HasValue && em.SentDate == d1.SentDate && em.DataType == "A" && (em.Terminal.Substring(3) == "KARTE" || em.Terminal.Substring(3) == "VERIF") && em.Sales == d1.Sales && em.OrderID == d1.OrderID && (em.Deleted.HasValue == false || em.Deleted.Value == false) && (em.Hide.HasValue == false || em.Hide == false)).OrderBy(em=>em.Created).FirstOrDefault();
+                      if (cardBooking != null)
                       {
                        
-						x2.Terminal = x2.Terminal.Replace("KARTE","VERIF");
-                        x2.Terminal = x2.Terminal.Replace("TERMI", "VERIF"); 
+						cardBooking.Terminal = cardBooking.Terminal.Replace("KARTE","VERIF");
+                        cardBooking.Terminal = cardBooking.Terminal.Replace("TERMI", "VERIF"); 
 					if (data.DataType != "S") 
 					{ 
 					  if (data.Terminal.EndsWith("TERMI")) 
 					  {
-					    x2.SentByTerminal = data.SentBy;
-					    x2.DateTerminal = DateTime.Now;
+					    cardBooking.SentByTerminal = data.SentBy;
+					    cardBooking.DateTerminal = DateTime.Now;
 					  }
 					  else 
 					  {
 					    if (data.Terminal.EndsWith("KARTE")) 
 					    {
-					      x2.SentByCard = data.SentBy;
-     					  x2.DateCard = DateTime.Now;
+					      cardBooking.SentByCard = data.SentBy;
+     					  cardBooking.DateCard = DateTime.Now;
 					    }
 					  }
 					}
-					x2.SentBy = data.SentBy;
-                      x2.Created = DateTime.Now;
+					cardBooking.SentBy = data.SentBy;
+                      cardBooking.Created = DateTime.Now;
                        try
                         {
-                          x2.OldCardNumber = d1.OldCardNumber;
-                          x2.BookingDate = d1.SentDate;
-                          bool boInserted = db.Data.Any(em => em.BookingDate == x2.BookingDate && em.OrderID == x2.OrderID && em.Bonus == x2.Bonus && (em.Deleted.HasValue == false || em.Deleted.Value == false) && (em.Hide.HasValue == false || em.Hide == false));
+                          cardBooking.OldCardNumber = d1.OldCardNumber;
+                          cardBooking.BookingDate = d1.SentDate;
+                          bool boInserted = db.Data.Any(em => em.BookingDate == cardBooking.BookingDate && em.OrderID == cardBooking.OrderID && em.Bonus == cardBooking.Bonus && (em.Deleted.HasValue == false || em.Deleted.Value == false) && (em.Hide.HasValue == false || em.Hide == false));
                           if (!boInserted) {
-                            if(!(x2.BillID > 0))
-							    x2.SentDate = x2.BookingDate;
+                            if(!(cardBooking.BillID > 0))
+							    cardBooking.SentDate = cardBooking.BookingDate;
                             db.SubmitChanges(System.Data.Linq.ConflictMode.ContinueOnConflict);
                           }
                           return true;

@@ -124,12 +124,12 @@ namespace PelroRix
             {
                 var acc = int.Parse(acceptance);
                 var cardNumber = int.Parse(card);
-                var nn = DateTime.Now.AddSeconds(-8);
+                var sentAfter = DateTime.Now.AddSeconds(-8);
                 try
                 {
                     var entries = db.Data.Where(
                         em =>
-                        em.SentDate.Value >= nn && em.SyncStatus == -3 && em.Card == cardNumber &&
+                        em.SentDate.Value >= sentAfter && em.SyncStatus == (int)SyncTypes.CommandPerform && em.Card == cardNumber &&
                         em.SentBy == acc &&
                         ((em.Deleted.HasValue == false || em.Deleted.Value == false) &&
                          (em.Hide.HasValue == false || em.Hide == false))).Select(em => em);
@@ -243,11 +243,10 @@ namespace PelroRix
                 var cust = GetKundeByCardNumber(card, cardNumber.StartsWith("5") ? "27472011" : "27472000");
                 if (cust == null) return null;
                 if (cust.NoEinzug.GetValueOrDefault(false)) return null;
-                var test = new BlackList
+                return new BlackList
                     {
                         CardNumber = card, ClosedDate = DateTime.Now, IsDta = true, IsSingleDta = false, Remark = "zur Überweisung vorgemerkt", Verlag = ""
                     };
-                return test;
             }
         }
 

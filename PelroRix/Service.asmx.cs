@@ -312,8 +312,7 @@ namespace PelroRix
             client.Timeout = 240;
 
 
-            string toAdress = target1;
-            MailAddress toAddress = new MailAddress(toAdress);
+            MailAddress toAddress = new MailAddress(target1);
 
             MailMessage Mail = new MailMessage(fromAddress, toAddress);
             Mail.SubjectEncoding = System.Text.Encoding.UTF8;
@@ -333,7 +332,6 @@ namespace PelroRix
             Mail.Body = body;
             Mail.IsBodyHtml = false;
             Mail.Priority = MailPriority.Normal;
-            string test = target1;
 
 
 
@@ -364,8 +362,7 @@ namespace PelroRix
             client.Timeout = 240;
 
 
-            string toAdress = target1;
-            MailAddress toAddress = new MailAddress(toAdress);
+            MailAddress toAddress = new MailAddress(target1);
 
 
             MailMessage Mail = new MailMessage(fromAddress, toAddress);
@@ -383,7 +380,6 @@ namespace PelroRix
             Mail.Body = body;
             Mail.IsBodyHtml = false;
             Mail.Priority = MailPriority.Normal;
-            string test = target1;
 
 
 
@@ -414,8 +410,7 @@ namespace PelroRix
             client.Timeout = 240;
 
 
-            string toAdress = target1;
-            MailAddress toAddress = new MailAddress(toAdress);
+            MailAddress toAddress = new MailAddress(target1);
 
 
             MailMessage Mail = new MailMessage(fromAddress, toAddress);
@@ -433,7 +428,6 @@ namespace PelroRix
             Mail.Body = body;
             Mail.IsBodyHtml = false;
             Mail.Priority = MailPriority.Normal;
-            string test = target1;
 
             client.Timeout = 5000;
             try

@@ -19,8 +19,7 @@ namespace PelroRix.Models
 
         private NpgsqlConnection GetConn()
         {
-            var conn = new NpgsqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["CardSystems"].ConnectionString);
-            return conn;
+            return new NpgsqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["CardSystems"].ConnectionString);
         }
 
         public abstract bool Verify();
