@@ -82,7 +82,7 @@ namespace Buchungssoftware.Controls
                         BelegPrintView printView = new BelegPrintView(data, 1, access);
 
                         FixedPage.SetLeft(printView, SIDE_MARGIN);
-                        FixedPage.SetTop(printView, 0);
+                        FixedPage.SetTop(printView, TOP_MARGIN);
                         fixedPage.Children.Add(printView);
 
                         // Measure, Arrange and UpdateLayout give the page a finished layout before
@@ -126,7 +126,7 @@ namespace Buchungssoftware.Controls
                         BelegPrintView printView = new BelegPrintView(data, 1);
 
                         FixedPage.SetLeft(printView, SIDE_MARGIN);
-                        FixedPage.SetTop(printView, 0);
+                        FixedPage.SetTop(printView, TOP_MARGIN);
                         fixedPage.Children.Add(printView);
 
                         fixedPage.Measure(new Size(PAPER_SIZE_WIDTH, PAPER_SIZE_HEIGHT));

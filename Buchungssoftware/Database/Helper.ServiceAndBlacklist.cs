@@ -214,8 +214,7 @@ namespace Buchungssoftware.Database
                 {
                     fu.Proxy = NavigationController.GetProxy();
                     fu.Timeout = 720000;
-                    var verlagListe = fu.GetVerlagDataMonth(partnerID, year, month);
-                    return verlagListe;
+                    return fu.GetVerlagDataMonth(partnerID, year, month);
                 }
             }
             catch
@@ -239,8 +238,8 @@ namespace Buchungssoftware.Database
                 //Betrags -/Abbuchungen
                 List<Data> dbDataListe = ctx.Data.Where(em => em.Karte == fNumber).Select(em => em).ToList<Data>();
 
-                foreach (Data id in dbDataListe) {
-                    id.Karte = nNumber;
+                foreach (Data booking in dbDataListe) {
+                    booking.Karte = nNumber;
                 }
 
                 //Kundenkartenzuordnung
@@ -346,11 +345,11 @@ namespace Buchungssoftware.Database
                 using (var ctx = new sc_dataEntities(GetConnString()))
                 {
                     string cardNumber = card.ToString().PadLeft(8, '0');
-                    var document = ctx.Blacklist.Where(em => em.CardNumber == cardNumber).FirstOrDefault();
+                    var entry = ctx.Blacklist.Where(em => em.CardNumber == cardNumber).FirstOrDefault();
 
-                    if (document != null)
+                    if (entry != null)
                     {
-                        ctx.Blacklist.DeleteObject(document);
+                        ctx.Blacklist.DeleteObject(entry);
                         ctx.SaveChanges();
                         retVal = "Karte erfolgreich freigegeben";
                     }
@@ -421,7 +420,7 @@ namespace Buchungssoftware.Database
                         ws.Timeout = 120000;
                         var entries = ws.GetBlackList();
                         
-                        List<Blacklist> bltr = new List<Blacklist>();
+                        List<Blacklist> blacklist = new List<Blacklist>();
                         int i = 0;
                         foreach (var entry in entries)
                         {
@@ -434,11 +433,11 @@ namespace Buchungssoftware.Database
                             bl.ID = i;
                             bl.Remark = entry.Remark;
                             bl.Verlag = entry.Verlag;
-                            bltr.Add(bl);
+                            blacklist.Add(bl);
                             i++;
                         }
 
-                        return bltr;
+                        return blacklist;
                     }
 
                 }
@@ -527,10 +526,8 @@ namespace Buchungssoftware.Database
             // The Entity Framework string points the model at a SQLite file in the offline storage
             // folder. It is rebuilt on every call, so changes to the folder or database name take
             // effect on the next context.
-            string conn = String.Format("metadata=res://*/DatenModel.csdl|res://*/DatenModel.ssdl|res://*/DatenModel.msl;provider=System.Data.SQLite;provider connection string=data source={0};"
+            return String.Format("metadata=res://*/DatenModel.csdl|res://*/DatenModel.ssdl|res://*/DatenModel.msl;provider=System.Data.SQLite;provider connection string=data source={0};"
                 , String.Format("{0}\\{1}",GetDefaultSpeicherOffline(), GetDatabaseName()));
-
-            return conn;
         }
         public static string GetConnStringData()
         {
@@ -539,7 +536,7 @@ namespace Buchungssoftware.Database
 
 
 
-        internal static bool IsDoppelt(Data id)
+        internal static bool IsDoppelt(Data booking)
         {
             DateTime startDate = new DateTime(2012, 11, 14);
 
@@ -548,13 +545,13 @@ namespace Buchungssoftware.Database
                 // For bookings before the cutoff date the machine ID is not part of the match. For
                 // later bookings, date, card, terminal counter and machine ID must all be equal to
                 // count as a duplicate.
-                if (id.Datum < startDate)
+                if (booking.Datum < startDate)
                 {
-                    return ctx.Data.FirstOrDefault(em => em.Datum == id.Datum && em.Karte == id.Karte && em.TerminalCounter == id.TerminalCounter) != null;
+                    return ctx.Data.FirstOrDefault(em => em.Datum == booking.Datum && em.Karte == booking.Karte && em.TerminalCounter == booking.TerminalCounter) != null;
                 }
                 else
                 {
-                    return ctx.Data.FirstOrDefault(em => em.Datum == id.Datum && em.Karte == id.Karte && em.TerminalCounter == id.TerminalCounter && em.AutomatID == id.AutomatID) != null;
+                    return ctx.Data.FirstOrDefault(em => em.Datum == booking.Datum && em.Karte == booking.Karte && em.TerminalCounter == booking.TerminalCounter && em.AutomatID == booking.AutomatID) != null;
                 }
             }
         }

@@ -32,33 +32,33 @@ namespace Buchungssoftware.Database
             {
                 if (splits[number] != null)
                 {
-                    string aa = splits[number];
+                    string entry = splits[number];
                     result.ID = number + 1;
                     // Skips the leading bracket, finds the first closing bracket, and jumps past
                     // it and one more character to reach the label's content. Example:
                     // "[12][Shop][2,50]" gives last = 5, the start of "Shop".
-                    var last = aa.Substring(1).IndexOf("]") + 3;
-                    var a = aa.Substring(last);
-                    var l = a.IndexOf("[") + 1;
+                    var last = entry.Substring(1).IndexOf("]") + 3;
+                    var rest = entry.Substring(last);
+                    var amountStart = rest.IndexOf("[") + 1;
                     // The label runs from last up to the next closing bracket, so it must not
                     // contain "]" itself.
-                    result.PartnerLabel = aa.Substring(last, aa.Substring(last).IndexOf("]"));
-                    a = a.Substring(l);
+                    result.PartnerLabel = entry.Substring(last, entry.Substring(last).IndexOf("]"));
+                    rest = rest.Substring(amountStart);
                     // Both separators are stripped before dividing by 100, so the amount must
                     // always be written with exactly two decimals. "2,50" and "2.50" both give 250
                     // / 100 = 2.50, but "2,5" gives 0.25. Thousands separators are removed the
                     // same way, so "1.234,56" gives 1234.56.
-                    result.Bonus = decimal.Parse(a.Substring(0, a.LastIndexOf("]")).Replace(",", "").Replace(".", "")) / 100m;
+                    result.Bonus = decimal.Parse(rest.Substring(0, rest.LastIndexOf("]")).Replace(",", "").Replace(".", "")) / 100m;
                     // The partner id is the text between the leading bracket and the first closing
-                    // bracket. If it is not an integer, TryParse leaves p at 0 and the entry is
-                    // rejected.
-                    string x = aa.Substring(1, aa.Substring(1).IndexOf("]"));
-                    int p = 0;
+                    // bracket. If it is not an integer, TryParse leaves partnerId at 0 and the
+                    // entry is rejected.
+                    string partnerIdText = entry.Substring(1, entry.Substring(1).IndexOf("]"));
+                    int partnerId = 0;
 
-                    int.TryParse(x, out p);
-                    if (p > 0 && result.Bonus > 0)
+                    int.TryParse(partnerIdText, out partnerId);
+                    if (partnerId > 0 && result.Bonus > 0)
                     {
-                        result.PartnerID = p;
+                        result.PartnerID = partnerId;
                         return result;
                     }
                 }
@@ -623,7 +623,7 @@ namespace Buchungssoftware.Database
         /// </summary>
         public static Kunden CopyCustomer(Kunden currentCustomer, Kunden comeFromCustomer)
         {
-            Kunden result = new Kunden()
+            return new Kunden()
             {
                 Akzeptanz = currentCustomer.Akzeptanz,
                 Bank = currentCustomer.Bank,
@@ -644,7 +644,6 @@ namespace Buchungssoftware.Database
                 HalbEinzug = currentCustomer.HalbEinzug,
                 JahrEinzug = currentCustomer.JahrEinzug
             };
-            return result;
         }
 
         /// <summary>

@@ -206,12 +206,12 @@ namespace Buchungssoftware.Database
         /// </summary>
         internal static List<Data> GetNewData(long id)
         {
-            var checksum = Convert.ToInt32(id);
+            var skipCount = Convert.ToInt32(id);
             using (var context = new sc_dataEntities(Helper.GetConnString()))
             {
                 SetDatabaseEntitiesReadOnly(context);
 
-                return context.Data.OrderBy(em => em.Datum).ThenByDescending(em => em.AutomatID).Skip(checksum).Select(em => em).ToList();
+                return context.Data.OrderBy(em => em.Datum).ThenByDescending(em => em.AutomatID).Skip(skipCount).Select(em => em).ToList();
             }
         }
 

@@ -87,7 +87,7 @@ namespace Buchungssoftware.ViewModels
                 if (bookCustomerCommand == null)
                 {
                     bookCustomerCommand =
-                        new DelegateCommand(this.GoBackCustomerExecute);
+                        new DelegateCommand(this.BookCustomerExecute);
                 }
 
                 return bookCustomerCommand;
@@ -111,7 +111,7 @@ namespace Buchungssoftware.ViewModels
             }
         }
 
-        private void GoBackCustomerExecute()
+        private void BookCustomerExecute()
         {
             // Only the two name fields are required. Address, place and ID fields may stay empty.
             if (string.IsNullOrWhiteSpace(CardName) || string.IsNullOrWhiteSpace(CardName2))

@@ -464,9 +464,7 @@ namespace Buchungssoftware.ViewModels
                             stream.Flush();
                             stream.Seek(0, SeekOrigin.Begin);
 
-                            var content = XamlReader.Load(stream);
-
-                            ContentAnimation = content;
+                            ContentAnimation = XamlReader.Load(stream);
                         }
                 };
                 bw.RunWorkerAsync();
@@ -557,9 +555,7 @@ namespace Buchungssoftware.ViewModels
                         stream.Flush();
                         stream.Seek(0, SeekOrigin.Begin);
 
-                        var content = XamlReader.Load(stream);
-
-                        ContentAnimation = content;
+                        ContentAnimation = XamlReader.Load(stream);
                     }
                 };
                 bw.RunWorkerAsync();
@@ -575,9 +571,7 @@ namespace Buchungssoftware.ViewModels
                 stream.Flush();
                 stream.Seek(0, SeekOrigin.Begin);
 
-                var content = XamlReader.Load(stream);
-
-                ContentAnimation = content;
+                ContentAnimation = XamlReader.Load(stream);
             }
         }
 
@@ -694,9 +688,9 @@ namespace Buchungssoftware.ViewModels
                                     };
                                     NavigationController.NavigateToView(new CustomerListView(), panel);
 
-                                    if (NavigationController.MainContext.DataContext is MainViewModel panneViewModel)
+                                    if (NavigationController.MainContext.DataContext is MainViewModel mainViewModel)
                                     {
-                                        panneViewModel.KundenstammIsChecked = true;
+                                        mainViewModel.KundenstammIsChecked = true;
                                     }
                                     
                                 }
@@ -739,9 +733,9 @@ namespace Buchungssoftware.ViewModels
                                     };
                                     NavigationController.NavigateToView(new CustomerListView(), panel);
 
-                                    if (NavigationController.MainContext.DataContext is MainViewModel panneViewModel)
+                                    if (NavigationController.MainContext.DataContext is MainViewModel mainViewModel)
                                     {
-                                        panneViewModel.KundenstammIsChecked = true;
+                                        mainViewModel.KundenstammIsChecked = true;
                                     }
                                     
                                 }
@@ -795,9 +789,9 @@ namespace Buchungssoftware.ViewModels
                                 };
                                 NavigationController.NavigateToView(new CustomerListView(), panel);
 
-                                if (NavigationController.MainContext.DataContext is MainViewModel panneViewModel)
+                                if (NavigationController.MainContext.DataContext is MainViewModel mainViewModel)
                                 {
-                                    panneViewModel.KundenstammIsChecked = true;
+                                    mainViewModel.KundenstammIsChecked = true;
                                 }
                             }
                         }

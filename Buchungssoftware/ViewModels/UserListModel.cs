@@ -169,8 +169,7 @@ namespace Buchungssoftware.ViewModels
             // other user sees a one-element list holding just their own record.
             if (NavigationController.CurrentUserID == 9999 || NavigationController.CurrentUserID == 9998)
             {
-                var UserListe = Helper.GetUsers();
-                UserList = new ObservableCollection<User>(UserListe);
+                UserList = new ObservableCollection<User>(Helper.GetUsers());
             }
             else
             {

@@ -78,7 +78,7 @@ namespace Buchungssoftware.Views
         private ObservableCollection<Kunden> customerList;
         private Kunden _originalCustomer;
 
-        private List<Kunden> lst;
+        private List<Kunden> allCustomers;
 
         /// <summary>
         /// Both names must contain something other than white space; a name of only spaces counts
@@ -213,12 +213,12 @@ namespace Buchungssoftware.Views
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
-            // lst stays as the sorted source that BgDoWork filters, so it must be set before any
-            // key press in the search box.
-            this.lst =
+            // allCustomers stays as the sorted source that BgDoWork filters, so it must be set
+            // before any key press in the search box.
+            this.allCustomers =
                 Helper.GetKundenList(NavigationController.CurrentKunde, NavigationController.CurrentCard)
                     .OrderBy(em => em.LastName).ThenBy(em => em.FirstName).ToList();
-            this.CustomerList = new ObservableCollection<Kunden>(this.lst);
+            this.CustomerList = new ObservableCollection<Kunden>(this.allCustomers);
             // This is a placeholder for a new customer: ID -1 and a fresh GUID Ident. long.Parse
             // throws if Acceptance is not numeric.
             this.CurrentCustomer = new Kunden
@@ -249,9 +249,9 @@ namespace Buchungssoftware.Views
             // The ListBox is filled through Items directly, not bound to CustomerList, and
             // Items[0] is always the placeholder.
             this.lstKunden.Items.Add(this.CurrentCustomer);
-            foreach (var lsk in this.lst)
+            foreach (var kunde in this.allCustomers)
             {
-                this.lstKunden.Items.Add(lsk);
+                this.lstKunden.Items.Add(kunde);
             }
 
             this.lstKunden.SelectedItem = this.lstKunden.Items[0];
@@ -426,7 +426,7 @@ namespace Buchungssoftware.Views
 
         private void BgDoWork(object sender, DoWorkEventArgs e)
         {
-            // This runs on a worker thread, so it reads lst and never touches controls.
+            // This runs on a worker thread, so it reads allCustomers and never touches controls.
             var filter = e.Argument as string;
             if (string.IsNullOrWhiteSpace(filter))
             {
@@ -437,7 +437,7 @@ namespace Buchungssoftware.Views
             // Both sides are upper-cased, so the prefix match ignores case. For example, "mü"
             // matches "Müller".
             var visibleCustomers =
-                this.lst.Where(em => em.LastName.ToUpper().StartsWith(filter.ToUpper()))
+                this.allCustomers.Where(em => em.LastName.ToUpper().StartsWith(filter.ToUpper()))
                     .OrderBy(em => em.LastName).ThenBy(em => em.FirstName).ToList();
 
             e.Result = visibleCustomers;

@@ -12,7 +12,7 @@ namespace Buchungssoftware.Views {
         #region Variables
 
         private ObservableCollection<MultiSetting> devices;
-        private MultiSetting _partnerID;
+        private MultiSetting _partner;
 
         #endregion
 
@@ -29,8 +29,8 @@ namespace Buchungssoftware.Views {
         }
 
         public MultiSetting Partner {
-            get { return _partnerID; }
-            set { _partnerID = value; }
+            get { return _partner; }
+            set { _partner = value; }
         }
 
         private void Window_Loaded(object sender, RoutedEventArgs e) {

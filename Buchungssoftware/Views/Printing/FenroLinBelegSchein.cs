@@ -27,15 +27,15 @@ namespace Buchungssoftware.Views.Printing
             FixedDocument fdoc = new FixedDocument();
             fdoc.DocumentPaginator.PageSize = new Size(PAPER_SIZE_WIDTH, PAPER_SIZE_HEIGHT);
 
-            BelegView dian;
+            BelegView belegView;
 
             PageContent pageContent = new PageContent();
             FixedPage page = CreatePage();
 
-            dian = new BelegView(model, belegNr, name1, name2, street, city, ausweisnr, verrechnung);
-            FixedPage.SetLeft(dian, SIDE_MARGIN);
-            FixedPage.SetTop(dian, TOP_MARGIN);
-            page.Children.Add(dian);
+            belegView = new BelegView(model, belegNr, name1, name2, street, city, ausweisnr, verrechnung);
+            FixedPage.SetLeft(belegView, SIDE_MARGIN);
+            FixedPage.SetTop(belegView, TOP_MARGIN);
+            page.Children.Add(belegView);
 
             // Need to go through Layout Update for pagination to show, hence all the Updates in page.
             page.Measure(new Size(PAPER_SIZE_WIDTH, PAPER_SIZE_HEIGHT));
@@ -59,15 +59,15 @@ namespace Buchungssoftware.Views.Printing
             FixedDocument fdoc = new FixedDocument();
             fdoc.DocumentPaginator.PageSize = new Size(PAPER_SIZE_WIDTH, PAPER_SIZE_HEIGHT);
 
-            BelegView dian;
+            BelegView belegView;
 
             PageContent pageContent = new PageContent();
             FixedPage page = CreatePage();
 
-            dian = new BelegView(model, belegNr, verrechnung);
-            FixedPage.SetLeft(dian, SIDE_MARGIN);
-            FixedPage.SetTop(dian, TOP_MARGIN);
-            page.Children.Add(dian);
+            belegView = new BelegView(model, belegNr, verrechnung);
+            FixedPage.SetLeft(belegView, SIDE_MARGIN);
+            FixedPage.SetTop(belegView, TOP_MARGIN);
+            page.Children.Add(belegView);
 
             // Need to go through Layout Update for pagination to show, hence all the Updates in page.
             page.Measure(new Size(PAPER_SIZE_WIDTH, PAPER_SIZE_HEIGHT));

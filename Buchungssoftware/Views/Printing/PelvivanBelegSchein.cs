@@ -29,15 +29,15 @@ namespace Buchungssoftware.Views.Printing
             // CreatePage, or printing scales or crops the page.
             fdoc.DocumentPaginator.PageSize = new Size(PAPER_SIZE_WIDTH, PAPER_SIZE_HEIGHT);
 
-            BelegAboView dian;
+            BelegAboView belegView;
 
             PageContent pageContent = new PageContent();
             FixedPage page = CreatePage();
 
-            dian = new BelegAboView(model, belegNr, verrechnung);
-            FixedPage.SetLeft(dian, SIDE_MARGIN);
-            FixedPage.SetTop(dian, TOP_MARGIN);
-            page.Children.Add(dian);
+            belegView = new BelegAboView(model, belegNr, verrechnung);
+            FixedPage.SetLeft(belegView, SIDE_MARGIN);
+            FixedPage.SetTop(belegView, TOP_MARGIN);
+            page.Children.Add(belegView);
 
             // Need to go through Layout Update for pagination to show, hence all the Updates in page.
             page.Measure(new Size(PAPER_SIZE_WIDTH, PAPER_SIZE_HEIGHT));
@@ -62,15 +62,15 @@ namespace Buchungssoftware.Views.Printing
             FixedDocument fdoc = new FixedDocument();
             fdoc.DocumentPaginator.PageSize = new Size(PAPER_SIZE_WIDTH, PAPER_SIZE_HEIGHT);
 
-            BelegAboView dian;
+            BelegAboView belegView;
 
             PageContent pageContent = new PageContent();
             FixedPage page = CreatePage();
 
-            dian = new BelegAboView(model, belegNr, name1, name2, street, city, ausweisnr, verrechnung);
-            FixedPage.SetLeft(dian, SIDE_MARGIN);
-            FixedPage.SetTop(dian, TOP_MARGIN);
-            page.Children.Add(dian);
+            belegView = new BelegAboView(model, belegNr, name1, name2, street, city, ausweisnr, verrechnung);
+            FixedPage.SetLeft(belegView, SIDE_MARGIN);
+            FixedPage.SetTop(belegView, TOP_MARGIN);
+            page.Children.Add(belegView);
 
             // Need to go through Layout Update for pagination to show, hence all the Updates in page.
             page.Measure(new Size(PAPER_SIZE_WIDTH, PAPER_SIZE_HEIGHT));

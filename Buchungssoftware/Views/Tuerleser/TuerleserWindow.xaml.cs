@@ -46,9 +46,9 @@ public partial class TuerleserWindow : Window
         for (var d = 1; d <= 16; d++)
         {
             var label = (string)Helper.GetCurrentUserRegistryKey($"Tuer {d}", "");
-            // Here gdv only decides how the Yes button is reset after its state has been read. It
-            // never affects the string being built.
-            var gdv = !string.IsNullOrWhiteSpace(label);
+            // Here hasDoorName only decides how the Yes button is reset after its state has been
+            // read. It never affects the string being built.
+            var hasDoorName = !string.IsNullOrWhiteSpace(label);
             switch (d)
             {
                 case 1:
@@ -63,7 +63,7 @@ public partial class TuerleserWindow : Window
                         i++;
                     }
 
-                    radYes.IsChecked = gdv;
+                    radYes.IsChecked = hasDoorName;
                     break;
                 }
                 case 2:
@@ -74,7 +74,7 @@ public partial class TuerleserWindow : Window
                         i++;
                     }
 
-                    radYes2.IsChecked = gdv;
+                    radYes2.IsChecked = hasDoorName;
                     break;
                 }
                 case 3:
@@ -85,7 +85,7 @@ public partial class TuerleserWindow : Window
                         i++;
                     }
 
-                    radYes3.IsChecked = gdv;
+                    radYes3.IsChecked = hasDoorName;
                     break;
                 }
                 case 4:
@@ -96,7 +96,7 @@ public partial class TuerleserWindow : Window
                         i++;
                     }
 
-                    radYes4.IsChecked = gdv;
+                    radYes4.IsChecked = hasDoorName;
                     break;
                 }
                 case 5:
@@ -107,7 +107,7 @@ public partial class TuerleserWindow : Window
                         i++;
                     }
 
-                    radYes5.IsChecked = gdv;
+                    radYes5.IsChecked = hasDoorName;
                     break;
                 }
                 case 6:
@@ -118,7 +118,7 @@ public partial class TuerleserWindow : Window
                         i++;
                     }
 
-                    radYes6.IsChecked = gdv;
+                    radYes6.IsChecked = hasDoorName;
                     break;
                 }
                 case 7:
@@ -129,7 +129,7 @@ public partial class TuerleserWindow : Window
                         i++;
                     }
 
-                    radYes7.IsChecked = gdv;
+                    radYes7.IsChecked = hasDoorName;
                     break;
                 }
                 case 8:
@@ -140,7 +140,7 @@ public partial class TuerleserWindow : Window
                         i++;
                     }
 
-                    radYes8.IsChecked = gdv;
+                    radYes8.IsChecked = hasDoorName;
                     break;
                 }
                 case 9:
@@ -151,7 +151,7 @@ public partial class TuerleserWindow : Window
                         i++;
                     }
 
-                    radYes9.IsChecked = gdv;
+                    radYes9.IsChecked = hasDoorName;
                     break;
                 }
                 case 10:
@@ -162,7 +162,7 @@ public partial class TuerleserWindow : Window
                         i++;
                     }
 
-                    radYes10.IsChecked = gdv;
+                    radYes10.IsChecked = hasDoorName;
                     break;
                 }
                 case 11:
@@ -173,7 +173,7 @@ public partial class TuerleserWindow : Window
                         i++;
                     }
 
-                    radYes11.IsChecked = gdv;
+                    radYes11.IsChecked = hasDoorName;
                     break;
                 }
                 case 12:
@@ -184,7 +184,7 @@ public partial class TuerleserWindow : Window
                         i++;
                     }
 
-                    radYes12.IsChecked = gdv;
+                    radYes12.IsChecked = hasDoorName;
                     break;
                 }
                 case 13:
@@ -195,7 +195,7 @@ public partial class TuerleserWindow : Window
                         i++;
                     }
 
-                    radYes13.IsChecked = gdv;
+                    radYes13.IsChecked = hasDoorName;
                     break;
                 }
                 case 14:
@@ -206,7 +206,7 @@ public partial class TuerleserWindow : Window
                         i++;
                     }
 
-                    radYes14.IsChecked = gdv;
+                    radYes14.IsChecked = hasDoorName;
                     break;
                 }
                 case 15:
@@ -217,7 +217,7 @@ public partial class TuerleserWindow : Window
                         i++;
                     }
 
-                    radYes15.IsChecked = gdv;
+                    radYes15.IsChecked = hasDoorName;
                     break;
                 }
                 case 16:
@@ -228,7 +228,7 @@ public partial class TuerleserWindow : Window
                         i++;
                     }
 
-                    radYes16.IsChecked = gdv;
+                    radYes16.IsChecked = hasDoorName;
                     break;
                 }
             }
@@ -262,8 +262,9 @@ public partial class TuerleserWindow : Window
         for (var d = 1; d <= 16; d++)
         {
             var label = (string)Helper.GetCurrentUserRegistryKey($"Tuer {d}", "");
-            // In this method gdv is always true, so the check state depends only on the tokens.
-            var gdv = true;
+            // In this method hasDoorName is always true, so the check state depends only on the
+            // tokens.
+            var hasDoorName = true;
             switch (d)
             {
                 case 1:
@@ -272,62 +273,62 @@ public partial class TuerleserWindow : Window
                     // Tokens are compared exactly and case-sensitively: "01" matches, but "1" or
                     // "001" does not. When this sets false, the No button keeps the
                     // IsChecked="True" given in the XAML.
-                    radYes.IsChecked = gdv && bytes.Any(t => t == "01");
+                    radYes.IsChecked = hasDoorName && bytes.Any(t => t == "01");
                     break;
                 }
                 case 2:
                 {
                     LblTuer2.Content = label;
-                    radYes2.IsChecked = gdv && bytes.Any(t => t == "02");
+                    radYes2.IsChecked = hasDoorName && bytes.Any(t => t == "02");
 
                     break;
                 }
                 case 3:
                 {
                     LblTuer3.Content = label;
-                    radYes3.IsChecked = gdv && bytes.Any(t => t == "03");
+                    radYes3.IsChecked = hasDoorName && bytes.Any(t => t == "03");
 
                     break;
                 }
                 case 4:
                 {
                     LblTuer4.Content = label;
-                    radYes4.IsChecked = gdv && bytes.Any(t => t == "04");
+                    radYes4.IsChecked = hasDoorName && bytes.Any(t => t == "04");
 
                     break;
                 }
                 case 5:
                 {
                     LblTuer5.Content = label;
-                    radYes5.IsChecked = gdv && bytes.Any(t => t == "05");
+                    radYes5.IsChecked = hasDoorName && bytes.Any(t => t == "05");
 
                     break;
                 }
                 case 6:
                 {
                     LblTuer6.Content = label;
-                    radYes6.IsChecked = gdv && bytes.Any(t => t == "06");
+                    radYes6.IsChecked = hasDoorName && bytes.Any(t => t == "06");
 
                     break;
                 }
                 case 7:
                 {
                     LblTuer7.Content = label;
-                    radYes7.IsChecked = gdv && bytes.Any(t => t == "07");
+                    radYes7.IsChecked = hasDoorName && bytes.Any(t => t == "07");
 
                     break;
                 }
                 case 8:
                 {
                     LblTuer8.Content = label;
-                    radYes8.IsChecked = gdv && bytes.Any(t => t == "08");
+                    radYes8.IsChecked = hasDoorName && bytes.Any(t => t == "08");
 
                     break;
                 }
                 case 9:
                 {
                     LblTuer9.Content = label;
-                    radYes9.IsChecked = gdv && bytes.Any(t => t == "09");
+                    radYes9.IsChecked = hasDoorName && bytes.Any(t => t == "09");
 
                     break;
                 }
@@ -335,49 +336,49 @@ public partial class TuerleserWindow : Window
                 {
                     LblTuer10.Content = label;
                     // Door 10 has the code "0A", not "10". The token "10" belongs to door 16.
-                    radYes10.IsChecked = gdv && bytes.Any(t => t == "0A");
+                    radYes10.IsChecked = hasDoorName && bytes.Any(t => t == "0A");
 
                     break;
                 }
                 case 11:
                 {
                     LblTuer11.Content = label;
-                    radYes11.IsChecked = gdv && bytes.Any(t => t == "0B");
+                    radYes11.IsChecked = hasDoorName && bytes.Any(t => t == "0B");
 
                     break;
                 }
                 case 12:
                 {
                     LblTuer12.Content = label;
-                    radYes12.IsChecked = gdv && bytes.Any(t => t == "0C");
+                    radYes12.IsChecked = hasDoorName && bytes.Any(t => t == "0C");
 
                     break;
                 }
                 case 13:
                 {
                     LblTuer13.Content = label;
-                    radYes13.IsChecked = gdv && bytes.Any(t => t == "0D");
+                    radYes13.IsChecked = hasDoorName && bytes.Any(t => t == "0D");
 
                     break;
                 }
                 case 14:
                 {
                     LblTuer14.Content = label;
-                    radYes14.IsChecked = gdv && bytes.Any(t => t == "0E");
+                    radYes14.IsChecked = hasDoorName && bytes.Any(t => t == "0E");
 
                     break;
                 }
                 case 15:
                 {
                     LblTuer15.Content = label;
-                    radYes15.IsChecked = gdv && bytes.Any(t => t == "0F");
+                    radYes15.IsChecked = hasDoorName && bytes.Any(t => t == "0F");
 
                     break;
                 }
                 case 16:
                 {
                     LblTuer16.Content = label;
-                    radYes16.IsChecked = gdv && bytes.Any(t => t == "10");
+                    radYes16.IsChecked = hasDoorName && bytes.Any(t => t == "10");
 
                     break;
                 }
