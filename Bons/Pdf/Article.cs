@@ -213,7 +213,7 @@ namespace Bons.Pdf
         /// </summary>
         public Article Clone()
         {
-            Article article = new Article()
+            return new Article()
             {
                 IsNotTabletArticle = this.IsNotTabletArticle,
                 ArtNumber = this.ArtNumber,
@@ -300,7 +300,6 @@ namespace Bons.Pdf
                 Status8 = Status8
 
             };
-            return article;
         }
 
         /// <summary>

@@ -140,19 +140,12 @@ namespace Bons.Routines
         public static List<Daten> SaveBuchung(string gegeben, string wechselgeld, string bonussumme, ModelFactories.SQLite.Models.BuchungArtikel grp, decimal oldGuthaben, string rechnerNummer, string cardNumber, int sa, bool storno, List<Buchung> buchungen, decimal old_guthabenBezahltAnteil, decimal old_guthabenBonusAnteil, decimal new_guthabenBezahltAnteil, decimal new_guthabenBonusAnteil)
         {
             // Quantity is always one, so Betrag and BonSumme both equal the article price.
-            int lk=1;
-
-            bool tempbool_a = false;
-
-            bool tempbool_e = false;
-
-            decimal? tempDec_l = null;
             Daten item = new Daten()
             {
                 ArtNumber = grp.ArtikelNummer,
                 TischNummer = 0,
                 KorbNummer = 0,
-                Menge = (decimal)lk,
+                Menge = 1m,
                 Event = 0,
                 Buchung = grp.Buchung,
                 OriginalBuchung = grp.Buchung,
@@ -194,12 +187,10 @@ namespace Bons.Routines
             if (item.DatumZeit.HasValue)
                 item.Abschlussdatum = item.DatumZeit.Value.Date;
                 
-            // tempDec_l takes the fixed 0.19 tax value but is read nowhere after this.
-            tempDec_l = item.Steuerwert;
             item.Rechnung = false;
-            item.Hausgast = tempbool_e;
+            item.Hausgast = false;
             item.Bezeichnung = string.Empty;
-            item.IsEventNull = tempbool_a;
+            item.IsEventNull = false;
             try
             {
                 // int.Parse throws on a card number that is not all digits or exceeds int range;

@@ -121,9 +121,7 @@ namespace Bons.Routines
 
             taxList = GetTaxList();
 
-            var s = GroupArticles(export, taxList);
-
-            return s;
+            return GroupArticles(export, taxList);
         }
 
         public virtual List<Article> GetArticlesPerTempStoreAnsicht(List<TempStore> l, List<Article> articles)
@@ -164,9 +162,7 @@ namespace Bons.Routines
             // The tax totals are computed here but not returned from this overload.
             var taxList = GetTaxList();
 
-            var s = GroupArticles(export, taxList);
-
-            return s;
+            return GroupArticles(export, taxList);
         }
 
         public virtual List<Article> GetArticlesPerTempStore(List<TempStore> l, out List<Tuple<int, Tax, decimal>> taxList)
@@ -209,8 +205,7 @@ namespace Bons.Routines
         private List<Tuple<int, Tax, decimal>> GetTaxList()
         {
             var taxes = FactoryVerwaltung.GetTaxes();
-            var taxList = taxes.Select(tax => new Tuple<int, Tax, decimal>(tax.SteuerNummer, tax, 0)).ToList();
-            return taxList;
+            return taxes.Select(tax => new Tuple<int, Tax, decimal>(tax.SteuerNummer, tax, 0)).ToList();
         }
 
         private Article GetArticleFromTempstore(List<Daten> lokale, int index, List<Article> articles)

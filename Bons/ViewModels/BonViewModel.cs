@@ -424,7 +424,7 @@ namespace Bons.ViewModels
 
             List<Tax> tax = FactoryVerwaltung.GetTaxes();
 
-            List<Tuple<int, Tax, decimal>> testTax =
+            List<Tuple<int, Tax, decimal>> taxTotals =
                 tax.Select(tax1 => new Tuple<int, Tax, decimal>(tax1.SteuerNummer, tax1, 0.00M)).ToList();
             List<Article> groupedArticles = new List<Article>();
 
@@ -434,7 +434,7 @@ namespace Bons.ViewModels
             if (!firstWertzeileSummeZahlung)
             {
                 BonViewModelSortGroup group = new BonViewModelSortGroup();
-                groupedArticles = daten != null ? group.GetArticlesPerDaten(daten, out testTax) : group.GetArticlesPerTempStore(stores, out testTax);
+                groupedArticles = daten != null ? group.GetArticlesPerDaten(daten, out taxTotals) : group.GetArticlesPerTempStore(stores, out taxTotals);
 
                 if (daten.Count > 0)
                 {
@@ -495,17 +495,17 @@ namespace Bons.ViewModels
                         continue;
                     }
                     var tuple =
-                        testTax.FirstOrDefault(em => em.Item1 == a.Umsatzsteuer);
+                        taxTotals.FirstOrDefault(em => em.Item1 == a.Umsatzsteuer);
                     if (tuple != null)
                     {
                         // Tuple is immutable, so the running total is replaced by removing and
                         // re-adding the entry. This changes the list order, but lookups go by tax
                         // number, not position.
-                        testTax.Remove(tuple);
+                        taxTotals.Remove(tuple);
                         tuple =
                             new Tuple<int, Tax, decimal>(tuple.Item1, tuple.Item2,
                                                          tuple.Item3 + (a.Buchungspreis ?? 0.00M));
-                        testTax.Add(tuple);
+                        taxTotals.Add(tuple);
                     }
                     int rows = MengeAndBezeichnungElement(a, row);
                     BuchungspreisElement(a, row, rows);
@@ -563,12 +563,12 @@ namespace Bons.ViewModels
 
             // Each First throws InvalidOperationException unless GetTaxes returns a rate of
             // exactly 0, 7 and 19 percent.
-            decimal n0 = testTax.First((em) => em.Item2.Steuersatz == 0.00M).Item3;
-            decimal n7 = testTax.First((em) => em.Item2.Steuersatz == 7.00M).Item3;
+            decimal n0 = taxTotals.First((em) => em.Item2.Steuersatz == 0.00M).Item3;
+            decimal n7 = taxTotals.First((em) => em.Item2.Steuersatz == 7.00M).Item3;
             // The booked amounts are gross, so the tax is the part above the net value. For
             // example, n7 = 10.70 gives a net of 10.00 and a tax of 0.70.
             decimal mn7 = n7 - (n7 / 1.07M);
-            decimal n19 = testTax.First((em) => em.Item2.Steuersatz == 19.00M).Item3;
+            decimal n19 = taxTotals.First((em) => em.Item2.Steuersatz == 19.00M).Item3;
             // Same split at 19 %. For example, n19 = 11.90 gives a net of 10.00 and a tax of 1.90.
             decimal mn19 = n19 - (n19 / 1.19M);
 
@@ -713,14 +713,14 @@ namespace Bons.ViewModels
 
         private void SinglePriceElement(Article a, int row)
         {
-            var tbMenge = new TextBlock
+            var tbEinzelpreis = new TextBlock
             {
                 FontSize = FactoryVerwaltung.GetFontSize(),
                 Width = 135,
                 VerticalAlignment = VerticalAlignment.Bottom,
             };
 
-            var tbMen = new TextBlock
+            var tbPlatzhalter = new TextBlock
             {
                 FontSize = FactoryVerwaltung.GetFontSize(),
                 Width = 41,
@@ -740,20 +740,20 @@ namespace Bons.ViewModels
             // The unit price is the line price divided by the absolute quantity. For example, 7.50
             // for 3 prints "je 2.50", and 6.00 for 1.5 kg prints "à 4.00/kg". A quantity of 0
             // throws DivideByZeroException.
-            tbMenge.Text = string.Format("je {0:0.00}",(a.Buchungspreis / Math.Abs(a.Menge)));
+            tbEinzelpreis.Text = string.Format("je {0:0.00}",(a.Buchungspreis / Math.Abs(a.Menge)));
             if(a.Einheitsbez == "kg")
-                tbMenge.Text = string.Format("à {0:0.00}/kg", (a.Buchungspreis / Math.Abs(a.Menge)));
-            tbMen.Text = string.Empty;
+                tbEinzelpreis.Text = string.Format("à {0:0.00}/kg", (a.Buchungspreis / Math.Abs(a.Menge)));
+            tbPlatzhalter.Text = string.Empty;
 
             // Placed on the row below the article, which CreateRowDefinitionForArticles reserves
             // when single prices are on.
             row++;
-            View.GridArticle.Children.Add(tbMen);
-            View.GridArticle.Children.Add(tbMenge);
-            Grid.SetColumn(tbMen, 0);
-            Grid.SetRow(tbMen, row);
-            Grid.SetColumn(tbMenge, 1);
-            Grid.SetRow(tbMenge, row);
+            View.GridArticle.Children.Add(tbPlatzhalter);
+            View.GridArticle.Children.Add(tbEinzelpreis);
+            Grid.SetColumn(tbPlatzhalter, 0);
+            Grid.SetRow(tbPlatzhalter, row);
+            Grid.SetColumn(tbEinzelpreis, 1);
+            Grid.SetRow(tbEinzelpreis, row);
         }
 
         public void InitializeZuzahlung(List<Daten> daten, List<TempStore> stores)
@@ -785,7 +785,7 @@ namespace Bons.ViewModels
 
             List<Tax> tax = FactoryVerwaltung.GetTaxes();
 
-            List<Tuple<int, Tax, decimal>> testTax =
+            List<Tuple<int, Tax, decimal>> taxTotals =
                 tax.Select(tax1 => new Tuple<int, Tax, decimal>(tax1.SteuerNummer, tax1, 0.00M)).ToList();
             List<Article> groupedArticles = new List<Article>();
 
@@ -795,8 +795,8 @@ namespace Bons.ViewModels
                 BonViewModelSortGroup group = new BonViewModelSortGroup();
 
                 if (daten != null)
-                    groupedArticles = group.GetArticlesPerDaten(daten, out testTax);
-                else groupedArticles = group.GetArticlesPerTempStore(stores, out testTax);
+                    groupedArticles = group.GetArticlesPerDaten(daten, out taxTotals);
+                else groupedArticles = group.GetArticlesPerTempStore(stores, out taxTotals);
 
                 // Zuzahlung rows are not listed on this bon.
                 if(groupedArticles.Any(t=>t.ArtKey_1 == "Zuzahlung"))
@@ -830,14 +830,14 @@ namespace Bons.ViewModels
                         continue;
                     }
                     var tuple =
-                        testTax.FirstOrDefault(em => em.Item1 == a.Umsatzsteuer);
+                        taxTotals.FirstOrDefault(em => em.Item1 == a.Umsatzsteuer);
                     if (tuple != null)
                     {
-                        testTax.Remove(tuple);
+                        taxTotals.Remove(tuple);
                         tuple =
                             new Tuple<int, Tax, decimal>(tuple.Item1, tuple.Item2,
                                                          tuple.Item3 + (a.Buchungspreis ?? 0.00M));
-                        testTax.Add(tuple);
+                        taxTotals.Add(tuple);
                     }
                     int rows = MengeAndBezeichnungElement(a, row);
                     BuchungspreisElement(a, row, rows, true);
@@ -871,12 +871,12 @@ namespace Bons.ViewModels
 
            
 
-            decimal n0 = testTax.First((em) => em.Item2.Steuersatz == 0.00M).Item3;
-            decimal n7 = testTax.First((em) => em.Item2.Steuersatz == 7.00M).Item3;
+            decimal n0 = taxTotals.First((em) => em.Item2.Steuersatz == 0.00M).Item3;
+            decimal n7 = taxTotals.First((em) => em.Item2.Steuersatz == 7.00M).Item3;
             // The Zuzahlung totals are printed through Math.Abs below, so a negative sum still
             // prints positive. For example, n7 = -10.70 prints 10.00 net and 0.70 tax.
             decimal mn7 = n7 - (n7 / 1.07M);
-            decimal n19 = testTax.First((em) => em.Item2.Steuersatz == 19.00M).Item3;
+            decimal n19 = taxTotals.First((em) => em.Item2.Steuersatz == 19.00M).Item3;
             decimal mn19 = n19 - (n19 / 1.19M);
             if (!Rechnung)
                 View.SummeNullPercentageValue.Text = string.Format("{0:#,##0.00}",
@@ -1006,7 +1006,7 @@ namespace Bons.ViewModels
 
             List<Tax> tax = FactoryVerwaltung.GetTaxes();
 
-            List<Tuple<int, Tax, decimal>> testTax =
+            List<Tuple<int, Tax, decimal>> taxTotals =
                 tax.Select(tax1 => new Tuple<int, Tax, decimal>(tax1.SteuerNummer, tax1, 0.00M)).ToList();
             SortOrder();
             List<Article> groupedArticles = new List<Article>();
@@ -1021,14 +1021,14 @@ namespace Bons.ViewModels
                 groupedArticles.Add(copy);
 
                 var tuple =
-                    testTax.FirstOrDefault(em => em.Item1 == copy.Umsatzsteuer);
+                    taxTotals.FirstOrDefault(em => em.Item1 == copy.Umsatzsteuer);
                 if (tuple != null)
                 {
-                    testTax.Remove(tuple);
+                    taxTotals.Remove(tuple);
                     tuple =
                         new Tuple<int, Tax, decimal>(tuple.Item1, tuple.Item2,
                                                         tuple.Item3 + (copy.Buchungspreis ?? 0.00M));
-                    testTax.Add(tuple);
+                    taxTotals.Add(tuple);
                 }
             }
 
@@ -1040,11 +1040,11 @@ namespace Bons.ViewModels
                 row = row + 2;
             }
 
-            decimal n7 = testTax.First((em) => em.Item2.Steuersatz == 0.00M).Item3;
-            decimal n19 = testTax.First((em) => em.Item2.Steuersatz == 7.00M).Item3;
-            decimal mn19 = n19 - (n19 / 1.07M);
-            decimal n0 = testTax.First((em) => em.Item2.Steuersatz == 19.00M).Item3;
-            decimal mn7 = n0 - (n0 / 1.19M);
+            decimal n0 = taxTotals.First((em) => em.Item2.Steuersatz == 0.00M).Item3;
+            decimal n7 = taxTotals.First((em) => em.Item2.Steuersatz == 7.00M).Item3;
+            decimal mn7 = n7 - (n7 / 1.07M);
+            decimal n19 = taxTotals.First((em) => em.Item2.Steuersatz == 19.00M).Item3;
+            decimal mn19 = n19 - (n19 / 1.19M);
             View.GridSummeNullPercentage.Visibility = Visibility.Collapsed;
             View.GridSummeNineteenPercentage.Visibility = Visibility.Collapsed;
             View.GridSummeSevenPercentage.Visibility = Visibility.Collapsed;
@@ -1128,7 +1128,7 @@ namespace Bons.ViewModels
 
             List<Tax> tax = FactoryVerwaltung.GetTaxes();
 
-            List<Tuple<int, Tax, decimal>> testTax =
+            List<Tuple<int, Tax, decimal>> taxTotals =
                 tax.Select(tax1 => new Tuple<int, Tax, decimal>(tax1.SteuerNummer, tax1, 0.00M)).ToList();
             SortOrder();
             List<Article> groupedArticles = new List<Article>();
@@ -1148,14 +1148,14 @@ namespace Bons.ViewModels
                     continue;
 
                 var tuple =
-                    testTax.FirstOrDefault(em => em.Item1 == copy.Umsatzsteuer);
+                    taxTotals.FirstOrDefault(em => em.Item1 == copy.Umsatzsteuer);
                 if (tuple != null)
                 {
-                    testTax.Remove(tuple);
+                    taxTotals.Remove(tuple);
                     tuple =
                         new Tuple<int, Tax, decimal>(tuple.Item1, tuple.Item2,
                                                      tuple.Item3 + (copy.Buchungspreis ?? 0.00M));
-                    testTax.Add(tuple);
+                    taxTotals.Add(tuple);
                 }
             }
 
@@ -1174,10 +1174,10 @@ namespace Bons.ViewModels
                 row = row + 2;
             }
 
-            decimal n0 = testTax.First((em) => em.Item2.Steuersatz == 0.00M).Item3;
-            decimal n7 = testTax.First((em) => em.Item2.Steuersatz == 7.00M).Item3;
+            decimal n0 = taxTotals.First((em) => em.Item2.Steuersatz == 0.00M).Item3;
+            decimal n7 = taxTotals.First((em) => em.Item2.Steuersatz == 7.00M).Item3;
             decimal mn7 = n7 - (n7 / 1.07M);
-            decimal n19 = testTax.First((em) => em.Item2.Steuersatz == 19.00M).Item3;
+            decimal n19 = taxTotals.First((em) => em.Item2.Steuersatz == 19.00M).Item3;
             decimal mn19 = n19 - (n19 / 1.19M);
             if (!Rechnung)
                 View.SummeNullPercentageValue.Text = string.Format("{0:#,##0.00}",
@@ -1795,7 +1795,7 @@ namespace Bons.ViewModels
         {
             bool isKomment = !string.IsNullOrWhiteSpace(a.ArtKey_2);
 
-            var tbMenge = new TextBlock
+            var tbBezeichnung = new TextBlock
             {
                 FontSize = FactoryVerwaltung.GetFontSize(),
                 Width = 135,
@@ -1803,7 +1803,7 @@ namespace Bons.ViewModels
                 TextWrapping = TextWrapping.Wrap,
             };
 
-            var tbMen = new TextBlock
+            var tbMenge = new TextBlock
             {
                 FontSize = FactoryVerwaltung.GetFontSize(),
                 Width = 41,
@@ -1818,23 +1818,23 @@ namespace Bons.ViewModels
             {
                 if (a.ArtKey_1 == "Sonderpreis")
                 {
-                    tbMenge.Text = isKomment ? string.Format("{0}\n{1}", a.ArtKey_1, a.ArtKey_2) : a.ArtKey_1;
-                    tbMen.Text = string.Empty;
+                    tbBezeichnung.Text = isKomment ? string.Format("{0}\n{1}", a.ArtKey_1, a.ArtKey_2) : a.ArtKey_1;
+                    tbMenge.Text = string.Empty;
                     if (isKomment)
                     {
                         yPos = 1;
-                        tbMen.Text += "\n";
+                        tbMenge.Text += "\n";
                     }
                 }
                 else
                 {
-                    tbMenge.Text = isKomment ? string.Format("{0}\n{1}", a.ArtKey_1, a.ArtKey_2) : a.ArtKey_1;
-                    if (vollZahl) tbMen.Text = a.Menge == 1 ? "1" : "-1";
-                    else tbMen.Text = a.Menge == 1 ? "1,00" : "-1,00";
+                    tbBezeichnung.Text = isKomment ? string.Format("{0}\n{1}", a.ArtKey_1, a.ArtKey_2) : a.ArtKey_1;
+                    if (vollZahl) tbMenge.Text = a.Menge == 1 ? "1" : "-1";
+                    else tbMenge.Text = a.Menge == 1 ? "1,00" : "-1,00";
                     if (isKomment)
                     {
                         yPos = 1;
-                        tbMen.Text += "\n";
+                        tbMenge.Text += "\n";
                     }
                 }
 
@@ -1845,45 +1845,45 @@ namespace Bons.ViewModels
                 if (isKomment)
                 {
                     yPos = 1;
-                    tbMenge.Text = string.Format("{0}\n{1}", a.ArtKey_1, a.ArtKey_2);
+                    tbBezeichnung.Text = string.Format("{0}\n{1}", a.ArtKey_1, a.ArtKey_2);
                     // Quantities with no third decimal print with two decimals, or none in
                     // whole-number mode; others keep three. For example, 2.000 prints as "2.00" or
                     // "2", and 0.375 prints as "0.375".
                     var retVal = string.Format("{0:0.000}", a.Menge);
                     if (retVal.EndsWith("0"))
                     {
-                        tbMen.Text = !vollZahl ? string.Format("{0:N2}\n", a.Menge) : string.Format("{0:N0}\n", a.Menge);
+                        tbMenge.Text = !vollZahl ? string.Format("{0:N2}\n", a.Menge) : string.Format("{0:N0}\n", a.Menge);
                     }
                     else
                     {
-                        tbMen.Text = retVal + "\n";
+                        tbMenge.Text = retVal + "\n";
                     }
                     
-                    if (a.ArtKey_1 == "Sonderpreis") tbMen.Text = "\n";
+                    if (a.ArtKey_1 == "Sonderpreis") tbMenge.Text = "\n";
                 }
                 else
                 {
-                    tbMenge.Text = string.Format("{0}", a.ArtKey_1);
+                    tbBezeichnung.Text = string.Format("{0}", a.ArtKey_1);
                    var retVal = string.Format("{0:0.000}", a.Menge);
                     if (retVal.EndsWith("0"))
                     {
-                        tbMen.Text = !vollZahl ? string.Format("{0:N2}", a.Menge) : string.Format("{0:N0}", a.Menge);
+                        tbMenge.Text = !vollZahl ? string.Format("{0:N2}", a.Menge) : string.Format("{0:N0}", a.Menge);
                     }
                     else
                     {
-                        tbMen.Text = retVal;
+                        tbMenge.Text = retVal;
                     }
-                    if (a.ArtKey_1 == "Sonderpreis") tbMen.Text = string.Empty;
+                    if (a.ArtKey_1 == "Sonderpreis") tbMenge.Text = string.Empty;
                 }
 
             }
 
-            View.GridArticle.Children.Add(tbMen);
             View.GridArticle.Children.Add(tbMenge);
-            Grid.SetColumn(tbMen, 0);
-            Grid.SetRow(tbMen, row);
-            Grid.SetColumn(tbMenge, 1);
+            View.GridArticle.Children.Add(tbBezeichnung);
+            Grid.SetColumn(tbMenge, 0);
             Grid.SetRow(tbMenge, row);
+            Grid.SetColumn(tbBezeichnung, 1);
+            Grid.SetRow(tbBezeichnung, row);
 
             // Returns 1 when the text has a second line, so price and tax code get a trailing
             // newline and stay aligned with the first line.
@@ -2207,7 +2207,7 @@ namespace Bons.ViewModels
 
             List<Tax> tax = FactoryVerwaltung.GetTaxes();
 
-            List<Tuple<int, Tax, decimal>> testTax =
+            List<Tuple<int, Tax, decimal>> taxTotals =
                 tax.Select(tax1 => new Tuple<int, Tax, decimal>(tax1.SteuerNummer, tax1, 0.00M)).ToList();
 
             List<Article> groupedArticles = new List<Article>();
@@ -2237,12 +2237,12 @@ namespace Bons.ViewModels
 
 
                 if (daten != null && daten.Count > 0)
-                    groupedArticles = sortgroup.GetArticlesPerDaten(daten, out testTax);
-                else groupedArticles = sortgroup.GetArticlesPerTempStore(stores, out testTax);
+                    groupedArticles = sortgroup.GetArticlesPerDaten(daten, out taxTotals);
+                else groupedArticles = sortgroup.GetArticlesPerTempStore(stores, out taxTotals);
                 // The totals returned by GetArticlesPerDaten are discarded here. The loop below
                 // rebuilds them from the printed articles only, leaving out "Teilzahlung Karte"
                 // and ECBARSPLITT.
-                testTax = tax.Select(tax1 => new Tuple<int, Tax, decimal>(tax1.SteuerNummer, tax1, 0.00M)).ToList();
+                taxTotals = tax.Select(tax1 => new Tuple<int, Tax, decimal>(tax1.SteuerNummer, tax1, 0.00M)).ToList();
                 if (daten != null && daten.Count > 0)
                 {
                     if (daten[0].Z_Mittel == EnumZMittel.AMEX || daten[0].Z_Mittel == EnumZMittel.Maestro)
@@ -2266,14 +2266,14 @@ namespace Bons.ViewModels
                     if (article.ArtNumber == "ECBARSPLITT")
                         continue;
                     var tuple =
-                       testTax.FirstOrDefault(em => em.Item1 == article.Umsatzsteuer);
+                       taxTotals.FirstOrDefault(em => em.Item1 == article.Umsatzsteuer);
                     if (tuple != null)
                     {
-                        testTax.Remove(tuple);
+                        taxTotals.Remove(tuple);
                         tuple =
                             new Tuple<int, Tax, decimal>(tuple.Item1, tuple.Item2,
                                                          tuple.Item3 + (article.Buchungspreis ?? 0.00M));
-                        testTax.Add(tuple);
+                        taxTotals.Add(tuple);
                     }
                     rows = MengeAndBezeichnungElement(article, row);
                     BuchungspreisElement(article, row, rows);
@@ -2298,14 +2298,14 @@ namespace Bons.ViewModels
                         continue;
 
                     var tuple =
-                        testTax.FirstOrDefault(em => em.Item1 == article.Umsatzsteuer);
+                        taxTotals.FirstOrDefault(em => em.Item1 == article.Umsatzsteuer);
                     if (tuple != null)
                     {
-                        testTax.Remove(tuple);
+                        taxTotals.Remove(tuple);
                         tuple =
                             new Tuple<int, Tax, decimal>(tuple.Item1, tuple.Item2,
                                                          tuple.Item3 + (article.Buchungspreis ?? 0.00M));
-                        testTax.Add(tuple);
+                        taxTotals.Add(tuple);
                     }
                     rows = MengeAndBezeichnungElement(article, row);
                     BuchungspreisElement(article, row, rows);
@@ -2338,9 +2338,9 @@ namespace Bons.ViewModels
             }
 
 
-            decimal n7 = testTax.First((em) => em.Item2.Steuersatz == 7.00M).Item3;
+            decimal n7 = taxTotals.First((em) => em.Item2.Steuersatz == 7.00M).Item3;
             decimal mn7 = n7 - (n7 / 1.07M);
-            decimal n19 = testTax.First((em) => em.Item2.Steuersatz == 19.00M).Item3;
+            decimal n19 = taxTotals.First((em) => em.Item2.Steuersatz == 19.00M).Item3;
             decimal mn19 = n19 - (n19 / 1.19M);
             if (!Rechnung)
             {
