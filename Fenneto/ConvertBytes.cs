@@ -18,8 +18,8 @@ namespace Fenneto
         {
             // Two upper-case digits per byte with no separator, so {0x0A, 0xFF} gives "0AFF".
             StringBuilder sb = new StringBuilder(1);
-            foreach (byte cnt in src)
-                sb.Append(System.Convert.ToString(cnt.ToString("X2")));
+            foreach (byte b in src)
+                sb.Append(System.Convert.ToString(b.ToString("X2")));
 
             return (_ergebnis = sb.ToString());
 
@@ -30,11 +30,11 @@ namespace Fenneto
             // Below 10 gets a leading zero, larger values take two or three digits, so {5, 42,
             // 200} gives "0542200".
             StringBuilder sb = new StringBuilder(1);
-            foreach (byte cnt in src)
-                if (cnt < 10)
-                    sb.Append("0" + System.Convert.ToString(cnt.ToString()));
+            foreach (byte b in src)
+                if (b < 10)
+                    sb.Append("0" + System.Convert.ToString(b.ToString()));
                 else
-                    sb.Append(System.Convert.ToString(cnt.ToString()));
+                    sb.Append(System.Convert.ToString(b.ToString()));
             return (_ergebnis = sb.ToString());
         }
         //----------
@@ -43,11 +43,11 @@ namespace Fenneto
             // A zero byte becomes a space. Every other byte becomes the character with the same
             // code.
             StringBuilder sb = new StringBuilder(1);
-            foreach (byte cnt in src)
-                if (cnt == 0)
+            foreach (byte b in src)
+                if (b == 0)
                     sb.Append(" ");
                 else
-                    sb.Append(System.Convert.ToChar(cnt));
+                    sb.Append(System.Convert.ToChar(b));
 
             return (_ergebnis = sb.ToString());
         }
@@ -56,11 +56,11 @@ namespace Fenneto
         {
             // Gives the same output as ConvertToASC.
             StringBuilder sb = new StringBuilder(1);
-            foreach (byte cnt in src)
-                if (cnt == 0)
+            foreach (byte b in src)
+                if (b == 0)
                     sb.Append(" ");
                 else
-                    sb.Append(System.Convert.ToChar(cnt));
+                    sb.Append(System.Convert.ToChar(b));
 
             return (_ergebnis = sb.ToString());
         }

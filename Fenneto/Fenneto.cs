@@ -118,8 +118,8 @@ namespace Fenneto
             System.Text.StringBuilder puffer = new System.Text.StringBuilder(256);
             // Memory card (type 0), bytes 0 to 255 in one call. The array must be at least as long
             // as the requested length because the native side writes into it.
-            byte[] test = new byte[256];
-            int ret = remote_n(0, 0, 256, test);
+            byte[] buffer = new byte[256];
+            int ret = remote_n(0, 0, 256, buffer);
             if (ret != 0)
             {
                 System.Windows.Forms.MessageBox.Show("Fehler beim Lesen! " + ret.ToString());
@@ -137,13 +137,13 @@ namespace Fenneto
                 switch (ziel)
                 {
                     case Target.ASC:
-                        temp = convByte.ConvertToASC(test);
+                        temp = convByte.ConvertToASC(buffer);
                         break;
                     case Target.DEC:
-                        temp = convByte.ConvertToDEC(test);
+                        temp = convByte.ConvertToDEC(buffer);
                         break;
                     case Target.HEX:
-                        temp = convByte.ConvertToHEX(test);
+                        temp = convByte.ConvertToHEX(buffer);
                         break;
                 }
                 puffer.Append(temp);
@@ -175,8 +175,8 @@ namespace Fenneto
             for (int j = 0; j < 32; j++)
             {
                 Console.WriteLine("Anfang I: " + j.ToString());
-                byte[] test = new byte[1024];
-                int ret = remote_n(1, j * 1024, 1024, test);
+                byte[] buffer = new byte[1024];
+                int ret = remote_n(1, j * 1024, 1024, buffer);
                 // If one block fails, the blocks already read are discarded and the method returns
                 // null.
                 if (ret != 0)
@@ -191,13 +191,13 @@ namespace Fenneto
                 switch (ziel)
                 {
                     case Target.ASC:
-                        temp = convByte.ConvertToASC(test);
+                        temp = convByte.ConvertToASC(buffer);
                         break;
                     case Target.DEC:
-                        temp = convByte.ConvertToDEC(test);
+                        temp = convByte.ConvertToDEC(buffer);
                         break;
                     case Target.HEX:
-                        temp = convByte.ConvertToHEX(test);
+                        temp = convByte.ConvertToHEX(buffer);
                         break;
                 }
                 puffer.Append(temp);
@@ -271,9 +271,9 @@ namespace Fenneto
             // ArgumentOutOfRangeException before any read.
             System.Text.StringBuilder puffer = new System.Text.StringBuilder(null, len);
             int ret = -1;
-            byte[] test = new byte[len];
+            byte[] buffer = new byte[len];
 
-            ret = remote_n(cardType, pos, len, test);
+            ret = remote_n(cardType, pos, len, buffer);
 
             // Unlike the dumps, a successful read does not log out, so the session stays open for
             // later calls.
@@ -291,19 +291,19 @@ namespace Fenneto
                 switch (ziel)
                 {
                     case Target.ASC:
-                        temp = convByte.ConvertToASC(test);
+                        temp = convByte.ConvertToASC(buffer);
                         break;
                     case Target.DEC:
-                        temp = convByte.ConvertToDEC(test);
+                        temp = convByte.ConvertToDEC(buffer);
                         break;
                     case Target.HEX:
                         try
                         {
-                            temp = convByte.ConvertToHEX(test);
+                            temp = convByte.ConvertToHEX(buffer);
                         }
                         catch
                         {
-                            System.Windows.Forms.MessageBox.Show(test.ToString());
+                            System.Windows.Forms.MessageBox.Show(buffer.ToString());
                         }
                         break;
                 }
@@ -320,7 +320,7 @@ namespace Fenneto
         {
             int retVal = 0;
             int result;
-            byte[] test = new byte[1];
+            byte[] buffer = new byte[1];
             if (!loggedIn)
             {
                 result = Login(port, 38400, "Erfolgreich eingeloggt");
@@ -332,12 +332,12 @@ namespace Fenneto
                 }
             }
 
-            retVal = remote_c(test);
+            retVal = remote_c(buffer);
             ConvertBytes convByte = new ConvertBytes();
             // In DEC a single byte is two or three digits (8 gives "08"), so int.Parse returns the
             // byte value.
-            int i = int.Parse(convByte.ConvertToDEC(test));
-            if (i == 1 || i == 8)
+            int statusByte = int.Parse(convByte.ConvertToDEC(buffer));
+            if (statusByte == 1 || statusByte == 8)
                 return 0;
             return 1;
         }
@@ -352,7 +352,7 @@ namespace Fenneto
             // byte, and 2 if login fails.
             int retVal = 0;
             int result;
-            byte[] test = new byte[1];
+            byte[] buffer = new byte[1];
             if (!loggedIn)
             {
                 result = Login(port, 38400, "Erfolgreich eingeloggt");
@@ -363,12 +363,12 @@ namespace Fenneto
                     return 2;
                 }
             }
-            retVal = remote_n(0, 0, 1, test);
+            retVal = remote_n(0, 0, 1, buffer);
             ConvertBytes convByte = new ConvertBytes();
             // One byte always gives two upper-case hex digits, so the comparison with "92" and
             // "A2" is exact.
-            string i = convByte.ConvertToHEX(test);
-            if (i == "92" || i == "A2")
+            string firstByteHex = convByte.ConvertToHEX(buffer);
+            if (firstByteHex == "92" || firstByteHex == "A2")
                 return 0;
             return 1;
         }
@@ -396,13 +396,11 @@ namespace Fenneto
                     return -1;
                 }
             }
-            byte[] test = new byte[laenge];
+            byte[] buffer = new byte[laenge];
 
             // text must hold at least laenge bytes, starting at byte offset position on the card
             // chosen by card.
-            int ret = remote_m(card, 4, position, laenge, text);
-
-            return ret;
+            return remote_m(card, 4, position, laenge, text);
         }
 
         /// <summary>
@@ -417,10 +415,8 @@ namespace Fenneto
         public static int WriteX_Date(int card, int position, int laenge, byte[] text, Target ziel)
         {
             // Does not log in, so call it only while a session is open, e.g. after WriteX.
-            byte[] test = new byte[laenge];
-            int ret = remote_m(card, 4, position, laenge, text);
-
-            return ret;
+            byte[] buffer = new byte[laenge];
+            return remote_m(card, 4, position, laenge, text);
         }
 
         /// <summary>

@@ -23,9 +23,9 @@ namespace SmartTerminal.Terminals
         }
 
         private readonly ObservableCollection<string> elemente = new ObservableCollection<string>();
-        private string s;
-        private bool t;
-        private string u;
+        private string controlValue;
+        private bool hasError;
+        private string leser;
 
         public CherryXX44Proxy()
         {
@@ -174,9 +174,7 @@ namespace SmartTerminal.Terminals
             gueltigkeit = GetGueltigkeit();
             cardNumber = GetCardNumber();
             kategorie = GetCategory();
-            decimal erg = GetBonus(out error);
-
-            return erg;
+            return GetBonus(out error);
         }
 
         public decimal ReadBonus(out string cardNumber, out string kategorie, out bool error, out string falseNumber,
@@ -272,8 +270,8 @@ namespace SmartTerminal.Terminals
             // 06 (Sunday), then hours and minutes. The time must be in "HH?mm" form: "08:15" on
             // Wed 2024-01-03 gives "24010302" + "0815". A time shorter than 5 characters makes
             // Substring throw.
-            string mm = string.Format("{0}{1:MM}{2:dd}{3}{4}{5}", (date.Year - 2000), date, date, wochentag, zeit.Substring(0, 2), zeit.Substring(3, 2));
-            WriteDatum(mm);
+            string datumZeit = string.Format("{0}{1:MM}{2:dd}{3}{4}{5}", (date.Year - 2000), date, date, wochentag, zeit.Substring(0, 2), zeit.Substring(3, 2));
+            WriteDatum(datumZeit);
         }
 
         public void WriteInitKarte(bool datenSpeicher, string leserNr, String dgvnr, String cc, String acc, String firstBetrag, String min, String secondBetrag, String thirdBetrag, String fourthBetrag, bool isTuerleser, decimal seconds)
@@ -335,14 +333,14 @@ namespace SmartTerminal.Terminals
 
         public string ControlValue
         {
-            get { return s; }
-            set { s = value; }
+            get { return controlValue; }
+            set { controlValue = value; }
         }
 
         public bool Error
         {
-            get { return t; }
-            set { t = value; }
+            get { return hasError; }
+            set { hasError = value; }
         }
 
         public void SetDGV(int dgv)
@@ -443,7 +441,7 @@ namespace SmartTerminal.Terminals
             // stands.
             if (TestOnChar(bonus))
             {
-                int erg = 0;
+                int byteValue = 0;
                 for (int i = 0; i < bonus.Length; i += 2)
                 {
                     String subBonus = bonus.Substring(i, 2);
@@ -466,58 +464,58 @@ namespace SmartTerminal.Terminals
                                     // Each hex byte is rewritten as its decimal value, padded to
                                     // two digits, so "0A" gives "10". A byte above 99 gives three
                                     // digits and makes the string longer.
-                                    erg = Int32.Parse(subBonus[j].ToString()) * 16;
+                                    byteValue = Int32.Parse(subBonus[j].ToString()) * 16;
                                 }
                                 else
                                 {
-                                    erg += Int32.Parse(subBonus[j].ToString());
+                                    byteValue += Int32.Parse(subBonus[j].ToString());
                                 }
 
                                 break;
                             case "A":
                                 if (j == 0)
-                                    erg = 10 * 16;
+                                    byteValue = 10 * 16;
                                 else
-                                    erg += 10;
+                                    byteValue += 10;
                                 break;
                             case "B":
                                 if (j == 0)
-                                    erg = 11 * 16;
+                                    byteValue = 11 * 16;
                                 else
-                                    erg += 11;
+                                    byteValue += 11;
                                 break;
                             case "C":
                                 if (j == 0)
-                                    erg = 12 * 16;
+                                    byteValue = 12 * 16;
                                 else
-                                    erg += 12;
+                                    byteValue += 12;
                                 break;
                             case "D":
                                 if (j == 0)
-                                    erg = 13 * 16;
+                                    byteValue = 13 * 16;
                                 else
-                                    erg += 13;
+                                    byteValue += 13;
                                 break;
                             case "E":
                                 if (j == 0)
-                                    erg = 14 * 16;
+                                    byteValue = 14 * 16;
                                 else
-                                    erg += 14;
+                                    byteValue += 14;
                                 break;
                             case "F":
                                 if (j == 0)
-                                    erg = 15 * 16;
+                                    byteValue = 15 * 16;
                                 else
-                                    erg += 15;
+                                    byteValue += 15;
                                 break;
                             default:
                                 // An unexpected character resets the byte value to zero, so the
                                 // low nibble of that byte is lost as well as the high one.
-                                erg = 0;
+                                byteValue = 0;
                                 break;
                         }
                     }
-                    sb.Append(erg.ToString().PadLeft(2, '0'));
+                    sb.Append(byteValue.ToString().PadLeft(2, '0'));
                 }
 
                 bonus = sb.ToString();
@@ -566,7 +564,7 @@ namespace SmartTerminal.Terminals
                 StringBuilder sb = new StringBuilder();
                 if (TestOnChar(bonus))
                 {
-                    int erg = 0;
+                    int byteValue = 0;
                     for (int i = 0; i < bonus.Length; i += 2)
                     {
                         String subBonus = bonus.Substring(i, 2);
@@ -586,56 +584,56 @@ namespace SmartTerminal.Terminals
                                 case "9":
                                     if (j == 0)
                                     {
-                                        erg = Int32.Parse(subBonus[j].ToString()) * 16;
+                                        byteValue = Int32.Parse(subBonus[j].ToString()) * 16;
                                     }
                                     else
                                     {
-                                        erg += Int32.Parse(subBonus[j].ToString());
+                                        byteValue += Int32.Parse(subBonus[j].ToString());
                                     }
 
                                     break;
                                 case "A":
                                     if (j == 0)
-                                        erg = 10 * 16;
+                                        byteValue = 10 * 16;
                                     else
-                                        erg += 10;
+                                        byteValue += 10;
                                     break;
                                 case "B":
                                     if (j == 0)
-                                        erg = 11 * 16;
+                                        byteValue = 11 * 16;
                                     else
-                                        erg += 11;
+                                        byteValue += 11;
                                     break;
                                 case "C":
                                     if (j == 0)
-                                        erg = 12 * 16;
+                                        byteValue = 12 * 16;
                                     else
-                                        erg += 12;
+                                        byteValue += 12;
                                     break;
                                 case "D":
                                     if (j == 0)
-                                        erg = 13 * 16;
+                                        byteValue = 13 * 16;
                                     else
-                                        erg += 13;
+                                        byteValue += 13;
                                     break;
                                 case "E":
                                     if (j == 0)
-                                        erg = 14 * 16;
+                                        byteValue = 14 * 16;
                                     else
-                                        erg += 14;
+                                        byteValue += 14;
                                     break;
                                 case "F":
                                     if (j == 0)
-                                        erg = 15 * 16;
+                                        byteValue = 15 * 16;
                                     else
-                                        erg += 15;
+                                        byteValue += 15;
                                     break;
                                 default:
-                                    erg = 0;
+                                    byteValue = 0;
                                     break;
                             }
                         }
-                        sb.Append(erg.ToString().PadLeft(2, '0'));
+                        sb.Append(byteValue.ToString().PadLeft(2, '0'));
                     }
 
                     bonus = sb.ToString();
@@ -860,11 +858,11 @@ namespace SmartTerminal.Terminals
             WriteBoerse(2, 0);
         }
 
-        private void WriteDatum(string mm)
+        private void WriteDatum(string datumZeit)
         {
             // The 6-byte date block is written at 55. Then 51 and 52 are set to "55" and "44",
             // which are the same kennung bytes that GetKartenkennung reads.
-            Write(0, 55, 6, 1, mm, Target.HEX);
+            Write(0, 55, 6, 1, datumZeit, Target.HEX);
             Write(0, 51, 1, 1, "55", Target.HEX);
             Write(0, 52, 1, 1, "44", Target.HEX);
         }
@@ -879,9 +877,9 @@ namespace SmartTerminal.Terminals
         /// <summary>
         /// The first argument is ignored, so this helper always reads memory 1.
         /// </summary>
-        private string Read(int i, int i1, int i2, Target hex)
+        private string Read(int cardType, int position, int length, Target target)
         {
-            return terminal.Read(1, i1, i2, hex);
+            return terminal.Read(1, position, length, target);
         }
 
         private void WriteBlockData(String cc, String acceptance)
@@ -1181,8 +1179,8 @@ namespace SmartTerminal.Terminals
 
         public String Leser
         {
-            get { return u; }
-            set { u = value; }
+            get { return leser; }
+            set { leser = value; }
         }
 
         public bool WriteBlacklist(int kategorie, IEnumerable<string> take, int lfd)
@@ -1223,8 +1221,7 @@ namespace SmartTerminal.Terminals
         public bool ResetSperrung(string cardNumber)
         {
             // Setting byte 54 to "31" lifts the block. The cardNumber argument is not used.
-            int x = WriteX(54, 1, "31", Target.HEX);
-            return x == 0 ? true : false;
+            return WriteX(54, 1, "31", Target.HEX) == 0;
         }
 
         private string GetGueltigkeit()
@@ -1247,7 +1244,7 @@ namespace SmartTerminal.Terminals
             StringBuilder sb = new StringBuilder();
             if (TestOnChar(boerse))
             {
-                int erg = 0;
+                int byteValue = 0;
                 for (int i = 0; i < boerse.Length; i += 2)
                 {
                     var substring = boerse.Substring(i, 2);
@@ -1267,56 +1264,56 @@ namespace SmartTerminal.Terminals
                             case "9":
                                 if (j == 0)
                                 {
-                                    erg = Int32.Parse(substring[j].ToString()) * 16;
+                                    byteValue = Int32.Parse(substring[j].ToString()) * 16;
                                 }
                                 else
                                 {
-                                    erg += Int32.Parse(substring[j].ToString());
+                                    byteValue += Int32.Parse(substring[j].ToString());
                                 }
 
                                 break;
                             case "A":
                                 if (j == 0)
-                                    erg = 10 * 16;
+                                    byteValue = 10 * 16;
                                 else
-                                    erg += 10;
+                                    byteValue += 10;
                                 break;
                             case "B":
                                 if (j == 0)
-                                    erg = 11 * 16;
+                                    byteValue = 11 * 16;
                                 else
-                                    erg += 11;
+                                    byteValue += 11;
                                 break;
                             case "C":
                                 if (j == 0)
-                                    erg = 12 * 16;
+                                    byteValue = 12 * 16;
                                 else
-                                    erg += 12;
+                                    byteValue += 12;
                                 break;
                             case "D":
                                 if (j == 0)
-                                    erg = 13 * 16;
+                                    byteValue = 13 * 16;
                                 else
-                                    erg += 13;
+                                    byteValue += 13;
                                 break;
                             case "E":
                                 if (j == 0)
-                                    erg = 14 * 16;
+                                    byteValue = 14 * 16;
                                 else
-                                    erg += 14;
+                                    byteValue += 14;
                                 break;
                             case "F":
                                 if (j == 0)
-                                    erg = 15 * 16;
+                                    byteValue = 15 * 16;
                                 else
-                                    erg += 15;
+                                    byteValue += 15;
                                 break;
                             default:
-                                erg = 0;
+                                byteValue = 0;
                                 break;
                         }
                     }
-                    sb.Append(erg.ToString().PadLeft(2, '0'));
+                    sb.Append(byteValue.ToString().PadLeft(2, '0'));
                 }
 
                 boerse = sb.ToString();

@@ -16,13 +16,11 @@ namespace Terminal.Tools
         {
             // Capacity 1 is only the starting size; the builder grows as bytes are appended.
             StringBuilder retVal = new StringBuilder(1);
-            byte myAsciiRes;
             foreach (byte b in src)
             {
-                myAsciiRes = b ;
                 // Zero bytes become spaces, so the output has one character per input byte: {0x41,
                 // 0x00, 0x42} gives "A B".
-                if ( myAsciiRes == 0 )
+                if ( b == 0 )
                 {
                     retVal.Append(" ");
                 }
@@ -30,7 +28,7 @@ namespace Terminal.Tools
                 {
                     // Convert.ToChar gives the char with the same code as the byte (0 to 255); no
                     // code page is applied.
-                    retVal.Append(System.Convert.ToChar(myAsciiRes));
+                    retVal.Append(System.Convert.ToChar(b));
                 }
             }
             return retVal.ToString();
@@ -43,17 +41,15 @@ namespace Terminal.Tools
         {
             // Produces the same output as ConvertToASC.
             StringBuilder retVal = new StringBuilder(1);
-            byte myAsciiRes;
             foreach (byte b in src)
             {
-                myAsciiRes = b;
-                if (myAsciiRes == 0)
+                if (b == 0)
                 {
                     retVal.Append(" ");
                 }
                 else
                 {
-                    retVal.Append(System.Convert.ToChar(myAsciiRes));
+                    retVal.Append(System.Convert.ToChar(b));
                 }
             }
             return retVal.ToString();
@@ -65,19 +61,17 @@ namespace Terminal.Tools
         public string ConvertToDEC(byte[] src)
         {
             StringBuilder retVal = new StringBuilder(1);
-            byte myAsciiRes;
             foreach (byte b in src)
             {
-                myAsciiRes = b;
                 // Only values below 10 are padded, so the width per byte varies: {5, 42, 200}
                 // gives "0542200".
-                if ( myAsciiRes < 10 )
+                if ( b < 10 )
                 {
-                    retVal.Append("0" + System.Convert.ToString(myAsciiRes.ToString()));
+                    retVal.Append("0" + System.Convert.ToString(b.ToString()));
                 }
                 else
                 {
-                    retVal.Append(System.Convert.ToString(myAsciiRes.ToString()));
+                    retVal.Append(System.Convert.ToString(b.ToString()));
                 }
             }
             return retVal.ToString();
@@ -89,12 +83,10 @@ namespace Terminal.Tools
         public string ConvertToHEX(byte[] src)
         {
             StringBuilder retVal = new StringBuilder(1);
-            byte myAsciiRes;
             foreach (byte b in src)
             {
-                myAsciiRes = b;
                 // Always two uppercase digits per byte: {0x0A, 0xFF} gives "0AFF".
-                retVal.Append(System.Convert.ToString(myAsciiRes.ToString("X2")));
+                retVal.Append(System.Convert.ToString(b.ToString("X2")));
             }
             return retVal.ToString();
         }

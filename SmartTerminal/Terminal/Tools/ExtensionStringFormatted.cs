@@ -12,15 +12,15 @@ namespace Terminal.Tools
             public static string ToFormatted(this string str, int idx, string input)
             {
                 StringBuilder build = new StringBuilder();
-                int concontador = 0;
+                int charsInPair = 0;
                 foreach (char c in str)
                 {
-                    concontador++;
+                    charsInPair++;
                     build.Append(c);
-                    if (concontador == 2)
+                    if (charsInPair == 2)
                     {
                         build.Append(" ");
-                        concontador = 0;
+                        charsInPair = 0;
                     }
                 }
                 // Trim drops the space left after the final pair of an even-length string, so

@@ -71,7 +71,7 @@ namespace SmartTerminal.Terminals.Smart
         {
             // SCARD_LEAVE_CARD ends the connection without resetting or powering down the card.
             return WinApi.SCardDisconnect(
-                        (int)cardHandle,
+                        cardHandle,
                         (uint)DisConPosition.SCARD_LEAVE_CARD);
         }
 
@@ -114,10 +114,10 @@ namespace SmartTerminal.Terminals.Smart
             {
                 // Memory card path (cardType 0). Read presents no PIN before reading.
                 _retCode = CherryDualApi.SCard2WBPReadData(
-                                        (int)this.cardHandle,
-                                        (int)length,
+                                        this.cardHandle,
+                                        length,
                                         ref bytesRead[0],
-                                        (int)pos);
+                                        pos);
 
                 // Any non-zero result leads to one reconnect and a single retry. If the retry also
                 // fails, nothing more is attempted.
@@ -128,10 +128,10 @@ namespace SmartTerminal.Terminals.Smart
                     {
                         // read once more
                         _retCode = CherryDualApi.SCard2WBPReadData(
-                                        (int)this.cardHandle,
-                                        (int)length,
+                                        this.cardHandle,
+                                        length,
                                         ref bytesRead[0],
-                                        (int)pos);
+                                        pos);
                     }
                 }
             }
@@ -141,11 +141,11 @@ namespace SmartTerminal.Terminals.Smart
                 // bytesRead stays all zeros.
                 if (SCI2C_Init())
                 {
-                    _retCode = (uint)CherryDualApi.SCardI2CReadData((int)this.cardHandle,
+                    _retCode = (uint)CherryDualApi.SCardI2CReadData(this.cardHandle,
                                                                         ref bytesRead[0],
-                                                                        (int)length,
+                                                                        length,
                                                                         _pos,
-                                                                        (int)length);
+                                                                        length);
                 }
             }
             //Convert from bytes to the desired type
@@ -203,21 +203,21 @@ namespace SmartTerminal.Terminals.Smart
                 if (card == 0)
                 {
                     retVal = CherryDualApi.SCard2WBPWriteData(
-                                                (int)this.cardHandle,
-                                                (int)lenge2,
+                                                this.cardHandle,
+                                                lenge2,
                                                 ref b1[0],
-                                                (int)offset);
+                                                offset);
                 }
                 else
                 {
                     // The write follows whatever the init returns; only the write result decides
                     // the return value.
                     SCI2C_Init();
-                    retVal = CherryDualApi.SCardI2CWriteData((int)this.cardHandle,
+                    retVal = CherryDualApi.SCardI2CWriteData(this.cardHandle,
                                                                     ref b1[0],
-                                                                    (int)lenge2,
+                                                                    lenge2,
                                                                     offset,
-                                                                    (int)lenge2);
+                                                                    lenge2);
                 }
 
                 // Returns 0 on success and 1 on any failure, including a rejected PIN for memory
@@ -235,7 +235,7 @@ namespace SmartTerminal.Terminals.Smart
         internal bool SCI2C_Init()
         {
             int PinVers = 0;
-            int result = CherryClassicApi.SCardI2CInit((int)this.cardHandle, ref PinVers, 3);
+            int result = CherryClassicApi.SCardI2CInit(this.cardHandle, ref PinVers, 3);
             if (result == 0)
             {
                 return true;
@@ -254,14 +254,14 @@ namespace SmartTerminal.Terminals.Smart
             byte[] esterInit = new byte[3] { 0xFF, 0xFF, 0xFF };
             byte[] datenInit = new byte[3] { 0x30, 0x24, 0x61 };
             // Both PINs are 3 bytes long, matching the length argument.
-            RetVal = CherryDualApi.SCard2WBPPresentPIN((int)this.cardHandle, (int)3, ref esterInit[0]);
+            RetVal = CherryDualApi.SCard2WBPPresentPIN(this.cardHandle, 3, ref esterInit[0]);
             if (RetVal == 0)
             {
                 return 0;
             }
             else
             {
-                RetVal = CherryDualApi.SCard2WBPPresentPIN((int)this.cardHandle, (int)3, ref datenInit[0]);
+                RetVal = CherryDualApi.SCard2WBPPresentPIN(this.cardHandle, 3, ref datenInit[0]);
                 if (RetVal == 0)
                 {
                     return 0;
