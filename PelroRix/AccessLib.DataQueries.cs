@@ -5,6 +5,7 @@ namespace PelroRix
     using System.Data;
     using System.Data.Linq;
     using System.Linq;
+    using System.Text.RegularExpressions;
     using Npgsql;
     using DataLibrary;
     using System.Web.Services;
@@ -284,6 +285,18 @@ namespace PelroRix
                 _selection = _selection.Remove(idx, 9);
             }
 
+            // The caller's values go in as parameters; what is left may only name the table's columns
+            // and plain condition words, so the selection reads Data and runs nothing else.
+            var parameters = new List<NpgsqlParameter>();
+            _selection = Regex.Replace(_selection, @"'(?:[^']|'')*'|-?\b\d+(?:\.\d+)?\b", m =>
+            {
+                parameters.Add(new NpgsqlParameter("p" + parameters.Count, NpgsqlTypes.NpgsqlDbType.Unknown)
+                    { Value = m.Value.StartsWith("'") ? m.Value.Substring(1, m.Length - 2).Replace("''", "'") : m.Value });
+                return "@p" + (parameters.Count - 1);
+            });
+            if (!Regex.IsMatch(_selection, @"^\s*SELECT \* FROM public\.""Data""(\s|""\w+""|@p\d+|[(),<>=]|!=|\b(WHERE|AND|OR|NOT|ORDER|BY|ASC|DESC|LIKE|IS|NULL|BETWEEN|IN)\b)*(;\s*)?$", RegexOptions.IgnoreCase))
+                return new List<Data>();
+
             var list = new List<Data>();
             try
             {
@@ -294,6 +307,7 @@ namespace PelroRix
                 string sqlSel = _selection;
 
                 var myAdapter = new NpgsqlDataAdapter(sqlSel, conn);
+                myAdapter.SelectCommand.Parameters.AddRange(parameters.ToArray());
                 myAdapter.Fill(ds, "tab1");
                 var dt = ds.Tables["tab1"];
                 conn.Close();
