@@ -213,7 +213,7 @@ namespace PelroRix
             SmtpClient smtpClient = new SmtpClient(SmtpHost("mail.cardservice.example"))
                                                       {
                                                           UseDefaultCredentials = false,
-                                                          Credentials = new NetworkCredential("mailer@cardservice.example", "<SMTP_PASSWORD>"),
+                                                          Credentials = new NetworkCredential("mailer@cardservice.example", System.Configuration.ConfigurationManager.AppSettings["SmtpPassword.mailer@cardservice.example"]),
                                                           DeliveryMethod = SmtpDeliveryMethod.Network,
                                                           Port = SmtpPort,
                                                           Timeout = 240
