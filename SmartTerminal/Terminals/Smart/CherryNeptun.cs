@@ -1,4 +1,6 @@
 using System;
+using System.Configuration;
+using System.Runtime.Remoting.Metadata.W3cXsd2001;
 using System.Linq;
 using System.Security.Principal;
 using ApiLibrary;
@@ -254,9 +256,11 @@ namespace SmartTerminal.Terminals.Smart
         private int Verify()
         {
             long RetVal = 0;
-            byte[] esterInit = new byte[3] { 0xFF, 0xFF, 0xFF };
-            byte[] datenInit = new byte[3] { 0x30, 0x24, 0x61 };
-            // Both PINs are 3 bytes long, matching the length argument.
+            // Both PINs come from the program's config file (appSettings CardPin1 and CardPin2, in
+            // hex, read on every call) and are 3 bytes long, matching the length argument.
+            var settings = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings;
+            byte[] esterInit = SoapHexBinary.Parse(settings["CardPin1"].Value).Value;
+            byte[] datenInit = SoapHexBinary.Parse(settings["CardPin2"].Value).Value;
             RetVal = CherryDualApi.SCard2WBPPresentPIN(this.cardHandle, 3, ref esterInit[0]);
             if (RetVal == 0)
             {
