@@ -155,13 +155,14 @@ namespace PelroRix
                 try
                 {
                     // Only the first row returned is used as the counter; each call raises its
-                    // BonID by one and returns the new value.
+                    // BonID by one and returns the new value, in one statement, so calls at the
+                    // same time each get a number of their own.
                     var bon = multiDb.Bons.FirstOrDefault();
                     if (bon != null)
                     {
-                        bon.BonID = bon.BonID + 1;
-                        multiDb.SubmitChanges(ConflictMode.ContinueOnConflict);
-                        return bon.BonID.Value;
+                        var raise = new NpgsqlCommand("UPDATE \"Bons\" SET \"BonID\" = \"BonID\" + 1 WHERE \"ID\" = @id RETURNING \"BonID\"", mimaConn);
+                        raise.Parameters.AddWithValue("id", bon.ID);
+                        return (int)raise.ExecuteScalar();
                     }
                 }
                 catch

@@ -141,6 +141,10 @@ namespace Tests.PelroRix
                 Insert("Bons", new { BonID = 100 });
             var first = int.Parse(Text("GetNextBelegNr"));
             Assert.Equal(first + 1, int.Parse(Text("GetNextBelegNr")));
+
+            // terminals asking at the same time each get a number of their own
+            var numbers = Enumerable.Range(0, 16).AsParallel().WithDegreeOfParallelism(16).Select(_ => int.Parse(Text("GetNextBelegNr"))).ToList();
+            Assert.Equal(Enumerable.Range(first + 2, 16), numbers.OrderBy(n => n));
         }
     }
 }
