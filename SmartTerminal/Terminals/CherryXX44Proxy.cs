@@ -427,12 +427,10 @@ namespace SmartTerminal.Terminals
         {
             error = false;
             string bonus = terminal.Read(0, 121, 3, Target.HEX);
-            // A read of all FF is treated as an empty purse and gives zero. Only a 3-byte read
-            // comes back here, so whether it can ever match eight Fs depends on what Read returns
-            // for that length.
-            if (bonus == "FFFFFFFF")
+            // A read of all FF (three bytes, six Fs) is treated as an empty purse and gives zero.
+            if (bonus == "FFFFFF")
             {
-                bonus = "00000000";
+                bonus = "000000";
             }
 
             StringBuilder sb = new StringBuilder();

@@ -108,6 +108,9 @@ namespace Tests.SmartTerminal
             Assert.False(error);
             Assert.True(terminal.WriteBoersePelviVan(250));
             Assert.Equal(2.50m, terminal.ReadBonusPelviVan(out _, out _, out _));
+            // an empty PelviVan purse (all FF) reads as zero
+            Put(121, "FFFFFF");
+            Assert.Equal(0m, terminal.ReadBonusPelviVan(out _, out _, out _));
 
             // Cards numbered 88... keep their PelviVan value in purse 1.
             Put(39, "3838");
