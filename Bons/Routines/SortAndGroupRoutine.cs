@@ -91,7 +91,7 @@ namespace Bons.Routines
 
             if (adjustBonFensterRabate)
             {
-                var rabatteinbonfenster = lokale.Where(t => t.ArtNumber.Contains("Rabatte") || t.ArtNumber.Contains("Einzelrabatt")).OrderBy(t => t.BonPosition).ToList();
+                var rabatteinbonfenster = lokale.Where(t => t.ArtNumber.Contains("Rabatte") || t.ArtNumber.Contains("Einzelrabatt")).OrderByDescending(t => t.BonPosition).ToList();
                 foreach (var t in rabatteinbonfenster)
                 {
                     lokale.Remove(t);
@@ -99,13 +99,12 @@ namespace Bons.Routines
                 var j = 0;
                 foreach (var z in rabatteinbonfenster)
                 {
-                    // Each discount goes in front of the first entry whose position is greater
+                    // Each discount goes in front of the first entry whose position is smaller
                     // than its own, so it follows directly after the item it belongs to. The
-                    // discounts are sorted ascending first so that j only moves forward. Example:
-                    // items at positions 3, 2, 1 with a discount at 2 give the order 3, 2, 1
-                    // again, but with the discount inserted once the scan passes every entry at or
-                    // below 2.
-                    while (lokale.Count() > j && (lokale[j].BonPosition <= z.BonPosition))
+                    // discounts are sorted descending as well so that j only moves forward.
+                    // Example: items at positions 3, 2, 1 with a discount at 2 give the order
+                    // 3, 2, discount, 1.
+                    while (lokale.Count() > j && (lokale[j].BonPosition >= z.BonPosition))
                     {
                         j++;
                     }
@@ -312,7 +311,7 @@ namespace Bons.Routines
                                 ArtShortKey_2 = lokale[index].ArtName2,
                                 Bestand = 0,
                                 BeteiligteDaten = new List<Daten>(),
-                                BookingTime = lokale[index].DatumZeit.Value,
+                                BookingTime = lokale[index].DatumZeit ?? NewDateTime.GetDateTimeNow(),
                                 Buchung = lokale[index].Buchung,
                                 Buchungspreis = lokale[index].Buchung,
                                 Closed = false,
@@ -341,7 +340,7 @@ namespace Bons.Routines
                                 Longtext = string.Empty,
                                 Masseinheit = string.Empty,
                                 MasseinheitBez = string.Empty,
-                                Menge = lokale[index].Menge.Value,
+                                Menge = lokale[index].Menge ?? 0,
                                 Modified = lokale[index].Modified,
                                 Nachfolger = string.Empty,
                                 NullPrice = lokale[index].NullPrice,
@@ -621,6 +620,14 @@ namespace Bons.Routines
                         {
                             if (b.BeteiligteDaten != null)
                                 a.BeteiligteDaten.AddRange(b.BeteiligteDaten);
+                        }
+                        a.Stores = new List<TempStore>();
+                        foreach (var b in y)
+                        {
+                            if (b.Stores != null)
+                            {
+                                a.Stores.AddRange(b.Stores);
+                            }
                         }
                         a.Buchungspreis = y.Sum(t => t.Buchungspreis ?? 0);
                         arti.Add(a);

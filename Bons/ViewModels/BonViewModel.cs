@@ -1507,12 +1507,11 @@ namespace Bons.ViewModels
                                 }
                             }
                             rows.Add(new CardBemRow { FirstColumn = "Karte: " + CardNumber, SecondColumn = string.Empty });
-                            // On this path the old balance shows Boerse and the new balance shows
-                            // VorBoerse. Before that, VorBoerse has the other cards' amounts
-                            // added.
-                            rows.Add(new CardBemRow { FirstColumn = "Altes Guthaben: ", SecondColumn = string.Format("{0:#,##0.00}", Boerse) });
+                            // The old balance shows VorBoerse, which has the other cards' amounts
+                            // added, and the new balance shows Boerse.
+                            rows.Add(new CardBemRow { FirstColumn = "Altes Guthaben: ", SecondColumn = string.Format("{0:#,##0.00}", VorBoerse) });
                             rows.Add(new CardBemRow { FirstColumn = "Buchung: ", SecondColumn = string.Format("{0:#,##0.00}", Math.Abs(VorBoerse - Boerse)) });
-                            rows.Add(new CardBemRow { FirstColumn = "Neues Guthaben: ", SecondColumn = string.Format("{0:#,##0.00}", VorBoerse) });
+                            rows.Add(new CardBemRow { FirstColumn = "Neues Guthaben: ", SecondColumn = string.Format("{0:#,##0.00}", Boerse) });
                             CreateRowKarteBemerkungen(rows.ToArray());
                         }
                         else

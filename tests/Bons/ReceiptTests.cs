@@ -80,6 +80,22 @@ namespace Tests.Bons
         }
 
         [Fact]
+        public void GetArticlesPerDatenWithMasterData_PutsTheDiscountAfterItsItemAndMapsAnUnknownLineWithoutTime()
+        {
+            var master = new List<Article> { new Article { ArtNumber = "A100", ArtKey_1 = "Wein" }, new Article { ArtNumber = "B200", ArtKey_1 = "Bier" }, new Article { ArtNumber = "Einzelrabatte", ArtKey_1 = "Rabatt" } };
+            var unknown = Line(5, 3, "X900", "Unbekannt", 2m, 0.19m);
+            unknown.DatumZeit = null;
+            var daten = new List<Daten> { Line(1, 1, "A100", "Wein", 10.70m, 0.07m), Line(2, 2, "B200", "Bier", 11.90m, 0.19m), Line(3, 2, "Einzelrabatte", "Rabatt Bier", -1.19m, 0.19m), unknown };
+            var group = new BonViewModelSortGroup { Uebersicht = true };
+
+            var articles = group.GetArticlesPerDaten(daten, out _, master);
+
+            // the Tische setting (1) puts known articles at position 0, so the overview keeps the list's order, highest position first
+            Assert.Equal(new[] { "B200", "Einzelrabatte", "A100", "X900" }, articles.Select(a => a.ArtNumber));
+            Assert.Equal(1m, articles[3].Menge);
+        }
+
+        [Fact]
         public void GetArticlesPerTempStore_MergesEqualTopUpsAtOnePosition()
         {
             var stores = new List<TempStore> { Store(2, "10000", "Aufbuchen Boulder Card", 10m), Store(1, "10000", "Aufbuchen Boulder Card", 20m), Store(1, "10000", "Aufbuchen Boulder Card", 20m) };
@@ -88,6 +104,8 @@ namespace Tests.Bons
 
             Assert.Equal(new object[] { ("10000", 2m, (decimal?)40m), ("10000", 1m, (decimal?)10m) }, Lines(articles.OrderBy(a => a.Position).ToList()));
             Assert.Equal(50m, Total(taxes, 19m));
+            // the merged line keeps the stores of both bookings
+            Assert.Equal(new[] { stores[1], stores[2] }, articles.Single(a => a.Position == 1).Stores.OrderBy(st => stores.IndexOf(st)));
         }
 
         [Fact]
