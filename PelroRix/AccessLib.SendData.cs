@@ -213,7 +213,7 @@ namespace PelroRix
             SmtpClient smtpClient = new SmtpClient(SmtpHost("mail.cardservice.example"))
                                                       {
                                                           UseDefaultCredentials = false,
-                                                          Credentials = new NetworkCredential("mailer@cardservice.example", System.Configuration.ConfigurationManager.AppSettings["SmtpPassword.mailer@cardservice.example"]),
+                                                          Credentials = SmtpCredentials("mailer@cardservice.example"),
                                                           DeliveryMethod = SmtpDeliveryMethod.Network,
                                                           Port = SmtpPort,
                                                           Timeout = 240

@@ -29,7 +29,7 @@ namespace PelroRix
             MailAddress from = new MailAddress("info@cardservice.example");
             SmtpClient smtp = new SmtpClient(SmtpHost("mail.cardservice.example"));
             smtp.UseDefaultCredentials = false;
-            smtp.Credentials = new System.Net.NetworkCredential("service@cardservice.example", System.Configuration.ConfigurationManager.AppSettings["SmtpPassword.service@cardservice.example"]);
+            smtp.Credentials = SmtpCredentials("service@cardservice.example");
             smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
             smtp.Port = SmtpPort;
             // SmtpClient.Timeout is in milliseconds, so this allows 240 ms. It applies to

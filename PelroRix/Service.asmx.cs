@@ -305,7 +305,7 @@ namespace PelroRix
             MailAddress fromAddress = new MailAddress("info@bonusservice.example");
             SmtpClient client = new SmtpClient(AccessLib.SmtpHost("mail.bonusservice.example"));
             client.UseDefaultCredentials = false;
-            client.Credentials = new NetworkCredential("pelvivan@bonusservice.example", System.Configuration.ConfigurationManager.AppSettings["SmtpPassword.pelvivan@bonusservice.example"]);
+            client.Credentials = AccessLib.SmtpCredentials("pelvivan@bonusservice.example");
             client.DeliveryMethod = SmtpDeliveryMethod.Network;
 
             client.Port = AccessLib.SmtpPort;
@@ -355,7 +355,7 @@ namespace PelroRix
             MailAddress fromAddress = new MailAddress("info@bonusservice.example");
             SmtpClient client = new SmtpClient(AccessLib.SmtpHost("mail.bonusservice.example"));
             client.UseDefaultCredentials = false;
-            client.Credentials = new NetworkCredential("pelvivan@bonusservice.example", System.Configuration.ConfigurationManager.AppSettings["SmtpPassword.pelvivan@bonusservice.example"]);
+            client.Credentials = AccessLib.SmtpCredentials("pelvivan@bonusservice.example");
             client.DeliveryMethod = SmtpDeliveryMethod.Network;
 
             client.Port = AccessLib.SmtpPort;
@@ -403,7 +403,7 @@ namespace PelroRix
             MailAddress fromAddress = new MailAddress("info@bonusservice.example");
             SmtpClient client = new SmtpClient(AccessLib.SmtpHost("mail.bonusservice.example"));
             client.UseDefaultCredentials = false;
-            client.Credentials = new NetworkCredential("pelvivan@bonusservice.example", System.Configuration.ConfigurationManager.AppSettings["SmtpPassword.pelvivan@bonusservice.example"]);
+            client.Credentials = AccessLib.SmtpCredentials("pelvivan@bonusservice.example");
             client.DeliveryMethod = SmtpDeliveryMethod.Network;
 
             client.Port = AccessLib.SmtpPort;
